@@ -1,0 +1,7 @@
+public class CurentCollected 
+{	
+	public string CollectPerabName;
+	public string nameOfItem;
+	public string typeOfItem;
+	public bool onHero;
+}

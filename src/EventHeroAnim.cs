@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class EventHeroAnim : MonoBehaviour {
+
+	#region new code
+	CameraAudio cameraAudio;
+	#endregion
+
+	public GameObject RightHand;
+	TrailRenderer trailRenderer;
+
+	void  Awake () {
+		cameraAudio = Camera.main.GetComponent<CameraAudio>();
+	}
+
+	#region Sound effexts
+	public void  PlaySwordHit ( AudioClip swordHit  ){
+		if ( cameraAudio.soundEffectsON ) {
+			if ( swordHit == null ) {
+			    swordHit = (AudioClip)Resources.Load(ItemPrefabPaths.SHAMAN_MAGIC );
+				cameraAudio.clips.Add( swordHit );
+			}
+			audio.clip = swordHit ;
+			audio.Play();
+		}
+	}
+	#endregion
+
+    public void ActivateWeaponTrail() {
+        if (trailRenderer != null)
+            trailRenderer.enabled = true;
+        else
+            trailRenderer = RightHand.GetComponentInChildren<TrailRenderer>();
+    }
+
+    public void DeActivateWeaponTrail() {
+        if (trailRenderer != null)
+            trailRenderer.enabled = false;
+        else
+            trailRenderer = RightHand.GetComponentInChildren<TrailRenderer>();
+    }
+
+
+    public void StartTrail() {
+        trailRenderer = RightHand.GetComponentInChildren<TrailRenderer>();
+    }
+
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Load all languages.
+/// </summary>
+public class LoadAllLanguages : MonoBehaviour
+{
+		
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class RockCamera : MonoBehaviour
+{
+	public void StopAnim()
+	{
+		Destroy(gameObject);
+	}
+}

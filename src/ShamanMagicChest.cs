@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class ShamanMagicChest : MonoBehaviour {
+	private CameraAudio cameraAudio;
+	private int damageToHero;
+	private bool hited;
+	
+	void Awake(){
+		cameraAudio = (CameraAudio)Camera.main.GetComponent("CameraAudio");
+	}
+	
+	void OnTriggerEnter(Collider heroColl){
+		if(heroColl.transform.root.tag == "Hero"){
+			if(hited){
+				if (cameraAudio.soundEffectsON == true){
+					AudioClip clipPlay = cameraAudio.clips.Find(
+					delegate (AudioClip ac) { return (ac.name == "ExplosionDeepFlare"); }
+					);
+				    if (clipPlay == null)
+				    {
+				      clipPlay = (AudioClip)Resources.Load(ItemPrefabPaths.SHAMAN_MAGIC);
+				      cameraAudio.clips.Add(clipPlay);
+				    }
+				    audio.clip = clipPlay;
+				    audio.Play();
+				}
+				GameObject.FindGameObjectWithTag("Hero").GetComponent<UnitStatHero>().DamageFromAttacker(damageToHero);
+				Destroy(this.gameObject.transform.gameObject);
+			}else{
+				Destroy(this.gameObject.transform.gameObject, 0.3f);
+			}
+		}else{
+			Destroy(this.gameObject.transform.gameObject, 4.3f);
+		}
+	}
+	public void SetDamagePoints(int damage, bool hitOrNot){
+		damageToHero = damage;
+		hited = hitOrNot;
+	}//END OF SET
+}
