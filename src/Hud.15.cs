@@ -498,7 +498,7 @@ public partial class Hud : MonoBehaviour {
                     billing.StartActivity ();
                     #endif
                 } else {
-                    MarketFortumo("InGame");
+                    MarketFortumo("InGame", null);
                 }
             };
             statsPageElementsS.Add (buyGemsB);

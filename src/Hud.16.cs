@@ -95,7 +95,7 @@ public partial class Hud : MonoBehaviour {
             FlurryManager.logEvent("Facebook_post_without_ss");
             ClearScreenshotQuestion();
             string Score = unitStat.GetScore();
-            fbManagerAlrelin.CallFBLoginAndSend(LM("my_score_is") + " " + Score, Score, false);
+            fbManagerAnagor.CallFBLoginAndSend(LM("my_score_is") + " " + Score, Score, false);
         };
         screenshotElementsS.Add(NoB);
 
@@ -276,7 +276,7 @@ public partial class Hud : MonoBehaviour {
         PlayerPrefs.SetString("ScreenshotNew", Convert.ToBase64String(tex.EncodeToPNG()));
 
         string Score = unitStat.GetScore();
-        fbManagerAlrelin.CallFBLoginAndSend(LM("my_score_is") + " " + Score, Score, true);
+        fbManagerAnagor.CallFBLoginAndSend(LM("my_score_is") + " " + Score, Score, true);
     }
 
     void NotificationStack(string message, float duration)

@@ -2,9 +2,8 @@ using System;
 using System.Collections;
 using UnityEngine;
 using System.Collections.Generic;
-using Calrilio.FreePurchase.Scripts;
 
-public class Hud : MonoBehaviour {
+public partial class Hud : MonoBehaviour {
       private void InventoryForMagic(UIStateButton sender, bool selected, bool purchased) {
         UIButton equipB = null;
         UIButton buyB = null;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Security.Permissions;
 using System.Runtime;
-using Vectrosity;
 
 public partial class Hud : MonoBehaviour
 {

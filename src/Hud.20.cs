@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using System.Collections;
-using Augusta;
 
 public partial class Hud : MonoBehaviour
 {

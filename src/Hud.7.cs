@@ -286,7 +286,7 @@ public partial class Hud : MonoBehaviour
 					billing.StartActivity();
 				}else{
 					ClearAllFogOfWar();
-				 MarketFortumo("InGame");
+				 MarketFortumo("InGame", null);
 				}
 			};
 		

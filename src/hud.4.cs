@@ -1,6 +1,4 @@
-using FacebookConnect;
 
-using HighScores;
 using UnityEngine;
 using System.Collections;
 
