@@ -51,7 +51,7 @@ public class CollectableHandler : MonoBehaviour
 				{
 					if(col.GetComponent<Coins>().visible)
 					{
-						nameObj = cc.GetName().ToString();
+						nameObj = col.GetComponent<Coins>().ReturnMoney().ToString();
 						tCollectable.nameColl = nameObj;
 						tCollectable.typeColl =  _type;
 						collectablesInArray.Add(tCollectable);
@@ -117,7 +117,7 @@ public class CollectableHandler : MonoBehaviour
 			case "Bow":
 				PlaseOfCollControlers.SetPositionOfBowLoaders();
 				PlaseOfCollControlers.bowLoader.SetTransform(col.positionCollX,col.positionCollY,col.positionCollZ,col.rotationCollX,col.rotationCollY,col.rotationCollZ);
-				PlaseOfCollControlers.bowLoader.TypeOFBow(col.nameColl, false);
+				PlaseOfCollControlers.bowLoader.TypeOFBow(col.nameColl, true);
 				break;
 				
 			case "Other":

@@ -996,7 +996,7 @@ public partial class Hud : MonoBehaviour
     IEnumerator GetTopTen()
     {
         ArrayList topTenListData = new ArrayList();
-        WWW www = new WWW("http://gameportal.example/Service/UserService/GetTop5Scores/7");
+        WWW www = new WWW(constants.GET_TOP_SCORES_FROM_GAMEPORTAL);
         yield return www;
         if (www.error == null)
         {

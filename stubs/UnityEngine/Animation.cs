@@ -1,0 +1,163 @@
+// Stand-in for Unity's engine: Animation and Animator record what plays (no clips are evaluated); audio sources and clips.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+    public enum AvatarTarget { Root, Body }
+
+    public sealed class AnimationState
+    {
+        internal Animation owner;
+        internal double startTime;
+        internal bool playing;
+        public string name { get; internal set; }
+        public WrapMode wrapMode { get; set; }
+        public float speed { get; set; } = 1f;
+        // Clip lengths come from absent assets: 0 (unknown) plays until stopped; a host may set one.
+        public float length { get; set; }
+        public float time
+        {
+            get { return playing ? (float)(Time.t - startTime) * speed : 0f; }
+            set { startTime = Time.t - (speed != 0 ? value / speed : 0); }
+        }
+        internal bool running
+        {
+            get
+            {
+                if (!playing) return false;
+                WrapMode w = wrapMode == WrapMode.Default ? owner.wrapMode : wrapMode;
+                return length <= 0 || w == WrapMode.Loop || w == WrapMode.PingPong || w == WrapMode.ClampForever || time < length;
+            }
+        }
+    }
+
+    public sealed class AnimationClip : Object
+    {
+        public float length;
+        public WrapMode wrapMode;
+    }
+
+    public sealed class Animation : Behaviour
+    {
+        Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+        public AnimationClip clip;
+        public bool playAutomatically = true;
+        public WrapMode wrapMode { get; set; }
+        public string lastPlayed { get; private set; }
+
+        public AnimationState this[string name]
+        {
+            get
+            {
+                AnimationState s;
+                if (!states.TryGetValue(name, out s)) states[name] = s = new AnimationState { owner = this, name = name };
+                return s;
+            }
+        }
+        public bool isPlaying { get { foreach (AnimationState s in states.Values) if (s.running) return true; return false; } }
+        public bool IsPlaying(string name) { AnimationState s; return states.TryGetValue(name, out s) && s.running; }
+        public bool Play() { return clip != null && Play(clip.name); }
+        public bool Play(string animation)
+        {
+            if (string.IsNullOrEmpty(animation)) return false;
+            foreach (AnimationState o in states.Values) o.playing = false;
+            AnimationState s = this[animation];
+            s.playing = true;
+            s.startTime = Time.t;
+            lastPlayed = animation;
+            return true;
+        }
+        public void CrossFade(string animation) { Play(animation); }
+        public void CrossFade(string animation, float fadeLength) { Play(animation); }
+        public AnimationState CrossFadeQueued(string animation) { if (!isPlaying) Play(animation); return this[animation]; }
+        public void Stop() { foreach (AnimationState s in states.Values) s.playing = false; }
+        public void Stop(string name) { AnimationState s; if (states.TryGetValue(name, out s)) s.playing = false; }
+    }
+
+    public struct AnimatorStateInfo
+    {
+        internal int hash;
+        internal string fullName;
+        internal float normalized;
+        public int nameHash { get { return hash; } }
+        public float normalizedTime { get { return normalized; } }
+        public float length { get { return 1f; } }
+        public bool IsName(string name) { return name == fullName || Animator.StringToHash(name) == hash || fullName.EndsWith("." + name); }
+    }
+
+    public struct MatchTargetWeightMask
+    {
+        public Vector3 positionXYZWeight;
+        public float rotationWeight;
+        public MatchTargetWeightMask(Vector3 positionXYZWeight, float rotationWeight) { this.positionXYZWeight = positionXYZWeight; this.rotationWeight = rotationWeight; }
+    }
+
+    public sealed class Animator : Behaviour
+    {
+        Dictionary<string, float> floats = new Dictionary<string, float>();
+        Dictionary<string, bool> bools = new Dictionary<string, bool>();
+        Dictionary<string, int> ints = new Dictionary<string, int>();
+        Dictionary<int, string> current = new Dictionary<int, string>();
+        Dictionary<int, double> stateStart = new Dictionary<int, double>();
+        Dictionary<int, float> weights = new Dictionary<int, float>();
+        public float speed { get; set; } = 1f;
+        public int layerCount { get; set; } = 2;
+
+        // FNV-1a over the UTF-16 code units: deterministic, equal strings give equal hashes.
+        public static int StringToHash(string name)
+        {
+            uint h = 2166136261;
+            foreach (char c in name ?? "") { h ^= c; h *= 16777619; }
+            return (int)h;
+        }
+        // A short state name means the layer's state ("Attack1" on layer 0 is "Base Layer.Attack1").
+        public void Play(string stateName) { Play(stateName, 0); }
+        public void Play(string stateName, int layer) { Play(stateName, layer, 0f); }
+        public void Play(string stateName, int layer, float normalizedTime)
+        {
+            if (layer < 0) layer = 0;
+            string full = stateName.Contains(".") ? stateName : (layer == 0 ? "Base Layer" : "Layer" + layer) + "." + stateName;
+            current[layer] = full;
+            stateStart[layer] = Time.t - normalizedTime;
+        }
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
+        {
+            string n;
+            if (!current.TryGetValue(layerIndex, out n)) n = "";
+            double st;
+            stateStart.TryGetValue(layerIndex, out st);
+            return new AnimatorStateInfo { fullName = n, hash = n == "" ? 0 : StringToHash(n), normalized = (float)(Time.t - st) * speed };
+        }
+        public bool IsInTransition(int layerIndex) { return false; }
+        public float GetFloat(string name) { float v; return floats.TryGetValue(name, out v) ? v : 0f; }
+        public void SetFloat(string name, float value) { floats[name] = value; }
+        public bool GetBool(string name) { bool v; return bools.TryGetValue(name, out v) && v; }
+        public void SetBool(string name, bool value) { bools[name] = value; }
+        public int GetInteger(string name) { int v; return ints.TryGetValue(name, out v) ? v : 0; }
+        public void SetInteger(string name, int value) { ints[name] = value; }
+        public void SetLayerWeight(int layerIndex, float weight) { weights[layerIndex] = weight; }
+        public void SetLookAtPosition(Vector3 lookAtPosition) { }
+        public void SetLookAtWeight(float weight) { }
+        public void MatchTarget(Vector3 matchPosition, Quaternion matchRotation, AvatarTarget targetBodyPart, MatchTargetWeightMask weightMask, float startNormalizedTime, float targetNormalizedTime) { }
+    }
+
+    public sealed class AudioClip : Object
+    {
+        public float length { get; set; }
+    }
+
+    public sealed class AudioSource : Behaviour
+    {
+        public AudioClip clip;
+        public float volume = 1f;
+        public bool loop, mute;
+        bool playing;
+        public bool isPlaying { get { return playing; } }
+        public AudioClip lastOneShot { get; private set; }
+        public void Play() { playing = clip != null; }
+        public void PlayOneShot(AudioClip clip) { lastOneShot = clip; }
+        public void Stop() { playing = false; }
+    }
+}
