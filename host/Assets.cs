@@ -19,6 +19,8 @@ namespace Host
                 Player.RegisterAsset("Bonus/Signs/MaterialSign/" + sign, typeof(Material));
             }
             Player.RegisterAsset("Extra/Led", typeof(Material));
+            // The menu window: its pages place their rows at fractions of its height (options: 0.15, 0.27, 0.39).
+            UISpriteManager.frameSizes["main_menu/main_window.png"] = new Vector2(640, 560);
         }
     }
 }

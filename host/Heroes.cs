@@ -65,6 +65,9 @@ namespace Host
             GameObject fight = Build.Obj("FightCollider", t, position);
             Build.Add<CapsuleCollider>(fight, c => { c.isTrigger = true; c.center = new Vector3(0, 1, 0); c.radius = 1.2f; c.height = 2f; });
             Build.Add<HeroCollision>(fight);
+            // Layer 9: the tap ray (ForCamera.RayHitFunction) passes through the hero.
+            hero.layer = fight.layer = 9;
+            Build.Add<AudioSource>(fight);   // HeroCollision plays the coins' clip on its own object
 
             Build.Obj("projector", t, position);
 

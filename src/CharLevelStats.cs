@@ -2302,7 +2302,7 @@ public class CharLevelStats : MonoBehaviour {
 					}
 					else 
 					{
-						PigInit pantherInit = transform.GetComponent<PigInit>();
+						PigBigInit pantherInit = transform.GetComponent<PigBigInit>();
 						//strength
 						pantherInit.Strength = 5;
 						//dexterity
@@ -4495,7 +4495,7 @@ public class CharLevelStats : MonoBehaviour {
 					}
 					else 
 					{
-						PigInit pantherInit = transform.GetComponent<PigInit>();
+						PigBigInit pantherInit = transform.GetComponent<PigBigInit>();
 						//strength
 						pantherInit.Strength = 8;
 						//dexterity
@@ -6679,7 +6679,7 @@ public class CharLevelStats : MonoBehaviour {
 					}
 					else 
 					{
-						PigInit pantherInit = transform.GetComponent<PigInit>();
+						PigBigInit pantherInit = transform.GetComponent<PigBigInit>();
 						//strength
 						pantherInit.Strength = 11;
 						//dexterity

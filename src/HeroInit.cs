@@ -1030,7 +1030,7 @@ public class HeroInit : Stats
     public void CastSpell(int id)
     {
         eventAnim.DeActivateWeaponTrail();
-        if (!animationPlaying)
+        if (!heroController.animationPlaying)
         {
             fCamera.SetFightStart(false);
             if (listOfEnemies.Count > 0)

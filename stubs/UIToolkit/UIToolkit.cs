@@ -64,8 +64,14 @@ public class UISpriteManager : MonoBehaviour
         return s;
     }
 
+    // Frame sizes that the absent TexturePacker configs would give, by image name; the host names those a layout needs.
+    public static readonly Dictionary<string, Vector2> frameSizes = new Dictionary<string, Vector2>();
+
     internal void register(UISprite s, string name, float xPos, float yPos, int depth)
     {
+        Vector2 size;
+        if (name != null && frameSizes.TryGetValue(name, out size))
+            s.setSize(size.x, size.y);
         s.manager = this;
         s.imageName = name;
         s.depth = depth;

@@ -102,6 +102,7 @@ namespace UnityEngine
         Dictionary<int, string> current = new Dictionary<int, string>();
         Dictionary<int, double> stateStart = new Dictionary<int, double>();
         Dictionary<int, float> weights = new Dictionary<int, float>();
+        Dictionary<int, KeyValuePair<string, double>> next = new Dictionary<int, KeyValuePair<string, double>>();
         public float speed { get; set; } = 1f;
         public int layerCount { get; set; } = 2;
 
@@ -121,16 +122,22 @@ namespace UnityEngine
             string full = stateName.Contains(".") ? stateName : (layer == 0 ? "Base Layer" : "Layer" + layer) + "." + stateName;
             current[layer] = full;
             stateStart[layer] = Time.t - normalizedTime;
+            next.Remove(layer);
         }
+        // Stand-in hook, as Unity's controller moves on: for `duration` seconds the layer stays in its state and is in
+        // transition (IsInTransition), then it plays stateName.
+        public void CrossFade(string stateName, float duration, int layer = 0) { next[layer] = new KeyValuePair<string, double>(stateName, Time.t + duration); }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
+            KeyValuePair<string, double> nx;
+            if (next.TryGetValue(layerIndex, out nx) && Time.t >= nx.Value) { next.Remove(layerIndex); Play(nx.Key, layerIndex); }
             string n;
             if (!current.TryGetValue(layerIndex, out n)) n = "";
             double st;
             stateStart.TryGetValue(layerIndex, out st);
             return new AnimatorStateInfo { fullName = n, hash = n == "" ? 0 : StringToHash(n), normalized = (float)(Time.t - st) * speed };
         }
-        public bool IsInTransition(int layerIndex) { return false; }
+        public bool IsInTransition(int layerIndex) { KeyValuePair<string, double> nx; return next.TryGetValue(layerIndex, out nx) && Time.t < nx.Value; }
         public float GetFloat(string name) { float v; return floats.TryGetValue(name, out v) ? v : 0f; }
         public void SetFloat(string name, float value) { floats[name] = value; }
         public bool GetBool(string name) { bool v; return bools.TryGetValue(name, out v) && v; }

@@ -1,0 +1,187 @@
+// J11 Magic: skills unlocked (as a scroll does, Skills.UnlockSkill), put on the quick bar through the backpack's magic
+// tab and cast by a tap on their quick-bar button (HeroInit.CastSpell). The test plays Unity's controller part: on
+// CharState 20 the Magic state, whose haloHand curve rises and falls (the cast), then the transition to BattleIdle.
+using System;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class MagicTests : GameTest
+    {
+        GameObject hero;
+        UnitStatHero stat;
+
+        // A new game with the skills unlocked and the named ones (quick-bar sprites) on the quick bar.
+        void Start(params string[] quick)
+        {
+            hero = NewGame();
+            stat = hero.GetComponent<UnitStatHero>();
+            Skills skills = Camera.main.GetComponent<Skills>();
+            for (int id = 1; id <= 10; id++)
+                skills.UnlockSkill(id);
+            Tap("mix/pelrerel_frame.png");
+            Tap("side_icon/magic.png");
+            foreach (string s in quick)
+            {
+                Tap("magic/active/" + s + ".png");
+                Tap("Equip");
+            }
+            Tap("mix/pelrerel_frame_sel.png");
+        }
+
+        // Taps the quick-bar button and plays what the controller would; true when the hero went into the Magic state.
+        bool Cast(string sprite)
+        {
+            Tap("magic/active/" + sprite + ".png", 0.1f);
+            Animator a = hero.GetComponent<Animator>();
+            if (a.GetInteger("CharState") != 20)
+                return false;
+            a.Play("Magic");
+            a.SetFloat("haloHand", 1f);
+            Host.Game.Wait(0.1f);
+            a.SetFloat("haloHand", -1f);
+            Host.Game.Wait(0.1f);
+            a.SetFloat("haloHand", 0f);
+            a.CrossFade("BattleIdle", 0.1f);
+            Host.Game.Wait(0.2f);
+            return true;
+        }
+
+        // An enemy of level 1 near the hero, once it has noticed him (it is then in his list of enemies).
+        GameObject Enemy(int id, Vector3 offset)
+        {
+            GameObject e = Host.Prefabs.Enemy(id, hero.transform.position + offset);
+            Assert.True(WaitFor(() => hero.GetComponent<HeroInit>().GetListOfEnemies().Contains(e), 3f));
+            return e;
+        }
+
+        static int Health(GameObject enemy) { return enemy.GetComponent<UnitStat>().GetVitalityPoints(); }
+
+        [Fact]
+        public void SelfSkillsPayAndApply()
+        {
+            Start("irdion_blessing", "devine_touch", "yars_path");
+            stat.RegenerateHealth(-100);   // hurt, as enemies would
+            int health = stat.GetVitalityPoints(), mana = stat.GetAstralPoints(), armour = stat.GetArmorRating();
+
+            Assert.True(Cast("irdion_blessing"));
+            Assert.Equal(armour + 15, stat.GetArmorRating());
+            Assert.Equal(mana - 5, stat.GetAstralPoints());
+
+            Assert.True(Cast("devine_touch"));
+            Assert.Equal(health + 80, stat.GetVitalityPoints());
+            Assert.Equal(mana - 35, stat.GetAstralPoints());
+
+            Assert.True(Cast("yars_path"));
+            Assert.Equal(health + 35, stat.GetVitalityPoints());
+            Assert.Equal(mana - 15, stat.GetAstralPoints());
+            Assert.Equal(100 * (mana - 15) / stat.GetMaxAstralPoints(), LevelHud().MagicBarValue);
+
+            Host.Game.Wait(10.5f);   // the blessing lasts 10 s
+            Assert.Equal(armour, stat.GetArmorRating());
+            Assert.Null(GameObject.Find("IrdionBlessing(Clone)"));
+        }
+
+        [Fact]
+        public void ProjectilesAndThunderboltHurtTheTarget()
+        {
+            Start("frost_bolt", "yars_wrath", "tunderbolt");
+            GameObject orc = Enemy(0, new Vector3(0, 0, 6));
+            int mana = stat.GetAstralPoints();
+
+            int before = Health(orc);
+            Assert.True(Cast("frost_bolt"));
+            Assert.True(WaitFor(() => Health(orc) < before, 3f), "the frost bolt did not reach the orc");
+            Assert.False(orc.GetComponent<OrcInit>().enabled);   // frozen
+            Assert.Equal(mana - 35, stat.GetAstralPoints());
+
+            before = Health(orc);
+            Assert.True(Cast("yars_wrath"));
+            Assert.True(WaitFor(() => Health(orc) < before - 40, 3f), "Yars' wrath did not hit");
+
+            before = Health(orc);
+            Assert.True(Cast("tunderbolt"));
+            Assert.Equal(before - 20, Health(orc));
+            Assert.Equal(mana - 70, stat.GetAstralPoints());
+
+            Host.Game.Wait(8f);   // the freeze wears off
+            Assert.True(orc.GetComponent<OrcInit>().enabled);
+        }
+
+        [Fact]
+        public void HammerAndParalysisKill()
+        {
+            Start("stone", "paralysis_stiff");
+            GameObject first = Enemy(0, new Vector3(0, 0, 6));
+            GameObject second = Enemy(0, new Vector3(0, 0, -6));
+            int mana = stat.GetAstralPoints();
+
+            Assert.True(Cast("stone"));
+            Assert.True(WaitFor(() => first.GetComponent<UnitStat>().UnitIsDead(), 2f), "the hammer did not kill");
+            Assert.False(second.GetComponent<UnitStat>().UnitIsDead());
+            Assert.Equal(mana - 60 - stat.GetMaxAstralPoints() / 4, stat.GetAstralPoints());
+
+            Host.Game.Wait(0.5f);
+            Assert.True(Cast("paralysis_stiff"));
+            Assert.True(second.GetComponent<UnitStat>().UnitIsDead());
+        }
+
+        [Fact]
+        public void StormHitsEveryEnemyInTheList()
+        {
+            Start("storm");
+            GameObject a = Enemy(0, new Vector3(0, 0, 6)), b = Enemy(0, new Vector3(0, 0, -6));
+            int ha = Health(a), hb = Health(b), mana = stat.GetAstralPoints();
+
+            Assert.True(Cast("storm"));
+            Assert.Equal(ha - 120, Health(a));
+            Assert.Equal(hb - 120, Health(b));
+            Assert.Equal(mana - 55, stat.GetAstralPoints());
+        }
+
+        [Fact]
+        public void YarsWillSummonsACasterFor40Seconds()
+        {
+            Start("yars_will");
+            GameObject orc = Enemy(0, new Vector3(0, 0, 6));
+            int mana = stat.GetAstralPoints();
+
+            Assert.True(Cast("yars_will"));
+            GameObject will = GameObject.Find("YarsWill(Clone)");
+            Assert.NotNull(will);
+            Assert.Equal(mana - 20, stat.GetAstralPoints());
+
+            // The spirit's clip fires its events: a bolt that flies to the orc, then the wind that strikes at once.
+            int before = Health(orc);
+            will.transform.Find("Mag Magija").gameObject.SendMessage("Fire1");
+            Assert.True(WaitFor(() => Health(orc) < before, 3f), "the spirit's bolt did not hit");
+            before = Health(orc);
+            will.transform.Find("Mag Magija").gameObject.SendMessage("Fire2");
+            Assert.True(Health(orc) < before);
+
+            Host.Game.Wait(40f);
+            Assert.Null(GameObject.Find("YarsWill(Clone)"));
+        }
+
+        [Fact]
+        public void NothingIsCastWithoutTargetOrMana()
+        {
+            Start("tunderbolt", "devine_touch", "yars_path");
+            int mana = stat.GetAstralPoints();
+
+            Assert.True(Cast("tunderbolt"));   // no enemy near: no target
+            Assert.Equal(mana, stat.GetAstralPoints());
+            Assert.Null(GameObject.Find("Thunderbolt(Clone)"));
+
+            stat.RegenerateMana(20 - mana);     // spent down to 20
+            stat.RegenerateHealth(40 - stat.GetVitalityPoints());
+            Assert.True(Cast("devine_touch"));  // costs 30
+            Assert.True(Cast("yars_path"));     // costs 45 health
+            Assert.Equal(20, stat.GetAstralPoints());
+            Assert.Equal(40, stat.GetVitalityPoints());
+            Assert.Null(GameObject.Find("DevineTouch(Clone)"));
+            Assert.Null(GameObject.Find("YarsPath(Clone)"));
+        }
+    }
+}
