@@ -21,6 +21,10 @@ namespace Host
             Player.RegisterAsset("Extra/Led", typeof(Material));
             // The menu window: its pages place their rows at fractions of its height (options: 0.15, 0.27, 0.39).
             UISpriteManager.frameSizes["main_menu/main_window.png"] = new Vector2(640, 560);
+            // The backpack's item window: its quick bar (top) and its buttons (bottom) sit at fractions of it.
+            UISpriteManager.frameSizes["inventory/window.png"] = new Vector2(640, 560);
+            // The quest window: its two lists (names, description) fill fractions of it.
+            UISpriteManager.frameSizes["quest/quest_window.png"] = new Vector2(640, 560);
         }
     }
 }

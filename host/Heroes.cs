@@ -41,6 +41,11 @@ namespace Host
             GameObject leftHand = Build.Obj("LeftHand", t, position + new Vector3(-0.4f, 1.1f, 0.2f));
             GameObject bowPlace = Build.Obj("BowPlace", t, position + new Vector3(-0.4f, 1.1f, 0.2f));
             GameObject magicHand = Build.Obj("MagicHand", t, position + new Vector3(0.4f, 1.1f, 0.3f));
+            // The model holds the empty items: the inventory's Equip* swap a holder's child (and do nothing without one).
+            Build.Obj("EmptyArmor", torso.transform, torso.transform.position);
+            Build.Obj("EmptyWeapon", rightHand.transform, rightHand.transform.position);
+            Build.Obj("EmptyShield", leftHand.transform, leftHand.transform.position);
+            Build.Obj("EmptyBow", bowPlace.transform, bowPlace.transform.position);
             magicHand.GetComponent("Halo");
             GameObject quiver = Build.Obj("Tobolac", t, position + new Vector3(0, 1.4f, -0.3f));
             Build.Add<MeshFilter>(quiver);
@@ -58,7 +63,14 @@ namespace Host
             Build.Add<Rigidbody>(arrow, r => r.useGravity = false);
             GameObject head = Build.Box("ArrowHead", arrow.transform, new Vector3(0.2f, 0.2f, 0.6f), true, new Vector3(0, 0, 0.3f)).gameObject;
             Build.Add<AudioSource>(head);
-            Build.Add<ArrowHead>(head);
+            // The flame, frost and poison trails that ArrowHead.SetDamagePoints shows for the fire, ice and poison bows.
+            GameObject[] trails = new GameObject[3];
+            for (int i = 0; i < 3; i++)
+            {
+                trails[i] = Build.Obj(new[] { "FireArrow", "IceArrow", "PoisonArrow" }[i], arrow.transform, arrow.transform.position);
+                trails[i].SetActive(false);
+            }
+            Build.Add<ArrowHead>(head, h => { h.fireArrow = trails[0]; h.iceArrow = trails[1]; h.poisonArrow = trails[2]; });
             arrow.SetActive(false);
 
             // The hero's fight trigger: enemies, NPCs, pickups and portals meet "FightCollider".

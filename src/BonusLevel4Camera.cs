@@ -92,7 +92,7 @@ public class BonusLevel4Camera : MonoBehaviour {
 	
 	void CheckCompletion(){
 		int childRotatedY = (int)(57.29578f*childRotated.transform.rotation.y);
-		if(childRotatedY == targetRotatition){
+		if(canRotate && childRotatedY == targetRotatition){
 			switch(levelNum){
 			case 4:
 				canRotate = false;

@@ -176,7 +176,7 @@ public partial class Hud : MonoBehaviour {
 					{
 						quest.ActivateQuest(4);
 					}
-					activeQuests[1] = GameObject.Find("SpiderBlackBoss");
+					activeQuests[0] = GameObject.Find("SpiderBlackBoss");
 				}
 				if(tmp[1].activate && !tmp[1].finished)
 				{

@@ -711,7 +711,7 @@ public class InventoryPositionController : MonoBehaviour {
         string collectedType = weapon.typeOfItem;
 
         ReturnItemData returnItemData = transform.GetComponent<ReturnItemData>();
-        int price = returnItemData.ReturnPrice(collectedNameI, collectedNameP, collectedType);
+        int price = returnItemData.ReturnPrice(collectedNameP, collectedNameI, collectedType);
 
         FreePosition(positionInList);
         RemoveAt(positionInList);
@@ -807,6 +807,7 @@ public class InventoryPositionController : MonoBehaviour {
                 Destroy(temp);
 
                 offStreamLoader.TypeOFWeapon("EmptyWeapon", false);
+                AddToInventory(offStreamLoaderName, offStreamLoaderPath, "Weapon");
             }
 
         }
@@ -834,6 +835,7 @@ public class InventoryPositionController : MonoBehaviour {
                 GameObject temp = GameObject.Find(tempo);
                 Destroy(temp);
                 offStreamLoader.TypeOFShield("EmptyShield", false);
+                AddToInventory(offStreamLoaderName, offStreamLoaderPath, "Shield");
             }
         }
     }

@@ -458,7 +458,7 @@ public class MerchantGUI : MonoBehaviour
                     string PerabName = curItem.CollectPerabName;
                     string typeOfCollect = curItem.typeOfItem;
 
-                    int price = myCamera.GetComponent<ReturnItemData>().ReturnPrice(NameOfItem, PerabName, typeOfCollect);
+                    int price = myCamera.GetComponent<ReturnItemData>().ReturnPrice(PerabName, NameOfItem, typeOfCollect);
 
                     int money = myCamera.GetComponent<InventoryPositionController>().Money();
                     if (money > price)

@@ -309,7 +309,7 @@ public class NetTradePositionController : MonoBehaviour
         string typeOfItem = curItem.typeOfItem;
 
         int price = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<ReturnItemData>().
-                                                    ReturnPrice(NameOfGameObject, PerabName, typeOfItem);
+                                                    ReturnPrice(PerabName, NameOfGameObject, typeOfItem);
         FreePosition(positionInList);
         RemoveAt(positionInList);
         ClearNull();

@@ -156,7 +156,7 @@ public class TradePositionController : MonoBehaviour {
 			string itemToReturnName = itemToReturn.nameOfItem;
 			string itemToReturnPrefabName = itemToReturn.CollectPerabName;
 			string itemToReturnType = itemToReturn.typeOfItem;
-			int valueOfSellItem = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<ReturnItemData>().ReturnPrice(itemToReturnName,itemToReturnPrefabName,itemToReturnType);
+			int valueOfSellItem = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<ReturnItemData>().ReturnPrice(itemToReturnPrefabName,itemToReturnName,itemToReturnType);
 			FreePosition(positionInList);
 			RemoveAt(positionInList);
 			ClearNull();

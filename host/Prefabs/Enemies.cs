@@ -65,7 +65,9 @@ namespace Host
 
             // Melee reach (EnemyCollision stops the enemy when the hero is inside), the sleep radius (layer 9: taps
             // pass through it), the spells' aim point (YarsWill hits its collider) and the hidden health bar.
-            Add<EnemyCollision>(Trigger("FightCollider", t, 2.4f, new Vector3(0, 1, 0)));
+            GameObject reach = Child("FightCollider", t, new Vector3(0, 1, 0));
+            Add<SphereCollider>(reach, c => { c.isTrigger = true; c.radius = 1.2f; });   // a sphere: the reach does not grow as the enemy turns
+            Add<EnemyCollision>(reach);
             GameObject view = Trigger("ViewEnemy", t, 1f, new Vector3(0, 1, 0));
             view.layer = 9;
             Add<DisableOutsideRadius>(view);

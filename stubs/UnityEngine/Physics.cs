@@ -11,12 +11,27 @@ namespace UnityEngine
         // Local box (centre, size) before the transform; subclasses say what it is.
         internal virtual Vector3 LocalCenter { get { return Vector3.zero; } }
         internal virtual Vector3 LocalSize { get { return Vector3.one; } }
+        // Spheres and capsules (radius >= 0, lying along Axis).
+        internal virtual float Radius { get { return -1f; } }
+        internal virtual int Axis { get { return 1; } }
         public Bounds bounds
         {
             get
             {
                 Transform t = transform;
                 Vector3 c = LocalCenter, e = LocalSize * 0.5f;
+                if (Radius >= 0)
+                {
+                    // A sphere or capsule: the box around its true shape, which turning the object does not grow.
+                    Vector3 s = t.lossyScale, axis = Axis == 0 ? Vector3.right : Axis == 2 ? Vector3.forward : Vector3.up;
+                    float r = Radius * Math.Max(Math.Abs(s.x), Math.Max(Math.Abs(s.y), Math.Abs(s.z)));
+                    float half = Math.Max(0f, (Axis == 0 ? e.x : Axis == 2 ? e.z : e.y) - Radius);
+                    Vector3 p1 = t.TransformPoint(c + axis * half), p2 = t.TransformPoint(c - axis * half);
+                    Bounds rb = new Bounds(p1, Vector3.one * r * 2);
+                    rb.Encapsulate(p2 - Vector3.one * r);
+                    rb.Encapsulate(p2 + Vector3.one * r);
+                    return rb;
+                }
                 Bounds b = new Bounds(t.TransformPoint(c), Vector3.zero);
                 for (int i = 0; i < 8; i++)
                     b.Encapsulate(t.TransformPoint(c + new Vector3((i & 1) != 0 ? e.x : -e.x, (i & 2) != 0 ? e.y : -e.y, (i & 4) != 0 ? e.z : -e.z)));
@@ -51,12 +66,15 @@ namespace UnityEngine
         public float radius = 0.5f;
         internal override Vector3 LocalCenter { get { return center; } }
         internal override Vector3 LocalSize { get { return Vector3.one * (radius * 2); } }
+        internal override float Radius { get { return radius; } }
     }
     public sealed class CapsuleCollider : Collider
     {
         public Vector3 center = Vector3.zero;
         public float radius = 0.5f, height = 2f;
         public int direction = 1;
+        internal override float Radius { get { return radius; } }
+        internal override int Axis { get { return direction; } }
         internal override Vector3 LocalCenter { get { return center; } }
         internal override Vector3 LocalSize
         {
@@ -80,6 +98,7 @@ namespace UnityEngine
         public Vector3 velocity;
         internal override Vector3 LocalCenter { get { return center; } }
         internal override Vector3 LocalSize { get { float d = radius * 2; return new Vector3(d, Math.Max(height, d), d); } }
+        internal override float Radius { get { return radius; } }
         // Moves freely over a ground plane at y = 0.
         public CollisionFlags Move(Vector3 motion)
         {

@@ -1,37 +1,336 @@
-// J9, J10, J12-J14: fights in level 1 with enemies placed as the level has them (Host.Prefabs.Enemy).
+// J9, J10, J12-J14: fights with enemies placed as the levels have them (Host.Prefabs.Enemy). Unity's animator
+// controller and the enemies' animation events come from assets that are not here: the tests play that part
+// (Animator.Play/SetFloat/CrossFade, SendMessage), as the comments say.
 using System;
 using Host;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Game.Tests
 {
     public class CombatTests : GameTest
     {
-        readonly ITestOutputHelper output;
-        public CombatTests(ITestOutputHelper output) { this.output = output; }
-
+        // J9: attack button -> attack state -> the enemy in reach loses A + A(A - armour) * 0.05.
         [Fact]
-        public void Explore()
+        public void AttackButtonHitsEnemyByAttackAndArmour()
         {
             GameObject hero = NewGame();
-            GameObject orc = Prefabs.Enemy(0, hero.transform.position + new Vector3(0, 0, 3));
-            Host.Game.Wait(1f);
-            UnitStat os = orc.GetComponent<UnitStat>();
             UnitStatHero hs = hero.GetComponent<UnitStatHero>();
-            output.WriteLine("orc " + orc.transform.position + " vp " + os.VitalityPoints + " arm " + os.ArmorRating + " hero " + hero.transform.position + " hvp " + hs.VitalityPoints + " cth " + hs.ChanceToHit);
+            GameObject orc = Prefabs.Enemy(0, new Vector3(-3, 0, -3));
+            Assert.True(WaitFor(() => hero.GetComponentInChildren<HeroCollision>().CloseToFight(orc), 3f), "the orc does not come");
+            UnitStat os = orc.GetComponent<UnitStat>();
+            hs.SetChanceToHit(100);   // the hit roll (1..99) always succeeds
+            int vp = os.VitalityPoints;
             Tap("mix/Attack_button_passive.png", 0);
-            Animator a = hero.GetComponent<Animator>();
-            output.WriteLine("state " + a.GetInteger("CharState") + " can " + hero.GetComponent<HeroInit>().canSlashEnemy);
-            a.Play("Attack" + a.GetInteger("CharState"));
-            a.SetFloat("AttackKey", 0.5f);
-            Player.Step(); Player.Step();
-            a.SetFloat("AttackKey", 0f);
-            a.CrossFade("BattleIdle", 0.2f);
+            Swing(hero);
+            Assert.Equal(Hit(vp, hs.Attack, os.ArmorRating), os.VitalityPoints);
+            Assert.True(os.VitalityPoints < vp);
+        }
+
+        // J9: the combo toggle hits every enemy in reach with round(1.2 A), without a hit roll.
+        [Fact]
+        public void ComboHitsEveryEnemyInReach()
+        {
+            GameObject hero = NewGame();
+            UnitStat a = Prefabs.Enemy(0, new Vector3(-3, 0, -3)).GetComponent<UnitStat>();
+            UnitStat b = Prefabs.Enemy(4, new Vector3(3, 0, -3)).GetComponent<UnitStat>();
+            HeroCollision hc = hero.GetComponentInChildren<HeroCollision>();
+            Assert.True(WaitFor(() => hc.CloseToFight(a.gameObject) && hc.CloseToFight(b.gameObject), 3f));
+            hero.GetComponent<UnitStatHero>().SetChanceToHit(0);
+            int va = a.VitalityPoints, vb = b.VitalityPoints;
+            Tap("side_icon/combat.png", 0);
+            Assert.InRange(hero.GetComponent<Animator>().GetInteger("CharState"), 41, 43);
+            Swing(hero);
+            int combo = Mathf.RoundToInt(hero.GetComponent<UnitStatHero>().Attack * 1.2f);
+            Assert.Equal(Hit(va, combo, a.ArmorRating), a.VitalityPoints);
+            Assert.Equal(Hit(vb, combo, b.ArmorRating), b.VitalityPoints);
+        }
+
+        // J9 branches: a missed roll, armour far above the attack (damage <= 0) and the dragon (id 24) leave the
+        // enemy's vitality as it was.
+        [Fact]
+        public void MissArmourAboveAttackAndDragonDoNoMeleeDamage()
+        {
+            GameObject hero = NewGame();
+            UnitStatHero hs = hero.GetComponent<UnitStatHero>();
+            GameObject orc = Prefabs.Enemy(0, new Vector3(-3, 0, -3));
+            Assert.True(WaitFor(() => hero.GetComponentInChildren<HeroCollision>().CloseToFight(orc), 3f));
+            UnitStat os = orc.GetComponent<UnitStat>();
+            int vp = os.VitalityPoints;
+            hs.SetChanceToHit(0);
+            Tap("mix/Attack_button_passive.png", 0);
+            Swing(hero);
+            Assert.Equal(vp, os.VitalityPoints);
+
+            hs.SetChanceToHit(100);
+            os.ArmorRating = 1000;
+            Tap("mix/Attack_button_passive.png", 0);
+            Swing(hero);
+            Assert.Equal(vp, os.VitalityPoints);
+            UnityEngine.Object.DestroyImmediate(orc);
+
+            // The dragon stands with its head at the hero; a tap picks it as the target.
+            GameObject dragon = Prefabs.Enemy(24, new Vector3(0, 0, 4));
             Host.Game.Wait(0.5f);
-            output.WriteLine("orc vp " + os.VitalityPoints + " A " + hs.Attack + " playing " + hero.GetComponent<HeroController>().animationPlaying);
-            foreach (string e in Player.errors) output.WriteLine(e);
+            UnitStat ds = dragon.GetComponent<UnitStat>();
+            int dv = ds.VitalityPoints;
+            TapOn(dragon.transform.position + new Vector3(0, 3.5f, 0));
+            Assert.Same(dragon, hero.GetComponent<HeroInit>().GetListOfEnemies()[0]);
+            Tap("mix/Attack_button_passive.png", 0);
+            Assert.True(hero.GetComponent<HeroInit>().canSlashEnemy);
+            Swing(hero);
+            Assert.Equal(dv, ds.VitalityPoints);
+        }
+
+        // J10: a bow picked up is the hero's weapon; a tap on an enemy shoots; the arrow flies into it and the
+        // forest bow's poison goes on ticking.
+        [Fact]
+        public void BowArrowFliesIntoTappedEnemyAndPoisons()
+        {
+            GameObject hero = NewGame();
+            UnityEngine.Object.Instantiate(Prefabs.Get("ForestBow"), new Vector3(0, 0, 0.5f), Quaternion.identity);
+            Host.Game.Wait(0.3f);
+            Assert.Equal("ForestBow", GameObject.Find("LoadCollectables").GetComponent<BowLoader>().GetBowName());
+            Assert.True(Shown("side_icon/swap.png"));
+            hero.GetComponent<UnitStatHero>().SetChanceToHit(100);
+            GameObject orc = Prefabs.Enemy(0, new Vector3(-5, 0, 12));
+            Host.Game.Wait(0.1f);
+            UnitStat os = orc.GetComponent<UnitStat>();
+            int vp = os.VitalityPoints, attack = hero.GetComponent<UnitStatHero>().QuantityOfBowAttack();
+            TapOn(orc.transform.position + Vector3.up);
+            Shoot(hero);
+            Assert.NotNull(GameObject.Find("aaaStrela"));
+            Assert.True(WaitFor(() => os.VitalityPoints < vp, 1f), "the arrow did not hit");
+            Assert.Equal(Hit(vp, attack, os.ArmorRating) - 5, os.VitalityPoints);   // the hit and the first poison tick
+            Host.Game.Wait(3f);
+            Assert.Equal(Hit(vp, attack, os.ArmorRating) - 4 * 5, os.VitalityPoints);
+        }
+
+        // J10: the fire bow's burning ticks 4 every half second for 4 s; the ice bow freezes the enemy (AI, motor off,
+        // the frost material on its body) and thaws it after 4 s.
+        [Fact]
+        public void FireBowBurnsAndIceBowFreezesThenThaws()
+        {
+            GameObject hero = NewGame();
+            BowLoader bows = GameObject.Find("LoadCollectables").GetComponent<BowLoader>();
+            hero.GetComponent<UnitStatHero>().SetChanceToHit(100);
+            bows.TypeOFBow("BowOfPelrerel", false);   // as the backpack's Equip does
+            GameObject orc = Prefabs.Enemy(0, new Vector3(-5, 0, 12));
+            Host.Game.Wait(0.1f);
+            UnitStat os = orc.GetComponent<UnitStat>();
+            int vp = os.VitalityPoints;
+            TapOn(orc.transform.position + Vector3.up);
+            Shoot(hero);
+            Assert.True(WaitFor(() => os.VitalityPoints < vp, 1f), "the arrow did not hit");
+            int hit = os.VitalityPoints;
+            Host.Game.Wait(5f);
+            Assert.InRange(hit - os.VitalityPoints, 6 * 4, 9 * 4);
+            UnityEngine.Object.DestroyImmediate(orc);
+
+            Material frost = (Material)Resources.Load("Extra/Led");
+            frost.mainTexture = new Texture2D(1, 1);
+            bows.TypeOFBow("IceBow", false);
+            orc = Prefabs.Enemy(0, new Vector3(5, 0, 12));
+            Host.Game.Wait(0.1f);
+            SkinnedMeshRenderer body = orc.transform.Find("Ork_telo").GetComponent<SkinnedMeshRenderer>();
+            Texture skin = body.material.mainTexture;
+            vp = orc.GetComponent<UnitStat>().VitalityPoints;
+            TapOn(orc.transform.position + Vector3.up);
+            Shoot(hero);
+            Assert.True(WaitFor(() => orc.GetComponent<UnitStat>().VitalityPoints < vp, 1f), "the arrow did not hit");
+            Assert.False(orc.GetComponent<OrcInit>().enabled || orc.GetComponent<enemyMotor>().enabled);
+            Assert.Same(frost.mainTexture, body.material.mainTexture);
+            Host.Game.Wait(4f);
+            Assert.True(orc.GetComponent<OrcInit>().enabled && orc.GetComponent<enemyActCtrl>().enabled);
+            Assert.Same(skin, body.material.mainTexture);
+        }
+
+        // J10: the three targets of level 1, each shot once, give a strength point and 400 experience.
+        [Fact]
+        public void Level1TargetsShotGiveStrengthAndExperience()
+        {
+            GameObject hero = NewGame();
+            UnitStatHero hs = hero.GetComponent<UnitStatHero>();
+            GameObject.Find("LoadCollectables").GetComponent<BowLoader>().TypeOFBow("ForestBow", false);
+            GameObject targets = GameObject.Find("TargetLevel1");
+            Face(hero, targets.transform.position);
+            int strength = hs.Strength, experience = hs.experiencePoints;
+            for (int i = 1; i <= 3; i++)
+            {
+                Transform t = targets.transform.Find("Target" + i);
+                TapOn(t.position);
+                Shoot(hero);
+                Assert.True(WaitFor(() => t == null, 1.5f), "target " + i + " not hit");
+            }
+            Assert.Equal(strength + 1, hs.Strength);
+            Assert.Equal(experience + 400, hs.experiencePoints);
+            Host.Game.Wait(0.1f);
+            Assert.True(targets == null);
+        }
+
+        // J12: in level 10 (every kind has its stats there) each kind wakes with its CharLevelStats row, notices the
+        // hero within its sight range, chases him with enemyMotor (the bowmen and the shaman stand and shoot), and
+        // its attack event hurts the hero and lowers the HUD's health bar.
+        [Fact]
+        public void EveryEnemyKindWakesNoticesChasesAndHitsTheHero()
+        {
+            GameObject hero = ToLevel10();
+            UnitStatHero hs = hero.GetComponent<UnitStatHero>();
+            HeroInit hi = hero.GetComponent<HeroInit>();
+            for (int id = 0; id < 24; id++)
+            {
+                GameObject e = Prefabs.Enemy(id, new Vector3(-4.8f, 0, -3.6f));   // 6 m off: inside every sight range
+                Stats ai = (Stats)e.GetComponent(typeof(Stats));
+                Host.Game.Wait(0.1f);
+                UnitStat us = e.GetComponent<UnitStat>();
+                string kind = id + " " + ai.GetType().Name;
+                Assert.True(ai.Strength > 0 && ai.Vitality > 0, kind + " has no stats");
+                Assert.Equal(40 + 8 * ai.Vitality, us.VitalityPoints);
+                Assert.Equal(ai.Strength, us.ArmorRating);
+                Host.Game.Wait(0.8f);
+                Assert.True(hi.GetListOfEnemies().Contains(e), kind + " did not notice the hero");
+                bool shoots = id == 1 || id == 2 || id == 16;
+                Assert.True(shoots == Vector3.Distance(e.transform.position, hero.transform.position) > 5f, kind + " chase");
+
+                // The attack animation's event (the shaman's staff magic, the others' DoDamage); the roll always hits.
+                hs.RegenerateHealth(10000);
+                int hp = hs.VitalityPoints;
+                ai.ChanceToHit = 100;
+                e.SendMessage(id == 1 ? "DoDamageWithStaffMagic" : "DoDamage");
+                Assert.True(WaitFor(() => hs.VitalityPoints < hp, 1f), kind + " did not hurt the hero");
+                Assert.Equal(hs.VitalityPoints * 100 / hs.MaxVitalityPoints, LevelHud().HealthBarValue, 1f);
+                UnityEngine.Object.DestroyImmediate(e);
+                Host.Game.Wait(0.1f);
+            }
+        }
+
+        // J12: level 10's dragons wait hidden for quest 5; a dragon whose head reaches the hero hurts him through its
+        // attack trigger.
+        [Fact]
+        public void QuestDragonsWaitForTheirQuestAndADragonBitesFromItsTrigger()
+        {
+            GameObject hero = ToLevel10();
+            Assert.Null(GameObject.Find("LohNes1"));
+            Camera.main.GetComponent<Quests>().ActivateQuest(5);
+            Assert.NotNull(GameObject.Find("LohNes1"));
+
+            UnitStatHero hs = hero.GetComponent<UnitStatHero>();
+            int hp = hs.VitalityPoints;
+            GameObject dragon = Prefabs.Enemy(24, new Vector3(0, 0, -3));
+            dragon.GetComponent<LohNesInit>().ChanceToHit = 100;
+            Host.Game.Wait(0.2f);
+            Assert.True(hs.VitalityPoints < hp);
+            Assert.Equal(hs.VitalityPoints * 100 / hs.MaxVitalityPoints, LevelHud().HealthBarValue, 1f);
+        }
+
+        // J13: at zero vitality the orc dies: money and its special item drop, the hero gains 500 experience, the
+        // body goes 3 s later.
+        [Fact]
+        public void EnemyAtZeroVitalityDiesDropsLootAndGivesExperience()
+        {
+            GameObject hero = NewGame();
+            UnitStatHero hs = hero.GetComponent<UnitStatHero>();
+            GameObject orc = Prefabs.Enemy(0, new Vector3(-3, 0, -3));
+            orc.GetComponent<InstantiateCollOnGround>().specialItem = "BroadSword";
+            Assert.True(WaitFor(() => hero.GetComponentInChildren<HeroCollision>().CloseToFight(orc), 3f));
+            UnitStat os = orc.GetComponent<UnitStat>();
+            os.VitalityPoints = 1;   // beaten nearly to death
+            hs.SetChanceToHit(100);
+            int experience = hs.experiencePoints, coins = UnityEngine.Object.FindObjectsOfType(typeof(Coins)).Length;
+            Tap("mix/Attack_button_passive.png", 0);
+            Swing(hero);
+            Assert.True(os.UnitIsDead());
+            Assert.Equal(0, os.VitalityPoints);
+            Assert.Equal(experience + 500, hs.experiencePoints);
+            Assert.Equal(coins + 1, UnityEngine.Object.FindObjectsOfType(typeof(Coins)).Length);
+            Assert.NotNull(GameObject.Find("BroadSword"));
+            Assert.DoesNotContain(orc, hero.GetComponent<HeroInit>().GetListOfEnemies().ToArray());
+            Host.Game.Wait(3.2f);
+            Assert.True(orc == null);
+        }
+
+        // J14: at zero health the hero dies; the free edition shows the interstitial ad and the autosave (level 1)
+        // loads again with the hero whole.
+        [Fact]
+        public void HeroAtZeroHealthDiesAdShowsAndAutosaveLoads()
+        {
+            GameObject hero = NewGame();
+            UnitStatHero hs = hero.GetComponent<UnitStatHero>();
+            GameObject orc = Prefabs.Enemy(0, new Vector3(-3, 0, -3));
+            Assert.True(WaitFor(() => orc.GetComponentInChildren<EnemyCollision>().StopCharAndFight(), 3f));
+            orc.GetComponent<OrcInit>().ChanceToHit = 100;
+            hs.VitalityPoints = 1;
+            orc.SendMessage("DoDamage");   // the orc's attack animation event
+            Assert.True(hs.UnitIsDead());
+            Assert.Equal(0, GoogleMobileAdsDemoScript.interstitialsShown);
+            Assert.True(WaitFor(() => Hero() != hero && Hero() != null && Coordinator() != null && Coordinator().start, 10f), "no reload");
+            Assert.Equal(1, GoogleMobileAdsDemoScript.interstitialsShown);
+            Assert.Equal(1, Application.loadedLevel);
+            UnitStatHero fresh = Hero().GetComponent<UnitStatHero>();
+            Assert.False(fresh.UnitIsDead());
+            Assert.Equal(fresh.MaxVitalityPoints, fresh.VitalityPoints);
+        }
+
+        // Unity's animator controller: CharState leads to Base Layer.AttackN (ComboN from 41), whose AttackKey curve
+        // rises mid-swing; then the controller moves on to BattleIdle.
+        static void Swing(GameObject hero)
+        {
+            Animator a = hero.GetComponent<Animator>();
+            int state = a.GetInteger("CharState");
+            a.Play(state > 40 ? "Combo" + (state - 40) : "Attack" + state);
+            a.SetFloat("AttackKey", 0.5f);
+            Player.Step();
+            a.SetFloat("AttackKey", 0f);
+            a.CrossFade("BattleIdle", 0.1f);
+            Host.Game.Wait(0.2f);
+        }
+
+        // Unity's animator controller for a shot: Get_Arrow (GetArrowCurve: the arrow in hand), BowCharging
+        // (GrabString: the string drawn), BowShooting (BowShoot: the arrow released), back to ArcherBattleIdle.
+        static void Shoot(GameObject hero)
+        {
+            Animator a = hero.GetComponent<Animator>();
+            foreach (string[] step in new[] { new[] { "Get_Arrow", "GetArrowCurve" }, new[] { "BowCharging", "GrabString" }, new[] { "BowShooting", "BowShoot" } })
+            {
+                a.Play(step[0]);
+                a.SetFloat(step[1], 0.5f);
+                Player.Step();
+                a.SetFloat(step[1], 0f);
+            }
+            a.CrossFade("ArcherBattleIdle", 0.1f);
+        }
+
+        // Vitality after a hit of attack a against the armour (UnitStat.DamageFromAttacker).
+        static int Hit(int vitality, int a, int armour)
+        {
+            double damage = a + a * ((double)a - armour) * 0.05;
+            return damage > 0 ? (int)(vitality - damage) : vitality;
+        }
+
+        // From level 1 the hero crosses to level 10, as the quest objects of levels 1-9 take him (gameManager.goToLevel).
+        static GameObject ToLevel10()
+        {
+            NewGame();
+            Coordinator().goToLevel(10);
+            Assert.True(WaitFor(() => Application.loadedLevel == 10 && Coordinator() != null && Coordinator().levelNum == 10 && Coordinator().start));
+            Host.Game.Wait(0.5f);
+            return Hero();
+        }
+
+        // Turns the camera towards a point with a one-finger drag (ForCamera: 0.45 degrees per pixel).
+        static void Face(GameObject hero, Vector3 point)
+        {
+            Vector3 to = point - hero.transform.position;
+            float turn = Mathf.DeltaAngle(Camera.main.transform.eulerAngles.y, Mathf.Atan2(to.x, to.z) * Mathf.Rad2Deg);
+            Host.Game.Drag(640, 150, 640 + turn / 0.45f, 150, 0.5f);
+        }
+
+        static void TapOn(Vector3 world)
+        {
+            Camera c = Camera.main;
+            Vector3 l = c.transform.InverseTransformPoint(world);
+            float tan = Mathf.Tan(c.fieldOfView * Mathf.Deg2Rad / 2), aspect = (float)Screen.width / Screen.height;
+            Host.Game.Tap((l.x / l.z / (tan * aspect) + 1) / 2 * Screen.width, (1 - (l.y / l.z / tan + 1) / 2) * Screen.height);
         }
     }
 }

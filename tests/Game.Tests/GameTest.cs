@@ -21,6 +21,7 @@ namespace Game.Tests
             FlurryManager.Reset();
             InfobipPush.Reset();
             BillingStandIn.Reset();
+            constants.FOG_WAR_LEVEL = 0;   // a bought fog level lives only in this static (no save keeps it)
             Host.Game.Start(dataPath);
         }
 

@@ -1,6 +1,7 @@
 // J16 pick-ups, J17 the backpack, J19 chests, scrolls, rings and keys, in level 1 started from the menu. Items are
 // dropped as the game drops them (a dying enemy's or an opened chest's loot: the loaders' "dying" path, the coin pool
-// of ExtraCollectables) and the hero walks over them with the HUD's joystick.
+// of ExtraCollectables) on the hero's way back from the level's start (-z, clear of level 1's NPCs), and he walks over
+// them with the HUD's joystick held down.
 using System;
 using System.Collections;
 using Host;
@@ -15,9 +16,10 @@ namespace Game.Tests
         readonly ITestOutputHelper output;
         public ItemTests(ITestOutputHelper o) { output = o; }
 
-        // Puts an item on the ground in front of the hero (x 0, z) as the game's loot does.
-        static void Drop(string type, string name, float z)
+        // Puts an item on the ground at (0, -d) as the game's loot does.
+        static void Drop(string type, string name, float d)
         {
+            float z = -d;
             GameObject loaders = GameObject.Find("LoadCollectables");
             switch (type)
             {
@@ -39,21 +41,191 @@ namespace Game.Tests
             return s;
         }
 
+        // J16: the hero walks over a weapon, a second weapon, two armours, a shield, a bow, a potion and coins.
         [Fact]
-        public void Probe()
+        public void WalkingOverLootPicksItUp()
+        {
+            NewGame();
+            LanguageManager.Instance.ChangeLanguage("hr");   // what the options page's language button calls
+            Drop("Weapon", "BastardSword", 3); Drop("Weapon", "Mace", 6); Drop("Armor", "ChainMailShirt", 9); Drop("Armor", "AmazoneArmor", 12);
+            Drop("Shield", "Buckler", 15); Drop("Bow", "PesantBow", 18); Drop("Other", "ManaBottleSmall", 21); Drop("Coins", "5", 24);
+
+            Host.Game.HoldJoystick(0, -1, 1.2f);
+            Assert.Equal("BastardSword", PlaseOfCollControlers.weaponLoader.GetWeaponName());   // empty hand: equipped
+            Assert.True(Shown("Novo oružje:\nBastardSword"), Host.Game.ListScreen());
+            Host.Game.HoldJoystick(0, -1, 6.5f);
+            Assert.Equal("ChainMailShirt", PlaseOfCollControlers.armorLoader.GetArmorName());
+            Assert.Equal("PesantBow", PlaseOfCollControlers.bowLoader.GetBowName());
+            Assert.Equal("EmptyWeapon", PlaseOfCollControlers.weaponLoader.GetWeaponName());    // the bow freed the sword hand
+            Assert.Equal("Mace,AmazoneArmor,Buckler,BastardSword,ManaBottleSmall,", BagList());
+            Assert.Equal(5, Bag().Money());
+
+            // The coin rises, hides after 2 s and is the pool's next coin when loot drops again.
+            Coins coin = UnityEngine.Object.FindObjectOfType<Coins>();
+            Host.Game.Wait(2.5f);
+            Assert.False(coin.visible);
+            Assert.False(coin.renderer.enabled);
+            Drop("Coins", "3", 40);
+            Assert.True(coin.visible);
+            Assert.Equal(-40, coin.transform.position.z);
+            Assert.Single(UnityEngine.Object.FindObjectsOfType(typeof(Coins)));
+            Assert.Empty(Player.errors);
+        }
+
+        // Opens the backpack (the hero's portrait button) at a tab, unless it is open.
+        static void OpenTab(string tab)
+        {
+            if (Shown("mix/pelrerel_frame.png"))
+                Tap("mix/pelrerel_frame.png", 0.5f);
+            Tap("side_icon/" + tab + ".png", 0.5f);
+        }
+
+        // Taps the first listed of several same sprites (the backpack lists owned potions before those for sale).
+        static void TapFirst(string sprite)
+        {
+            foreach (var e in Host.Game.ScreenItems())
+                if (e.Key == sprite)
+                {
+                    Host.Game.Tap(e.Value.x + e.Value.width / 2, e.Value.y + e.Value.height / 2);
+                    Host.Game.Wait(0.2f);
+                    return;
+                }
+            Assert.Fail("not shown: " + sprite);
+        }
+
+        // J17: the tabs' states, an item's window, Equip, Unequip, a potion drunk, a spell on and off the quick bar.
+        [Fact]
+        public void BackpackListsEquipsAndDrinks()
         {
             GameObject hero = NewGame();
-            Drop("Weapon", "BastardSword", 3); Drop("Weapon", "Clymore", 6); Drop("Shield", "Buckler", 9);
-            Host.Game.HoldJoystick(0, 1, 3f);
-            Host.Game.Wait(4);
-            output.WriteLine("money " + Bag().Money() + " bag " + BagList());
-            Tap("mix/pelrerel_frame.png", 1);
-            Tap("side_icon/weapon.png", 1);
-            output.WriteLine(Host.Game.ListScreen());
-            Tap("weapon/active/claymore.png", 1);
-            output.WriteLine("=====");
-            output.WriteLine(Host.Game.ListScreen());
-            foreach (string e in Player.errors) output.WriteLine("ERR " + e);
+            Drop("Weapon", "BastardSword", 3); Drop("Shield", "Buckler", 6); Drop("Weapon", "Clymore", 9); Drop("Other", "HealthBottleSmall", 12); Drop("Coins", "10", 15);
+            GameObject.Find("LoadCollectables").GetComponent<ExtraCollectables>().InstantiatePergamentOnGround("IrdionBlessing", 0, 0, -18, 0, 0, 0);
+            Host.Game.HoldJoystick(0, -1, 6f);
+            UnitStatHero stats = hero.GetComponent<UnitStatHero>();
+            stats.SetVitalityPoints(stats.GetMaxVitalityPoints() - 40);   // as after a fight
+
+            OpenTab("weapon");
+            Assert.True(Shown("weapon/active/bastard_sel.png"));            // worn
+            Assert.True(Shown("weapon/active/claymore.png"));               // owned
+            Assert.True(Shown("weapon/passive/broadsword_de_sel.png"));     // for sale at 10: affordable
+            Assert.True(Shown("weapon/passive/aeterna_de.png"));            // for sale at 35
+            Tap("weapon/active/claymore.png");
+            Assert.True(Shown("Clymore") && Shown("11-31") && Shown("BastardSword") && Shown("6-11"), Host.Game.ListScreen());
+
+            OpenTab("shield");
+            Tap("shield/active/buckler.png");
+            Tap("Equip");
+            Assert.Equal("Buckler", PlaseOfCollControlers.shieldLoader.GetShieldName());
+            Assert.Equal("BastardSword", PlaseOfCollControlers.weaponLoader.GetWeaponName());   // one-handed: both kept
+            Assert.Equal("Clymore,HealthBottleSmall,", BagList());
+
+            OpenTab("weapon");
+            Tap("weapon/active/bastard_sel.png");
+            Tap("Unequip");
+            Assert.Equal("EmptyWeapon", PlaseOfCollControlers.weaponLoader.GetWeaponName());
+            Assert.Equal("Clymore,HealthBottleSmall,BastardSword,", BagList());
+
+            int health = stats.GetVitalityPoints();
+            OpenTab("energy");
+            TapFirst("energy/active/health_half.png");
+            Tap("Equip");
+            Assert.True(stats.GetVitalityPoints() > health);
+            Assert.Equal("Clymore,BastardSword,", BagList());
+
+            Skills skills = Camera.main.GetComponent<Skills>();
+            OpenTab("magic");
+            Tap("magic/active/irdion_blessing.png");
+            Tap("Equip");
+            Assert.Contains(skills.GetQuickSkillsArray(), m => m != null && m.id == 1);
+            Tap("Unequip");
+            Assert.DoesNotContain(skills.GetQuickSkillsArray(), m => m != null && m.id == 1);
+            Assert.Empty(Player.errors);
+        }
+
+        // Equips an owned item from a backpack tab (bows are on the shield tab).
+        static void Equip(string tab, string sprite)
+        {
+            OpenTab(tab);
+            Tap(sprite);
+            Tap("Equip");
+        }
+
+        static string Worn()
+        {
+            return PlaseOfCollControlers.weaponLoader.GetWeaponName() + "+" + PlaseOfCollControlers.shieldLoader.GetShieldName() + "+" + PlaseOfCollControlers.bowLoader.GetBowName();
+        }
+
+        // J17's slot rules: a two-handed weapon frees the shield hand, a shield frees a two-handed weapon, a bow frees
+        // both hands, a weapon puts the bow away, armour changes the hero's look and defence.
+        [Fact]
+        public void EquippingFollowsTheSlotRules()
+        {
+            GameObject hero = NewGame();
+            Drop("Bow", "ForestBow", 3); Drop("Weapon", "BastardSword", 6);   // the sword puts the bow away
+            Drop("Armor", "ChainMailShirt", 9); Drop("Shield", "Buckler", 12); Drop("Weapon", "Clymore", 15); Drop("Armor", "AmazoneArmor", 18);
+            Host.Game.HoldJoystick(0, -1, 5.5f);
+            Assert.Equal("BastardSword++EmptyBow", Worn());
+            Assert.Equal("ForestBow,Buckler,Clymore,AmazoneArmor,", BagList());
+
+            Equip("shield", "shield/active/buckler.png");
+            Assert.Equal("BastardSword+Buckler+EmptyBow", Worn());
+            Equip("weapon", "weapon/active/claymore.png");                 // two-handed
+            Assert.Equal("Clymore+EmptyShield+EmptyBow", Worn());
+            Assert.Contains("Buckler,", BagList());
+            Equip("shield", "shield/active/buckler.png");
+            Assert.Equal("EmptyWeapon+Buckler+EmptyBow", Worn());
+            Assert.Contains("Clymore,", BagList());
+            Equip("weapon", "weapon/active/bastard.png");
+            Equip("shield", "arrow/active/forest_bow.png");
+            Assert.Equal("EmptyWeapon+EmptyShield+ForestBow", Worn());
+            Assert.Contains("BastardSword,", BagList());
+            Assert.Contains("Buckler,", BagList());
+            Equip("weapon", "weapon/active/bastard.png");
+            Assert.Equal("BastardSword+EmptyShield+EmptyBow", Worn());
+            Assert.Contains("ForestBow,", BagList());
+
+            UnitStatHero stats = hero.GetComponent<UnitStatHero>();
+            Assert.Equal(10, stats.ArmorArmorRating);                        // ChainMailShirt
+            Assert.True(hero.transform.Find("Prsluk1").renderer.enabled);
+            Equip("armor", "armor/active/leather.png");
+            Assert.Equal("AmazoneArmor", PlaseOfCollControlers.armorLoader.GetArmorName());
+            Assert.Equal(5, stats.ArmorArmorRating);
+            Assert.True(hero.transform.Find("Prsluk0").renderer.enabled);
+            Assert.False(hero.transform.Find("Prsluk1").renderer.enabled);
+            Assert.Contains("ChainMailShirt,", BagList());
+            Assert.Empty(Player.errors);
+        }
+
+        // J19: a chest opens and drops its loot, a scroll teaches its spell, a ring and the wolf's skull set HeroKeys.
+        [Fact]
+        public void ChestsScrollsRingsAndKeys()
+        {
+            GameObject hero = NewGame();
+            ExtraCollectables extras = GameObject.Find("LoadCollectables").GetComponent<ExtraCollectables>();
+            extras.InstantiateKovceg("Buckler", false, 0, 0, -5, 0, 0, 0);          // as PropsHandler puts a level's chest
+            GameObject chest = GameObject.FindGameObjectWithTag("props");
+            Host.Game.HoldJoystick(0, -1, 1f);         // into the chest's opening trigger
+            Assert.True(chest.animation.IsPlaying("OpenChest"));
+            chest.SendMessage("DestroyChest");          // the OpenChest clip's event, as the animation fires it
+            Host.Game.Wait(2f);
+            Assert.True(chest == null);
+            Host.Game.HoldJoystick(0, -1, 0.5f);       // over the loot: level 1's chests give a large health potion
+            Assert.Equal("Buckler,HealthBottleLarge,", BagList());
+
+            extras.InstantiatePergamentOnGround("Storm", 0, 0, -10, 0, 0, 0);
+            extras.InstantiateRingOnGround(0, 0, -14, 0, 0, 0);
+            extras.InstantiateSkullKeyOnGround(0, 0, -18, 0, 0, 0);
+            Host.Game.HoldJoystick(0, -1, 1.5f);
+            Assert.Contains(Camera.main.GetComponent<Skills>().GetSkillsArray(), m => m != null && m.id == 8 && m.unLocked);
+            Assert.True(Shown("You have learned a new spell:\nStorm"), Host.Game.ListScreen());
+            HeroKeys keys = hero.GetComponent<HeroKeys>();
+            Assert.True(keys.GetRingLvl3());
+            Assert.False(keys.GetOldGateKey());
+            Host.Game.HoldJoystick(0, -1, 1.2f);
+            Assert.True(keys.GetOldGateKey());
+            Host.Game.Wait(9f);
+            Assert.True(Shown("You found the skull of the great white wolf!"), Host.Game.ListScreen());
+            Assert.Empty(Player.errors);
         }
     }
 }

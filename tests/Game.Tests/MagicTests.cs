@@ -1,7 +1,6 @@
 // J11 Magic: skills unlocked (as a scroll does, Skills.UnlockSkill), put on the quick bar through the backpack's magic
 // tab and cast by a tap on their quick-bar button (HeroInit.CastSpell). The test plays Unity's controller part: on
 // CharState 20 the Magic state, whose haloHand curve rises and falls (the cast), then the transition to BattleIdle.
-using System;
 using UnityEngine;
 using Xunit;
 
@@ -34,6 +33,12 @@ namespace Game.Tests
         bool Cast(string sprite)
         {
             Tap("magic/active/" + sprite + ".png", 0.1f);
+            return PlayMagic();
+        }
+
+        // The controller's part of a cast: Magic while CharState is 20, haloHand up and down, back to BattleIdle.
+        bool PlayMagic()
+        {
             Animator a = hero.GetComponent<Animator>();
             if (a.GetInteger("CharState") != 20)
                 return false;
@@ -48,11 +53,12 @@ namespace Game.Tests
             return true;
         }
 
-        // An enemy of level 1 near the hero, once it has noticed him (it is then in his list of enemies).
-        GameObject Enemy(int id, Vector3 offset)
+        // An orc near the hero once it has noticed him (it is then in his list of enemies) and come to fight.
+        GameObject Orc(float z)
         {
-            GameObject e = Host.Prefabs.Enemy(id, hero.transform.position + offset);
+            GameObject e = Host.Prefabs.Enemy(0, hero.transform.position + new Vector3(0, 0, z));
             Assert.True(WaitFor(() => hero.GetComponent<HeroInit>().GetListOfEnemies().Contains(e), 3f));
+            Host.Game.Wait(2f);
             return e;
         }
 
@@ -87,7 +93,7 @@ namespace Game.Tests
         public void ProjectilesAndThunderboltHurtTheTarget()
         {
             Start("frost_bolt", "yars_wrath", "tunderbolt");
-            GameObject orc = Enemy(0, new Vector3(0, 0, 6));
+            GameObject orc = Orc(6);
             int mana = stat.GetAstralPoints();
 
             int before = Health(orc);
@@ -113,14 +119,14 @@ namespace Game.Tests
         public void HammerAndParalysisKill()
         {
             Start("stone", "paralysis_stiff");
-            GameObject first = Enemy(0, new Vector3(0, 0, 6));
-            GameObject second = Enemy(0, new Vector3(0, 0, -6));
+            GameObject first = Orc(6);
+            GameObject second = Orc(-6);
             int mana = stat.GetAstralPoints();
 
             Assert.True(Cast("stone"));
             Assert.True(WaitFor(() => first.GetComponent<UnitStat>().UnitIsDead(), 2f), "the hammer did not kill");
             Assert.False(second.GetComponent<UnitStat>().UnitIsDead());
-            Assert.Equal(mana - 60 - stat.GetMaxAstralPoints() / 4, stat.GetAstralPoints());
+            Assert.Equal(mana - 60 - stat.GetMaxAstralPoints() / 4, stat.GetAstralPoints());   // its cost and a quarter
 
             Host.Game.Wait(0.5f);
             Assert.True(Cast("paralysis_stiff"));
@@ -131,7 +137,7 @@ namespace Game.Tests
         public void StormHitsEveryEnemyInTheList()
         {
             Start("storm");
-            GameObject a = Enemy(0, new Vector3(0, 0, 6)), b = Enemy(0, new Vector3(0, 0, -6));
+            GameObject a = Orc(6), b = Orc(-6);
             int ha = Health(a), hb = Health(b), mana = stat.GetAstralPoints();
 
             Assert.True(Cast("storm"));
@@ -144,7 +150,7 @@ namespace Game.Tests
         public void YarsWillSummonsACasterFor40Seconds()
         {
             Start("yars_will");
-            GameObject orc = Enemy(0, new Vector3(0, 0, 6));
+            GameObject orc = Orc(6);
             int mana = stat.GetAstralPoints();
 
             Assert.True(Cast("yars_will"));
@@ -165,22 +171,26 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void NothingIsCastWithoutTargetOrMana()
+        public void NothingIsCastWithoutTargetOrManaOrDuringACast()
         {
             Start("tunderbolt", "devine_touch", "yars_path");
-            int mana = stat.GetAstralPoints();
+            int mana = stat.GetAstralPoints(), health = stat.GetVitalityPoints();
 
             Assert.True(Cast("tunderbolt"));   // no enemy near: no target
             Assert.Equal(mana, stat.GetAstralPoints());
             Assert.Null(GameObject.Find("Thunderbolt(Clone)"));
 
-            stat.RegenerateMana(20 - mana);     // spent down to 20
+            Tap("magic/active/devine_touch.png", 0.1f);
+            Assert.True(Cast("yars_path"));    // tapped while Devine Touch is being cast: ignored
+            Assert.Equal(mana - 30, stat.GetAstralPoints());
+            Assert.Equal(health, stat.GetVitalityPoints());
+
+            stat.RegenerateMana(20 - stat.GetAstralPoints());   // spent down to 20
             stat.RegenerateHealth(40 - stat.GetVitalityPoints());
             Assert.True(Cast("devine_touch"));  // costs 30
             Assert.True(Cast("yars_path"));     // costs 45 health
             Assert.Equal(20, stat.GetAstralPoints());
             Assert.Equal(40, stat.GetVitalityPoints());
-            Assert.Null(GameObject.Find("DevineTouch(Clone)"));
             Assert.Null(GameObject.Find("YarsPath(Clone)"));
         }
     }

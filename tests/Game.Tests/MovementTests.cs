@@ -3,54 +3,143 @@ using System;
 using Host;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Game.Tests
 {
     public class MovementTests : GameTest
     {
-        readonly ITestOutputHelper output;
-        public MovementTests(ITestOutputHelper output) { this.output = output; }
-
+        // J7: a drag turns the camera, the joystick walks the hero along the camera's forward, the camera follows,
+        // he stops on release and while an attack holds him, a pinch zooms within 2.5..10.
         [Fact]
-        public void Explore()
+        public void JoystickMovesHeroRelativeToCameraWhichFollowsTurnsAndZooms()
         {
             GameObject hero = NewGame();
-            Transform cam = Camera.main.transform;
-            output.WriteLine("hero " + hero.transform.position + " cam " + cam.position + " " + cam.eulerAngles);
-            Assert.True(Host.Game.HoldJoystick(0, 1, 1f));
-            output.WriteLine("hero " + hero.transform.position + " cam " + cam.position + " " + cam.eulerAngles);
-            Host.Game.Wait(1f);
-            output.WriteLine("hero " + hero.transform.position + " cam " + cam.position + " " + cam.eulerAngles);
-            GameObject orc = Prefabs.Enemy(0, hero.transform.position + new Vector3(cam.forward.x, 0, cam.forward.z).normalized * 14);
-            Host.Game.Wait(0.2f);
-            Vector2 s = Screen(orc.transform.position + Vector3.up);
-            var rl = (System.Collections.Generic.List<Rect>)typeof(GUIRectHolder).GetField("guiRetHolder", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(hero.GetComponent<ForCamera>().Rectholder);
-            foreach (Rect r in rl) output.WriteLine("rect " + r);
-            output.WriteLine("finger " + hero.GetComponent<HeroController>().jstick.fingerId);
-            RaycastHit hh; bool any = Physics.Raycast(Camera.main.ScreenPointToRay(new Vector3(s.x, 720 - s.y, 0)), out hh, 800, ~(1 << 9));
-            output.WriteLine("ray " + any + " " + (any ? hh.transform.name + " root " + hh.transform.root.tag : ""));
-            output.WriteLine("orc " + orc.transform.position + " at " + s);
-            Host.Game.Tap(s.x, s.y);
-            output.WriteLine("target " + hero.GetComponent<HeroController>().targetTrans + " " + hero.GetComponent<HeroController>().activeEnemy + " auto " + hero.GetComponent<HeroController>().autoAttackMove);
-            for (int i = 0; i < 10; i++) { Host.Game.Wait(0.3f); output.WriteLine("hero " + hero.transform.position + " orc " + orc.transform.position+ " auto " + hero.GetComponent<HeroController>().autoAttackMove); }
             ForCamera fc = hero.GetComponent<ForCamera>();
-            Host.Game.Drag(640, 300, 840, 300, 0.5f);
-            output.WriteLine("after drag cam " + cam.position + " " + cam.eulerAngles + " d " + fc.GetDistance() + " h " + fc.GetHeight());
-            Player.TouchBegin(0, 600, 300); Player.TouchBegin(1, 700, 300); Player.Step();
-            for (int i = 0; i < 60; i++) { Player.TouchMove(0, 600 - i * 3, 300); Player.TouchMove(1, 700 + i * 3, 300); Player.Step(); }
-            Player.TouchEnd(0); Player.TouchEnd(1); Player.Step();
-            output.WriteLine("after pinch cam " + cam.position + " " + cam.eulerAngles + " d " + fc.GetDistance() + " h " + fc.GetHeight());
-            foreach (string e in Player.errors) output.WriteLine(e);
+            Transform cam = Camera.main.transform;
+            float yaw = cam.eulerAngles.y;
+            Host.Game.Drag(640, 150, 840, 150, 0.5f);
+            Assert.InRange(Mathf.DeltaAngle(yaw, cam.eulerAngles.y), 60f, 120f);
+
+            Vector3 forward = Flat(cam.forward), start = hero.transform.position;
+            Assert.True(Host.Game.HoldJoystick(0, 1, 1f));
+            Vector3 moved = hero.transform.position - start;
+            Assert.True(Vector3.Dot(moved, forward) > 2f && Vector3.Cross(moved, forward).magnitude < 0.3f, "moved " + moved);
+            Vector3 offset = cam.position - (hero.transform.position + fc.GetCenterOffset());
+            Assert.InRange(new Vector2(offset.x, offset.z).magnitude, fc.GetDistance() - 0.1f, fc.GetDistance() + 0.1f);
+            Vector3 released = hero.transform.position;
+            Host.Game.Wait(0.5f);
+            Assert.Equal(released, hero.transform.position);
+
+            // The attack button starts a swing (InFight): the held joystick does not move him.
+            Tap("mix/Attack_button_passive.png", 0);
+            Host.Game.HoldJoystick(0, 1, 0.5f);
+            Assert.True(hero.GetComponent<HeroController>().noMove);
+            Assert.Equal(released, hero.transform.position);
+
+            Pinch(100, 3, 60);
+            Assert.InRange(fc.GetDistance(), 2.2f, 2.5f);
+            Pinch(300, -4, 60);
+            Assert.InRange(fc.GetDistance(), 10f, 10.3f);
+        }
+
+        // J8: a tap on an enemy puts it first in the hero's list; he turns to it and walks until he is in reach.
+        [Fact]
+        public void TapOnEnemyTurnsHeroAndWalksHimToIt()
+        {
+            GameObject hero = NewGame();
+            GameObject orc = Prefabs.Enemy(0, new Vector3(-6, 0, 12));
+            Host.Game.Wait(0.2f);
+            TapOn(orc.transform.position + Vector3.up);
+            HeroController hc = hero.GetComponent<HeroController>();
+            Assert.Same(orc.transform, hc.targetTrans.root);
+            Assert.Same(orc, hero.GetComponent<HeroInit>().GetListOfEnemies()[0]);
+            Host.Game.Wait(0.3f);
+            Assert.True(Vector3.Dot(hero.transform.forward, (orc.transform.position - hero.transform.position).normalized) > 0.9f);
+            Assert.True(WaitFor(() => hero.GetComponentInChildren<HeroCollision>().CloseToFight(orc), 5f));
+            Host.Game.Wait(0.5f);
+            Assert.False(hc.autoAttackMove);
+            Assert.InRange(Vector3.Distance(hero.transform.position, orc.transform.position), 0.5f, 3f);
+        }
+
+        // J8: a tap on an NPC walks the hero to it; a tap on the bonus task opens it; a tap on a HUD rectangle
+        // (the joystick's) over an enemy selects nothing.
+        [Fact]
+        public void TapOnNpcWalksToItBonusOpensAndHudRectSelectsNothing()
+        {
+            GameObject hero = NewGame();
+            HeroController hc = hero.GetComponent<HeroController>();
+            Vector3 ground = Ground(175, 650);
+            GameObject orc = Prefabs.Enemy(0, ground);
+            Host.Game.Tap(175, 650);
+            Assert.Null(hc.targetTrans);
+            Assert.False(hc.autoAttackMove);
+            UnityEngine.Object.DestroyImmediate(orc);
+
+            GameObject smith = GameObject.Find("Kovac");
+            TapOn(smith.transform.position + Vector3.up);
+            Assert.Same(smith.transform, hc.targetTrans);
+            Assert.True(WaitFor(() => Vector3.Distance(hero.transform.position, smith.transform.position) < 3f, 5f));
+
+            // Turn the camera towards the bonus task (a drag of 0.45 degrees per pixel) and tap it.
+            GameObject bonus = GameObject.Find("BonusTask");
+            Vector3 to = Flat(bonus.transform.position - hero.transform.position);
+            float turn = Mathf.DeltaAngle(Camera.main.transform.eulerAngles.y, Mathf.Atan2(to.x, to.z) * Mathf.Rad2Deg);
+            Host.Game.Drag(640, 150, 640 + turn / 0.45f, 150, 0.5f);
+            TapOn(bonus.transform.position + Vector3.up);
+            Assert.False(bonus.GetComponent<BoxCollider>().enabled);
+            Host.Game.Wait(0.1f);
+            Assert.True(Shown("ruka"), Host.Game.ListScreen());
+        }
+
+        static Vector3 Flat(Vector3 v)
+        {
+            v.y = 0;
+            return v.normalized;
+        }
+
+        static void TapOn(Vector3 world)
+        {
+            Vector2 s = ScreenPoint(world);
+            Host.Game.Tap(s.x, s.y);
         }
 
         // Where a world point shows on the screen (pixels, origin top-left), through the game camera.
-        static Vector2 Screen(Vector3 world)
+        static Vector2 ScreenPoint(Vector3 world)
         {
             Camera c = Camera.main;
             Vector3 l = c.transform.InverseTransformPoint(world);
-            float tan = Mathf.Tan(c.fieldOfView * Mathf.Deg2Rad / 2), aspect = (float)UnityEngine.Screen.width / UnityEngine.Screen.height;
-            return new Vector2((l.x / l.z / (tan * aspect) + 1) / 2 * UnityEngine.Screen.width, (1 - (l.y / l.z / tan + 1) / 2) * UnityEngine.Screen.height);
+            float tan = Mathf.Tan(c.fieldOfView * Mathf.Deg2Rad / 2), aspect = (float)Screen.width / Screen.height;
+            return new Vector2((l.x / l.z / (tan * aspect) + 1) / 2 * Screen.width, (1 - (l.y / l.z / tan + 1) / 2) * Screen.height);
+        }
+
+        // The ground point seen at a screen point (origin top-left).
+        static Vector3 Ground(float x, float y)
+        {
+            Ray r = Camera.main.ScreenPointToRay(new Vector3(x, Screen.height - y, 0));
+            return r.GetPoint(-r.origin.y / r.direction.y);
+        }
+
+        // Two fingers, half a gap apart from the screen's middle, moving outwards (positive step) or inwards each frame.
+        static void Pinch(float halfGap, float step, int frames)
+        {
+            for (int i = 0; i <= frames; i++)
+            {
+                float d = halfGap + step * i;
+                if (i == 0)
+                {
+                    Player.TouchBegin(0, 640 - d, 300);
+                    Player.TouchBegin(1, 640 + d, 300);
+                }
+                else
+                {
+                    Player.TouchMove(0, 640 - d, 300);
+                    Player.TouchMove(1, 640 + d, 300);
+                }
+                Player.Step();
+            }
+            Player.TouchEnd(0);
+            Player.TouchEnd(1);
+            Player.Step();
         }
     }
 }

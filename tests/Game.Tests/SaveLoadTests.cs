@@ -1,33 +1,30 @@
 // J4 save and load, J5 level crossing: the in-game Save page, the load pages, Continue, death, the autosave and the
 // level's end, driven through the pages' buttons and the level's quest object.
-using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Game.Tests
 {
     public class SaveLoadTests : GameTest
     {
-        readonly ITestOutputHelper output;
-
-        public SaveLoadTests(ITestOutputHelper output)
-        {
-            this.output = output;
-        }
-
-        // J4: Save page -> slot 3, the label shows on the load pages; after a restart the menu's Load -> slot 3 brings
-        // back the level with the hero, his things, the quests, the pickups and the props as they were.
+        // J4: on level 2, Save page -> slot 3, whose label then shows on the load pages; after a restart the menu's
+        // Load -> slot 3 brings back level 2 with the hero where he stood, his things, the quests, the pickups and the
+        // props as they were.
         [Fact]
         public void SavedSlotLoadsFromTheMenu()
         {
             PlayerPrefs.SetInt("HeroineUnlocked", 1);   // test code may unlock the heroine
             NewGame(heroSprite: "choose_hero/sonya.png");
+            SplashGone();
+            CrossLevel1();
             Assert.True(Host.Game.HoldJoystick(0.3f, 1f, 1f));
             Change();
+            // A pickup taken, a barrel burst, an enemy killed: gone in the save too.
+            foreach (string tag in new[] { "Collectable", "props", "Enemy" })
+                UnityEngine.Object.Destroy(GameObject.FindGameObjectsWithTag(tag).First(g => g.transform.root.tag != "Hero"));
+            Host.Game.Wait(0.1f);
             string saved = State();
             SaveIn("Slot 3");
 
@@ -35,12 +32,158 @@ namespace Game.Tests
             Tap("Load");
             Assert.True(Shown(label), Host.Game.ListScreen());
             Tap("Slot 3");
-            WaitForLevel(1);
-            output.WriteLine(saved + "\n----\n" + State() + "\n" + string.Join("\n", Player.errors));
+            WaitForLevel(2);
             Assert.Equal(saved, State());
         }
 
+        // J4: in the game, Load -> a used slot brings it back; an "Empty" slot, there or on the menu's page, does nothing.
+        [Fact]
+        public void InGameLoadRestoresAUsedSlotAndEmptySlotsDoNothing()
+        {
+            NewGame();
+            SplashGone();
+            string saved = State();
+            SaveIn("Slot 0");
+            Camera.main.GetComponent<InventoryPositionController>().AddMoney(50);
+            Assert.True(Host.Game.HoldJoystick(0f, 1f, 1f));
+            string later = State();
+            gameManager level = Coordinator();
+
+            Tap("side_icon/otvaranje_menija.png");
+            Tap("Load");
+            Tap("Slot 5", 3f);
+            Assert.True(level == Coordinator() && Shown("Slot 5"), "an empty slot loaded");
+            Assert.Equal(later, State());
+            Tap("Slot 0");
+            WaitForLevel(1, true);
+            Assert.Equal(saved, State());
+
+            Host.Game.Start(dataPath);
+            Tap("Load");
+            Tap("Slot 5", 3f);
+            Assert.True(Application.loadedLevel == 0 && Shown("Slot 5"), "an empty slot loaded");
+        }
+
+        // J4: buying autosaves (slot constants.HERO_SAVE_SLOT); after a restart the menu's Continue loads it.
+        [Fact]
+        public void BuyingAutosavesAndContinueLoadsIt()
+        {
+            NewGame();
+            SplashGone();
+            BuyHealthPotion();
+            string saved = State();
+            Host.Game.Start(dataPath);
+            Tap("Continue");
+            WaitForLevel(1);
+            Assert.Equal(saved, State());
+        }
+
+        // Death loads the autosave again: what was gained after it is lost.
+        [Fact]
+        public void DeathReloadsTheAutosave()
+        {
+            NewGame();
+            SplashGone();
+            BuyHealthPotion();
+            string saved = State();
+            Camera.main.GetComponent<InventoryPositionController>().AddMoney(500);
+            Hero().GetComponent<UnitStatHero>().DamageFromThunderbolt(100000);   // a deadly hit
+            Assert.True(Hero().GetComponent<UnitStatHero>().UnitIsDead());
+            WaitForLevel(1, true);
+            Assert.Equal(saved, State());
+        }
+
+        // A new game replaces the autosave with an empty one: level 1, the chosen hero, nothing carried.
+        [Fact]
+        public void NewGameWritesTheEmptySave()
+        {
+            NewGame();
+            SplashGone();
+            string fresh = State();
+            BuyHealthPotion();
+            Host.Game.Start(dataPath);
+            NewGame();
+            SplashGone();
+            Assert.Equal(fresh, State());
+            Host.Game.Start(dataPath);
+            Tap("Continue");
+            WaitForLevel(1);
+            Assert.Equal(fresh, State());
+        }
+
+        // J5: level 1's quests done, the hero walks into the level's end ("Quest"): level 2's splash, and the hero
+        // arrives there with everything he carries; the autosave moves on to level 2.
+        [Fact]
+        public void LevelEndCrossesWithWhatTheHeroCarries()
+        {
+            NewGame();
+            SplashGone();
+            Change();
+            string carried = Carried(State());
+            CrossLevel1();
+            Assert.Equal(2, Coordinator().levelNum);
+            Assert.Equal(carried, Carried(State()));
+            Assert.True(WaitFor(() => Coordinator().getSlotString(constants.HERO_SAVE_SLOT).StartsWith("Level 2 ")), "no autosave on level 2");
+        }
+
+        // J5: level 10's end shows SplashEnd; its full-screen button brings back the main menu.
+        [Fact]
+        public void LastLevelEndShowsSplashEndAndItsButtonBringsBackTheMenu()
+        {
+            NewGame();
+            SplashGone();
+            SplashScreen splash = GameObject.Find("gSaveObj").GetComponent<SplashScreen>();
+            splash.enabled = true;
+            splash.StartSplash(10);   // as level 9's end does (NpcDialog)
+            WaitForLevel(10, true);
+            Camera.main.GetComponent<Quests>().FinishQuest(5);   // the dragons are slain
+            Assert.False(Shown("New game"));
+            EnterLevelEnd();
+            Assert.True(WaitFor(() => Player.drawnGUI.Exists(e => e.Key == "" && e.Value.width == Screen.width && e.Value.height == Screen.height), 2f), "no end splash");
+            Host.Game.Tap(Screen.width / 2f, Screen.height / 2f);
+            Assert.True(WaitFor(() => Application.loadedLevel == 0 && Shown("New game")), "no main menu");
+        }
+
         string label;
+
+        // Backpack -> potions -> health potion -> Buy, with coins enough (given directly).
+        static void BuyHealthPotion()
+        {
+            InventoryPositionController inv = Camera.main.GetComponent<InventoryPositionController>();
+            inv.AddMoney(100);
+            Tap("mix/pelrerel_frame.png");
+            Tap("side_icon/energy.png");
+            Tap("energy/active/health.png");
+            Tap("Buy");
+            Assert.True(inv.Money() < 100, "nothing bought");
+            Tap("mix/pelrerel_frame_sel.png");
+        }
+
+        // The hero's own lines of State(): what he carries over a level's end.
+        static string Carried(string state)
+        {
+            string[] own = { "hero ", "stats ", "money ", "bag ", "equipped ", "skills ", "quick ", "keys " };
+            return string.Join("\n", state.Split('\n').Where(l => own.Any(l.StartsWith)));
+        }
+
+        // Level 1's end: the smith's and the general's quests done (direct calls: the dialogs are J21's), then the
+        // hero steps into the level's end.
+        static void CrossLevel1()
+        {
+            Quests quests = Camera.main.GetComponent<Quests>();
+            quests.FinishQuest(2);
+            quests.FinishQuest(3);
+            quests.ActivateQuest(4);
+            EnterLevelEnd();
+            WaitForLevel(Coordinator().levelNum + 1, true);
+        }
+
+        // The hero stands in the level's end trigger (put there: the walk is J7's).
+        static void EnterLevelEnd()
+        {
+            Hero().transform.position = GameObject.Find("Quest").transform.position;
+            Host.Game.Wait(0.2f);
+        }
 
         // In-game menu -> Save -> the slot; the slot's label then names the level.
         void SaveIn(string slot)
@@ -55,13 +198,21 @@ namespace Game.Tests
             Tap("side_icon/otvaranje_menija_sel.png");
         }
 
-        static void WaitForLevel(int level)
+        // Until the level's scene is loaded (again, if asked) and set up.
+        static void WaitForLevel(int level, bool again = false)
         {
-            Assert.True(WaitFor(() => Application.loadedLevel == level && Coordinator() != null && Coordinator().start), "level " + level + " did not start");
-            Host.Game.Wait(1f);
+            gameManager old = again ? Coordinator() : null;
+            Assert.True(WaitFor(() => Application.loadedLevel == level && Coordinator() != null && Coordinator() != old && Coordinator().start), "level " + level + " did not start");
+            SplashGone();
         }
 
-        // What a player gathers in a level: money, stats and experience, things in the backpack and on the hero,
+        // A player waits until the level's splash has faded.
+        static void SplashGone()
+        {
+            Assert.True(WaitFor(() => !GameObject.Find("gSaveObj").GetComponent<SplashScreen>().enabled), "the splash stays");
+        }
+
+        // What a player gathers in a level: money, stats, experience and stat points, things in the backpack and on the hero,
         // spells and the quick bar, keys, quests done, coins and an item on the ground, a chest (direct calls: the
         // jobs that bring them are tested on their own).
         static void Change()
@@ -75,6 +226,7 @@ namespace Game.Tests
             s.experienceLevel = 2;
             s.experiencePoints = 120;
             s.SetFromLoadGame(40, 90);
+            hero.GetComponent<HeroInit>().SetGP(5);
             InventoryPositionController inv = cam.GetComponent<InventoryPositionController>();
             inv.AddMoney(345);
             inv.AddToInventory("BroadSword", "BroadSword", "Weapon");
@@ -85,6 +237,8 @@ namespace Game.Tests
             PlaseOfCollControlers.shieldLoader.TypeOFShield("WoodenShield", false);
             PlaseOfCollControlers.SetPositionOfArmorLoaders();
             PlaseOfCollControlers.armorLoader.TypeOFArmor("ChainMailShirt", false);
+            PlaseOfCollControlers.SetPositionOfBowLoaders();
+            PlaseOfCollControlers.bowLoader.TypeOFBow("ForestBow", false);
             Skills skills = cam.GetComponent<Skills>();
             skills.UnlockSkill(3);
             skills.UnlockSkill(5);
@@ -115,8 +269,8 @@ namespace Game.Tests
                 "level " + Coordinator().levelNum + " scene " + Application.loadedLevel,
                 "hero " + rec.GetHeroType() + " " + rec.GetPlayerName() + " " + hero.name,
                 string.Format("at {0:0.0} {1:0.0} {2:0.0}", p.x, p.y, p.z),
-                string.Format("stats {0} {1} {2} {3} exp {4} {5} points {6} {7}", s.Strength, s.Dexterity, s.Vitality, s.AstralEnergy,
-                    s.experienceLevel, s.experiencePoints, s.VitalityPoints, s.AstralPoints),
+                string.Format("stats {0} {1} {2} {3} exp {4} {5} health {6} mana {7} points {8}", s.Strength, s.Dexterity, s.Vitality, s.AstralEnergy,
+                    s.experienceLevel, s.experiencePoints, s.VitalityPoints, s.AstralPoints, hero.GetComponent<HeroInit>().CheckGP()),
                 "money " + inv.Money(),
                 "bag " + string.Join(",", inv.GetObjectsFromArray().Cast<CurentCollected>().Select(c => c.typeOfItem + ":" + c.nameOfItem)),
                 "equipped " + string.Join(",", new[] { inv.GetWeaponOnHero(), inv.GetShieldOnHero(), inv.GetArmorOnHero(), inv.GetBowOnHero() }
@@ -128,6 +282,7 @@ namespace Game.Tests
                 "pickups " + string.Join(",", GameObject.FindGameObjectsWithTag("Collectable").Where(c => c.transform.root.tag != "Hero")
                     .Select(c => c.GetComponent<CurCollect>().GetCollectType() + ":" + (c.GetComponent<Coins>() != null ? c.GetComponent<Coins>().ReturnMoney().ToString() : c.GetComponent<CurCollect>().GetName())
                         + string.Format("@{0:0} {1:0}", c.transform.position.x, c.transform.position.z)).OrderBy(x => x)),
+                "enemies " + string.Join(",", GameObject.FindGameObjectsWithTag("Enemy").Select(e => e.name + string.Format("@{0:0} {1:0}", e.transform.position.x, e.transform.position.z)).OrderBy(x => x)),
                 "props " + string.Join(",", GameObject.FindGameObjectsWithTag("props").Where(c => c.transform.root.tag != "Hero")
                     .Select(c => c.GetComponent<InstantiateCollOnGround>().creatureID + string.Format("@{0:0} {1:0}", c.transform.position.x, c.transform.position.z)).OrderBy(x => x)),
             };

@@ -82,6 +82,7 @@ namespace Game.Tests
                 TapYes();
                 Tap("Take a screenshot");
                 Assert.True(WaitReal(() => PortalScores() == 1 && PlayerPrefs.GetInt("PlayerLikedFunPage") == 1), "no score at the portal");
+                Assert.True(FB.IsLoggedIn && FB.scope == "publish_actions");
                 Assert.True(WaitReal(() => Shown("Your position on the leaderboard: \n1")), Host.Game.ListScreen());
                 byte[] png = Convert.FromBase64String(PlayerPrefs.GetString("ScreenshotNew"));
                 Assert.Equal("\x89PNG", System.Text.Encoding.Latin1.GetString(png, 0, 4));
@@ -94,17 +95,16 @@ namespace Game.Tests
 
                 // No: the stored picture is posted; the like is not paid again.
                 FB.posts.Clear();
-                Host.Game.Wait(4f);
                 OpenFacebookPage();
                 Tap("Post without a screenshot");
                 Assert.True(WaitReal(() => PortalScores() == 2), "no second score");
                 Assert.Equal(Convert.FromBase64String(PlayerPrefs.GetString("Screenshot")), FB.posts.Find(p => p.query == "me/photos").image);
                 Assert.Equal(gems + constants.PELREREL_FUN_PAGE_LIKE_REWARD_GEMS, PlayerPrefs.GetInt("MoneyFromStore"));
 
-                // Top ten: the portal's board, best first; the name cut to 14 characters, the first row red.
+                // Top ten: the portal's board (with another player's lower score), best first; the name cut to 14
+                // characters, the first row red.
                 lock (GamePortal.scores)
                     GamePortal.scores.Add(new Dictionary<string, string> { { "id", "2" }, { "name", "Ana" }, { "surname", "Bee" }, { "score", "-1" } });
-                Host.Game.Wait(4f);
                 OpenFacebookPage();
                 Tap("Top ten players");
                 Assert.True(WaitReal(() => Shown("Alexandra Mont..") && Shown("Ana Bee")), Host.Game.ListScreen());
@@ -129,18 +129,6 @@ namespace Game.Tests
             Assert.True(Shown("joystick_ball.png"), "the HUD did not come back");
         }
 
-        static string Dbg()
-        {
-            string r = "";
-            foreach (SplashScreen sp in UnityEngine.Object.FindObjectsOfType(typeof(SplashScreen)))
-            {
-                r += " | " + sp.gameObject.name + " en " + sp.enabled;
-                foreach (string f in new[] { "started", "status", "alpha", "loadGame", "level", "isLoading" })
-                    r += " " + f + "=" + typeof(SplashScreen).GetField(f, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(sp);
-            }
-            return r;
-        }
-
         [Fact]
         public void J26_BannerInterstitialFlurryAndPushReachTheirStandIns()
         {
@@ -155,12 +143,13 @@ namespace Game.Tests
             Assert.Contains(FlurryManager.events, e => e.Key == "Main_Menu_Start_New_Game");
             Assert.Contains(FlurryManager.events, e => e.Key == "LevelDataPart1: 1");
 
-            // Death in the free edition: the interstitial shows, the autosave loads, and play goes on.
+            // Death in the free edition (after the level's splash has faded): the interstitial shows, the autosave
+            // loads, and play goes on.
+            Host.Game.Wait(4f);
             hero.GetComponent<UnitStatHero>().DamageFromThunderbolt(100000);
             Assert.True(WaitFor(() => GoogleMobileAdsDemoScript.interstitialsShown == 1, 5f), "no interstitial");
             Assert.Equal(1, GoogleMobileAdsDemoScript.interstitialsRequested);
-            for (int i = 0; i < 40; i++) { Host.Game.Wait(0.5f); Console.Error.WriteLine("DBG " + i + " lvl " + Application.loadedLevel + " same " + (Hero() == hero) + " heroNull " + (Hero() == null) + " start " + (Coordinator() != null && Coordinator().start) + " dead " + (Hero() != null && Hero().GetComponent<UnitStatHero>().UnitIsDead()) + Dbg()); }
-            Assert.True(WaitFor(() => Coordinator() != null && Coordinator().start && Hero() != null && Hero() != hero), "the autosave did not load" + string.Join("\n", Player.errors) + Application.loadedLevel + " " + (Hero() == hero) + " " + (Coordinator() != null && Coordinator().start));
+            Assert.True(WaitFor(() => Coordinator() != null && Coordinator().start && Hero() != null && Hero() != hero), "the autosave did not load");
             Host.Game.Wait(1f);
             Vector3 start = Hero().transform.position;
             Assert.True(Host.Game.HoldJoystick(0f, 1f, 1f));
