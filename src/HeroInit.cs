@@ -255,7 +255,7 @@ public class HeroInit : Stats
 
             case "Nightwind": eventAnim.StartTrail(); weaponType = 11; OneHanded = true; break;
 
-            case "Rondacomb": eventAnim.StartTrail(); weaponType = 11; OneHanded = true; break;
+            case "Rondracomb": eventAnim.StartTrail(); weaponType = 11; OneHanded = true; break;
 
             case "Tuzakknife": eventAnim.StartTrail(); weaponType = 11; OneHanded = true; break;
 
@@ -267,7 +267,7 @@ public class HeroInit : Stats
 
             case "Mace": eventAnim.StartTrail(); weaponType = 21; OneHanded = true; break;
 
-            case "Dwarfmallet": eventAnim.StartTrail(); weaponType = 22; OneHanded = false; break;
+            case "Dwarfmaller": eventAnim.StartTrail(); weaponType = 22; OneHanded = false; break;
 
             case "Mallet": eventAnim.StartTrail(); weaponType = 22; OneHanded = false; break;
 

@@ -452,7 +452,7 @@ public class MerchantGUI : MonoBehaviour
             {
                 if (GUI.Button(new Rect(Screen.width / 3, 50, 258, 40), "Buy"))
                 {
-                    CurentCollected curItem = gameObject.transform.GetComponent<TradePositionController>().GrabItemToSell(itemIDEquip);
+                    CurentCollected curItem = gameObject.transform.GetComponent<TradePositionController>().GetObjectFromInventory(itemIDEquip);
 
                     string NameOfItem = curItem.nameOfItem;
                     string PerabName = curItem.CollectPerabName;
@@ -461,8 +461,9 @@ public class MerchantGUI : MonoBehaviour
                     int price = myCamera.GetComponent<ReturnItemData>().ReturnPrice(PerabName, NameOfItem, typeOfCollect);
 
                     int money = myCamera.GetComponent<InventoryPositionController>().Money();
-                    if (money > price)
+                    if (money >= price)
                     {
+                        gameObject.transform.GetComponent<TradePositionController>().GrabItemToSell(itemIDEquip);
                         myCamera.GetComponent<InventoryPositionController>().BuyItem(price);
                         myCamera.GetComponent<InventoryPositionController>().AddToInventory(NameOfItem, PerabName, typeOfCollect);
                     }

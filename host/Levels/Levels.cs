@@ -115,6 +115,17 @@ namespace Host
             return go;
         }
 
+        // A task the hero taps (BonusHandler, RememberTask): the prefab, and an area where the hero turns his head to it
+        // (BonusTrigger; layer 9, which the tap's raycast skips, so taps still reach the task's own box).
+        static GameObject Task(string path, string name, float x, float z)
+        {
+            GameObject go = Place(path, name, x, z);
+            GameObject head = Host.Build.Box("HeadTrigger", go.transform, new Vector3(6, 2, 6), true, new Vector3(0, 1, 0)).gameObject;
+            head.layer = 9;
+            Add<BonusTrigger>(head);
+            return go;
+        }
+
         // A chest (tag "props", PropsHandler saves it as 50) with the item it drops.
         static GameObject Chest(float x, float z, string item = "", bool autoArmor = false)
         {

@@ -43,7 +43,7 @@ namespace Host
             Gate("MetalGate", -45, -55);
             Enemy(14, -60, -30, "VelikiVuk-NPC1", 5);
 
-            Place("Bonus/BonusTask", "BonusTask", 15, -15);
+            Task("Bonus/BonusTask", "BonusTask", 15, -15);
             Place("Extra/Collectables/TargetLevel1", "TargetLevel1", -15, -10);
             Chest(20, 25, "BroadSword");
             Chest(-25, 30, "", true);
@@ -94,7 +94,7 @@ namespace Host
 
             GameObject bonus = Spot("BonusTask", -20, -20, 3f, "NPC");
             Add<InstantiateCollOnGround>(bonus, i => i.creatureID = 81);
-            Place("Bonus/RememberTask", "RememberTask", 20, -25);
+            Task("Bonus/RememberTask", "RememberTask", 20, -25);
             Chest(30, 5, "Pailos");
             Teren("teren-3_load", 5, 6, -120, -100);
 
@@ -123,7 +123,7 @@ namespace Host
             Npc("Mirtor", -20, 15);
             Enemy(6, 60, 80, "SkeletonGeneral", 3);
 
-            Place("Bonus/BonusTask", "BonusTask", 20, -20);
+            Task("Bonus/BonusTask", "BonusTask", 20, -20);
             GameObject door = Gate("CryptDoor1", 30, 40, 3f);
             Add<DoorOpenning>(door);
             Area(door, 4f);
@@ -191,7 +191,7 @@ namespace Host
                 s.gtZemlja = Tex("Bonus/Signs/Zemlja");
             });
 
-            Place("Bonus/RememberTask", "RememberTask", 20, -20);
+            Task("Bonus/RememberTask", "RememberTask", 20, -20);
             Scroll("ParalysisStiffAsStone", -25, -25);
             Chest(30, 5, "Mace");
 

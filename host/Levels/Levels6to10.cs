@@ -16,7 +16,7 @@ namespace Host
 
             GameObject bonus = Spot("BonusTask", -20, 20, 3f, "NPC");
             Add<InstantiateCollOnGround>(bonus, i => i.creatureID = 81);
-            Place("Bonus/BonusTask", "BonusTask", 20, -20);
+            Task("Bonus/BonusTask", "BonusTask", 20, -20);
             Place("Extra/Collectables/OpenTunel", "OpenTunel", 40, -40);
             Place("Extra/Collectables/IndianaJones", "IndianaJones", 40, -30);
             GameObject door = Gate("CryptDoor", -40, 40, 3f);
@@ -54,7 +54,7 @@ namespace Host
             Area(lever, 3f).enabled = false;
             Add<NPCCollision>(lever);
             Add<SkinnedMeshRenderer>(Host.Build.Obj("polySurface1", lever.transform, P(60, 40, 1))).enabled = false;
-            Place("Bonus/BonusTask", "BonusTask", 55, 30);
+            Task("Bonus/BonusTask", "BonusTask", 55, 30);
 
             Spot("Ograda1", -30, 20, 4f);
             GameObject barrels = Obj("BarrelsWithHealth", -36, 26);
@@ -127,7 +127,7 @@ namespace Host
 
             Enemy(18, 10, 125, "OrkGeneral1");
             Enemy(18, -10, 125, "OrkGeneral2");
-            Place("Bonus/RememberTask", "RememberTask", 30, -30);
+            Task("Bonus/RememberTask", "RememberTask", 30, -30);
             Chest(25, 5, "OrlujskiCar");
 
             Pack(0, 70, 0, 3);
@@ -157,7 +157,7 @@ namespace Host
             Add<BoxCollider>(check, b => { b.isTrigger = true; b.size = new Vector3(1, 1, 1); });
             Add<CheckPortal>(check);
 
-            Place("Bonus/RememberTask", "RememberTask", 20, -20);
+            Task("Bonus/RememberTask", "RememberTask", 20, -20);
             Scroll("Storm", -20, -20);
             Chest(25, 5, "DusanSilni");
 
@@ -198,7 +198,7 @@ namespace Host
             GameObject tunnel = Obj("Tunel", 62, 94);
             Area(tunnel, 4f, true, 3f);
             Add<TunelTrigger>(tunnel);
-            Place("Extra/Collectables/BlockGate", "BlockGate", 70, 100);
+            Task("Extra/Collectables/BlockGate", "BlockGate", 70, 100);
             Obj("PositionOfCamera2", 75, 95).transform.position = P(75, 95, 5);
             Obj("thunderPosition", 80, 110).transform.position = P(80, 110, 3);
             GameObject rocks = Obj("padajuceKamenje", 80, 105);

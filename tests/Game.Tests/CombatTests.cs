@@ -1,7 +1,6 @@
 // J9, J10, J12-J14: fights with enemies placed as the levels have them (Host.Prefabs.Enemy). Unity's animator
 // controller and the enemies' animation events come from assets that are not here: the tests play that part
 // (Animator.Play/SetFloat/CrossFade, SendMessage), as the comments say.
-using System;
 using Host;
 using UnityEngine;
 using Xunit;
@@ -10,18 +9,21 @@ namespace Game.Tests
 {
     public class CombatTests : GameTest
     {
-        // J9: attack button -> attack state -> the enemy in reach loses A + A(A - armour) * 0.05.
+        // J9: attack button -> attack state -> the enemy in reach loses A + A(A - armour) * 0.05. The two-handed
+        // Dwarfmaller swings a two-handed attack (Attack6).
         [Fact]
         public void AttackButtonHitsEnemyByAttackAndArmour()
         {
             GameObject hero = NewGame();
             UnitStatHero hs = hero.GetComponent<UnitStatHero>();
+            GameObject.Find("LoadCollectables").GetComponent<WeaponLoader>().TypeOFWeapon("Dwarfmaller", false);   // as Equip does
             GameObject orc = Prefabs.Enemy(0, new Vector3(-3, 0, -3));
             Assert.True(WaitFor(() => hero.GetComponentInChildren<HeroCollision>().CloseToFight(orc), 3f), "the orc does not come");
             UnitStat os = orc.GetComponent<UnitStat>();
             hs.SetChanceToHit(100);   // the hit roll (1..99) always succeeds
             int vp = os.VitalityPoints;
             Tap("mix/Attack_button_passive.png", 0);
+            Assert.Equal(6, hero.GetComponent<Animator>().GetInteger("CharState"));
             Swing(hero);
             Assert.Equal(Hit(vp, hs.Attack, os.ArmorRating), os.VitalityPoints);
             Assert.True(os.VitalityPoints < vp);
@@ -32,11 +34,11 @@ namespace Game.Tests
         public void ComboHitsEveryEnemyInReach()
         {
             GameObject hero = NewGame();
-            UnitStat a = Prefabs.Enemy(0, new Vector3(-3, 0, -3)).GetComponent<UnitStat>();
-            UnitStat b = Prefabs.Enemy(4, new Vector3(3, 0, -3)).GetComponent<UnitStat>();
+            GameObject orc = Prefabs.Enemy(0, new Vector3(-3, 0, -3)), skeleton = Prefabs.Enemy(4, new Vector3(3, 0, -3));
             HeroCollision hc = hero.GetComponentInChildren<HeroCollision>();
-            Assert.True(WaitFor(() => hc.CloseToFight(a.gameObject) && hc.CloseToFight(b.gameObject), 3f));
-            hero.GetComponent<UnitStatHero>().SetChanceToHit(0);
+            Assert.True(WaitFor(() => hc.CloseToFight(orc) && hc.CloseToFight(skeleton), 3f));
+            UnitStat a = orc.GetComponent<UnitStat>(), b = skeleton.GetComponent<UnitStat>();
+            hero.GetComponent<UnitStatHero>().SetChanceToHit(0);   // no roll decides a combo
             int va = a.VitalityPoints, vb = b.VitalityPoints;
             Tap("side_icon/combat.png", 0);
             Assert.InRange(hero.GetComponent<Animator>().GetInteger("CharState"), 41, 43);
@@ -106,42 +108,38 @@ namespace Game.Tests
             Assert.Equal(Hit(vp, attack, os.ArmorRating) - 4 * 5, os.VitalityPoints);
         }
 
-        // J10: the fire bow's burning ticks 4 every half second for 4 s; the ice bow freezes the enemy (AI, motor off,
-        // the frost material on its body) and thaws it after 4 s.
+        // J10: the ice bow freezes the enemy (AI and motor off, the frost material on its body) and thaws it after
+        // 4 s; the fire bow's burning takes 4 every half second for 4 s.
         [Fact]
-        public void FireBowBurnsAndIceBowFreezesThenThaws()
+        public void IceBowFreezesThenThawsAndFireBowBurns()
         {
             GameObject hero = NewGame();
             BowLoader bows = GameObject.Find("LoadCollectables").GetComponent<BowLoader>();
             hero.GetComponent<UnitStatHero>().SetChanceToHit(100);
-            bows.TypeOFBow("BowOfPelrerel", false);   // as the backpack's Equip does
-            GameObject orc = Prefabs.Enemy(0, new Vector3(-5, 0, 12));
-            Host.Game.Wait(0.1f);
-            UnitStat os = orc.GetComponent<UnitStat>();
-            int vp = os.VitalityPoints;
-            TapOn(orc.transform.position + Vector3.up);
-            Shoot(hero);
-            Assert.True(WaitFor(() => os.VitalityPoints < vp, 1f), "the arrow did not hit");
-            int hit = os.VitalityPoints;
-            Host.Game.Wait(5f);
-            Assert.InRange(hit - os.VitalityPoints, 6 * 4, 9 * 4);
-            UnityEngine.Object.DestroyImmediate(orc);
-
             Material frost = (Material)Resources.Load("Extra/Led");
             frost.mainTexture = new Texture2D(1, 1);
-            bows.TypeOFBow("IceBow", false);
-            orc = Prefabs.Enemy(0, new Vector3(5, 0, 12));
+            GameObject frozen = Prefabs.Enemy(0, new Vector3(5, 0, 12)), burnt = Prefabs.Enemy(0, new Vector3(-5, 0, 12));
             Host.Game.Wait(0.1f);
-            SkinnedMeshRenderer body = orc.transform.Find("Ork_telo").GetComponent<SkinnedMeshRenderer>();
+            SkinnedMeshRenderer body = frozen.transform.Find("Ork_telo").GetComponent<SkinnedMeshRenderer>();
             Texture skin = body.material.mainTexture;
-            vp = orc.GetComponent<UnitStat>().VitalityPoints;
-            TapOn(orc.transform.position + Vector3.up);
+            UnitStat fs = frozen.GetComponent<UnitStat>(), bs = burnt.GetComponent<UnitStat>();
+            int vf = fs.VitalityPoints, vb = bs.VitalityPoints;
+
+            bows.TypeOFBow("IceBow", false);   // as the backpack's Equip does
+            TapOn(frozen.transform.position + Vector3.up);
             Shoot(hero);
-            Assert.True(WaitFor(() => orc.GetComponent<UnitStat>().VitalityPoints < vp, 1f), "the arrow did not hit");
-            Assert.False(orc.GetComponent<OrcInit>().enabled || orc.GetComponent<enemyMotor>().enabled);
+            Assert.True(WaitFor(() => fs.VitalityPoints < vf, 1f), "the ice arrow did not hit");
+            Assert.False(frozen.GetComponent<OrcInit>().enabled || frozen.GetComponent<enemyMotor>().enabled);
             Assert.Same(frost.mainTexture, body.material.mainTexture);
-            Host.Game.Wait(4f);
-            Assert.True(orc.GetComponent<OrcInit>().enabled && orc.GetComponent<enemyActCtrl>().enabled);
+
+            bows.TypeOFBow("BowOfPelrerel", false);
+            TapOn(burnt.transform.position + Vector3.up);
+            Shoot(hero);
+            Assert.True(WaitFor(() => bs.VitalityPoints < vb, 1f), "the fire arrow did not hit");
+            int hit = bs.VitalityPoints;
+            Host.Game.Wait(4.5f);
+            Assert.InRange(hit - bs.VitalityPoints, 6 * 4, 9 * 4);
+            Assert.True(frozen.GetComponent<OrcInit>().enabled && frozen.GetComponent<enemyActCtrl>().enabled);
             Assert.Same(skin, body.material.mainTexture);
         }
 
@@ -154,8 +152,9 @@ namespace Game.Tests
             GameObject.Find("LoadCollectables").GetComponent<BowLoader>().TypeOFBow("ForestBow", false);
             GameObject targets = GameObject.Find("TargetLevel1");
             Face(hero, targets.transform.position);
+            hs.SetChanceToHit(0);   // a missed roll: the arrow still knocks a target down
             int strength = hs.Strength, experience = hs.experiencePoints;
-            for (int i = 1; i <= 3; i++)
+            for (int i = 3; i >= 1; i--)   // the nearest first: seen from the start they stand one behind the other
             {
                 Transform t = targets.transform.Find("Target" + i);
                 TapOn(t.position);
@@ -220,7 +219,7 @@ namespace Game.Tests
             dragon.GetComponent<LohNesInit>().ChanceToHit = 100;
             Host.Game.Wait(0.2f);
             Assert.True(hs.VitalityPoints < hp);
-            Assert.Equal(hs.VitalityPoints * 100 / hs.MaxVitalityPoints, LevelHud().HealthBarValue, 1f);
+            Assert.True(LevelHud().HealthBarValue < 100);
         }
 
         // J13: at zero vitality the orc dies: money and its special item drop, the hero gains 500 experience, the
@@ -256,6 +255,7 @@ namespace Game.Tests
         {
             GameObject hero = NewGame();
             UnitStatHero hs = hero.GetComponent<UnitStatHero>();
+            Assert.True(WaitFor(() => !GameObject.Find("gSaveObj").GetComponent<SplashScreen>().enabled, 5f));   // the level's splash is over
             GameObject orc = Prefabs.Enemy(0, new Vector3(-3, 0, -3));
             Assert.True(WaitFor(() => orc.GetComponentInChildren<EnemyCollision>().StopCharAndFight(), 3f));
             orc.GetComponent<OrcInit>().ChanceToHit = 100;

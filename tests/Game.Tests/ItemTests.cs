@@ -203,7 +203,7 @@ namespace Game.Tests
             GameObject hero = NewGame();
             ExtraCollectables extras = GameObject.Find("LoadCollectables").GetComponent<ExtraCollectables>();
             extras.InstantiateKovceg("Buckler", false, 0, 0, -5, 0, 0, 0);          // as PropsHandler puts a level's chest
-            GameObject chest = GameObject.FindGameObjectWithTag("props");
+            GameObject chest = Array.Find(GameObject.FindGameObjectsWithTag("props"), p => p.transform.position.z == -5);
             Host.Game.HoldJoystick(0, -1, 1f);         // into the chest's opening trigger
             Assert.True(chest.animation.IsPlaying("OpenChest"));
             chest.SendMessage("DestroyChest");          // the OpenChest clip's event, as the animation fires it
@@ -215,16 +215,21 @@ namespace Game.Tests
             extras.InstantiatePergamentOnGround("Storm", 0, 0, -10, 0, 0, 0);
             extras.InstantiateRingOnGround(0, 0, -14, 0, 0, 0);
             extras.InstantiateSkullKeyOnGround(0, 0, -18, 0, 0, 0);
-            Host.Game.HoldJoystick(0, -1, 1.5f);
+            Host.Game.HoldJoystick(0, -1, 2.2f);
             Assert.Contains(Camera.main.GetComponent<Skills>().GetSkillsArray(), m => m != null && m.id == 8 && m.unLocked);
-            Assert.True(Shown("You have learned a new spell:\nStorm"), Host.Game.ListScreen());
+            Assert.True(WaitFor(() => Shown("You have learned a new spell:\nStorm"), 10f), Host.Game.ListScreen());
             HeroKeys keys = hero.GetComponent<HeroKeys>();
             Assert.True(keys.GetRingLvl3());
             Assert.False(keys.GetOldGateKey());
             Host.Game.HoldJoystick(0, -1, 1.2f);
             Assert.True(keys.GetOldGateKey());
-            Host.Game.Wait(9f);
-            Assert.True(Shown("You found the skull of the great white wolf!"), Host.Game.ListScreen());
+            Assert.True(WaitFor(() => Shown("You found the skull of the great white wolf!"), 10f), Host.Game.ListScreen());
+
+            // With the skull the level's Shrine opens the old gate (quest progress): set in front of it, he walks in.
+            GameObject shrine = GameObject.Find("Shrine");
+            hero.transform.position = shrine.transform.position + new Vector3(0, 0, 4);
+            Host.Game.HoldJoystick(0, -1, 0.5f);
+            Assert.True(GameObject.Find("MetalGate").animation.IsPlaying("OldGate-Open"));
             Assert.Empty(Player.errors);
         }
     }

@@ -1,36 +1,57 @@
+// J22 (map and fog of war) in level 1, whose map spans Marker1..Marker2 (-180..180): the fog grid has a cell a metre.
 using System;
+using System.IO;
 using Host;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Game.Tests
 {
     public class MapTests : GameTest
     {
-        readonly ITestOutputHelper output;
-        public MapTests(ITestOutputHelper o) { output = o; }
-
+        // The hero reveals the grid around him as he walks; the map page shows the map where revealed and black
+        // elsewhere, his arrow and the active quest's marker; fog level 1 with too few coins is refused, with enough it
+        // widens the radius and autosaves, and so does level 2.
         [Fact]
-        public void Explore()
+        public void J22_FogRevealsAroundTheHeroTheMapShowsItAndALargerRadiusIsBought()
         {
-            constants.FOG_WAR_LEVEL = 0;
             GameObject hero = NewGame();
-            FogOfWar fow = Camera.main.GetComponent<FogOfWar>();
-            bool[,] m = fow.GetMapMatrix();
-            output.WriteLine("start " + m[180, 180] + " " + m[180, 200] + " " + m[180, 197]);
-            Host.Game.HoldJoystick(0, 1, 3f);
+            bool[,] grid = Camera.main.GetComponent<FogOfWar>().GetMapMatrix();
+            Assert.True(grid[180, 180] && !grid[180, 200]);   // at the centre, radius 18
+            Assert.True(Host.Game.HoldJoystick(0, 1, 3f));     // about 12 m north
             Host.Game.Wait(1f);
-            output.WriteLine("pos " + hero.transform.position + " " + m[180, 205] + " " + m[180, 212]);
-            Assert.True(Host.Game.Tap("mix/map.png")); Host.Game.Wait(0.3f);
-            output.WriteLine(Host.Game.ListScreen());
-            Texture2D t = (Texture2D)GameObject.Find("mapa").GetComponent<UIToolkit>().material.mainTexture;
-            output.WriteLine(t.name + " " + t.width + "x" + t.height + " " + t.GetPixel(180, t.height - 180) + " " + t.GetPixel(10, t.height - 10));
+            Assert.True(grid[180, 205] && !grid[180, 215]);
+
+            // The map's art is absent: two of its pixels are painted, one revealed, one not.
+            UIToolkit mapKit = GameObject.Find("mapa").GetComponent<UIToolkit>();
+            Texture2D art = (Texture2D)mapKit.material.mainTexture;
+            int top = art.height - 6;   // the fog map's height (FogMap), which flips the rows
+            art.SetPixel(180, top - 200, Color.green);
+            art.SetPixel(20, top - 20, Color.green);
+            Tap("mix/map.png", 0.3f);
+            Texture2D shown = (Texture2D)mapKit.material.mainTexture;
+            Assert.True(shown.GetPixel(180, top - 200) == Color.green && shown.GetPixel(20, top - 20) == Color.black);
+            Assert.True(Shown("mapa/up.png"), Host.Game.ListScreen());
+            Assert.Single(Host.Game.ScreenItems().FindAll(e => e.Key == "mapa/mark.png"));   // quest 1: the smith
+
             Tap("Fog of war");
-            output.WriteLine(Host.Game.ListScreen());
             Tap("Buy");
-            output.WriteLine(Host.Game.ListScreen());
-            foreach (string e in Player.errors) output.WriteLine("ERR " + e);
+            Assert.True(Shown("Not enough gold coins! Get gems in the market and exchange them for coins."), Host.Game.ListScreen());
+            Assert.Equal(0, constants.FOG_WAR_LEVEL);
+            InventoryPositionController bag = Camera.main.GetComponent<InventoryPositionController>();
+            bag.AddMoney(100);   // as gathered in the level
+            string autosave = Path.Combine(dataPath, "heroSave" + constants.HERO_SAVE_SLOT + constants.SAVEGAME_EXT);
+            Assert.False(File.Exists(autosave));
+            Tap("Buy", 1f);
+            Assert.Equal(1, constants.FOG_WAR_LEVEL);
+            Assert.Equal(100 - constants.FOG_WAR_LEVEL_1_PRICE, bag.Money());
+            Assert.True(File.Exists(autosave));
+            Assert.True(grid[180, 225] && !grid[180, 232]);   // radius 35
+            Tap("Buy", 1f);
+            Assert.Equal(2, constants.FOG_WAR_LEVEL);
+            Assert.Equal(100 - constants.FOG_WAR_LEVEL_1_PRICE - constants.FOG_WAR_LEVEL_2_PRICE, bag.Money());
+            Assert.True(grid[180, 235]);   // radius 45
+            Assert.Empty(Player.errors);
         }
     }
 }

@@ -1,5 +1,4 @@
 // J7 (move and camera) and J8 (tap to target) in level 1, driven through the stand-in device's touches.
-using System;
 using Host;
 using UnityEngine;
 using Xunit;

@@ -1,18 +1,19 @@
-// J23: doors, gates, the password cave, bonus tasks, plate puzzles, barrels and cut-scene cameras.
+// J23: doors, gates, the password cave, bonus tasks, plate puzzles, barrels and cut-scene cameras, in the levels as
+// the start builds them (host/Levels). Level N is reached as the previous level's end reaches it: New game, then
+// gameManager.goToLevel(N). The hero's walk is a move of his transform; the triggers on the way fire in the next
+// physics steps.
 using System;
-using Host;
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
+using Object = UnityEngine.Object;
 
 namespace Game.Tests
 {
     public class PuzzleTests : GameTest
     {
-        readonly ITestOutputHelper output;
-        public PuzzleTests(ITestOutputHelper output) { this.output = output; }
+        const string AttackButton = "mix/Attack_button_passive.png";
 
-        // New game, then the level as the previous level's end loads it (gameManager.goToLevel).
         static GameObject Level(int n)
         {
             NewGame();
@@ -25,315 +26,213 @@ namespace Game.Tests
             return Hero();
         }
 
-        // The hero walks to a place (set there; the triggers on the way fire in the next physics steps).
         static void WalkTo(GameObject hero, Vector3 to)
         {
             hero.transform.position = to;
             Host.Game.Wait(0.3f);
         }
 
-        void Errors(int from)
+        static void EndDialog()
         {
-            for (int i = from; i < Player.errors.Count; i++) output.WriteLine("ERR " + Player.errors[i].Split('\n')[0] + " | " + (Player.errors[i].Split('\n').Length > 1 ? Player.errors[i].Split('\n')[1] : ""));
+            for (int i = 0; i < 12 && Shown("dialog/background.png"); i++)
+                Tap("dialog/background.png");
         }
 
-        [Fact]
-        public void Explore4()
+        static Quests Quests()
         {
-            GameObject hero = Level(4);
-            int e = Player.errors.Count;
-            GameObject door = GameObject.Find("CryptDoor1");
-            WalkTo(hero, door.transform.position + new Vector3(0, 0, -1));
-            output.WriteLine("door " + door.animation.IsPlaying("OpeningDoor"));
-            GameObject door2 = GameObject.Find("CryptDoor2");
-            WalkTo(hero, door2.transform.position + new Vector3(0, 0, -1));
-            output.WriteLine("door2 " + door2.animation.IsPlaying("OpeningDoor2"));
-            Errors(e);
+            return Camera.main.GetComponent<Quests>();
         }
 
-        [Fact]
-        public void Explore5()
-        {
-            GameObject hero = Level(5);
-            int e = Player.errors.Count;
-            hero.GetComponent<HeroKeys>().SetKilledEnemiesTrue();
-            GameObject table = GameObject.Find("PasswordTable");
-            WalkTo(hero, table.transform.position);
-            foreach (var kv in Player.drawnGUI) output.WriteLine(kv.Key + " " + kv.Value);
-            Errors(e);
-        }
-
-        [Fact]
-        public void Explore1()
-        {
-            GameObject hero = Level(1);
-            int e = Player.errors.Count;
-            GameObject shrine = GameObject.Find("Shrine");
-            WalkTo(hero, shrine.transform.position + new Vector3(0, 0, -1.5f));
-            for (int i = 0; i < 12 && Shown("dialog/background.png"); i++) Tap("dialog/background.png");
-            Host.Game.Wait(0.5f);
-            GameObject cam = GameObject.Find("CameraOldGate(Clone)");
-            output.WriteLine("cam " + (cam != null) + " prio " + hero.GetComponent<HeroController>().priority);
-            if (cam != null) output.WriteLine("pos " + cam.transform.position + " anim " + cam.animation.IsPlaying("cameraOldGate"));
-            Host.Game.Wait(3f);
-            if (cam != null) output.WriteLine("pos " + cam.transform.position + " anim " + cam.animation.IsPlaying("cameraOldGate"));
-            if (cam != null) cam.SendMessage("StopAnim");
-            for (int i = 0; i < 10 && cam != null; i++)
-            {
-                Host.Game.Wait(0.3f);
-                if (cam == null) break;
-                Quaternion m = Camera.main.transform.rotation;
-                Quaternion t = new Quaternion(m.x, m.y, m.z, 1);
-                output.WriteLine("t " + Time.time + " pos " + cam.transform.position + " main " + Camera.main.transform.position + " rot " + cam.transform.rotation + " main " + m + " dot " + Quaternion.Dot(cam.transform.rotation, t));
-            }
-            output.WriteLine("cam " + (cam != null) + " prio " + hero.GetComponent<HeroController>().priority);
-            GameObject wolf = GameObject.Find("VelikiVuk-NPC1");
-            output.WriteLine("wolf " + (wolf != null) + " " + (wolf != null && wolf.activeInHierarchy));
-            wolf.GetComponent<UnitStat>().KillInstantly();
-            Host.Game.Wait(2f);
-            GameObject key = GameObject.Find("Key(Clone)");
-            output.WriteLine("key " + (key != null));
-            WalkTo(hero, key.transform.position);
-            output.WriteLine("haskey " + hero.GetComponent<HeroKeys>().GetOldGateKey());
-            WalkTo(hero, hero.transform.position + new Vector3(20, 0, 0));
-            WalkTo(hero, shrine.transform.position + new Vector3(0, 0, -1.5f));
-            GameObject gate = GameObject.Find("MetalGate");
-            output.WriteLine("gate " + gate.animation.IsPlaying("OldGate-Open"));
-            Errors(e);
-        }
-
-        static void Swipe(float from, int steps)
-        {
-            Host.Game.Drag(from, 360, from + 20 * steps, 360, steps * Player.frameTime);
-        }
-
-        [Fact]
-        public void ExplorePlate6()
-        {
-            GameObject hero = Level(6);
-            int e = Player.errors.Count;
-            GameObject task = ((BonusHandler)UnityEngine.Object.FindObjectOfType(typeof(BonusHandler))).gameObject;
-            TapTask(hero, task);
-            Host.Game.Wait(0.1f);
-            GameObject cam = GameObject.Find("Camera6level(Clone)");
-            output.WriteLine("cam " + (cam != null));
-            float x = 640;
-            for (int k = 0; k < 3; k++) { Swipe(x, 3); x += 60; Host.Game.Wait(0.2f); output.WriteLine("k " + k + " " + cam.transform.Find("PlaneLayer" + (k + 2)).rotation.eulerAngles); }
-            Host.Game.Wait(1f);
-            output.WriteLine("task " + (task != null) + " cam " + (cam != null) + " tunel " + (GameObject.Find("OpenTunel") != null));
-            Errors(e);
-        }
-
-        [Fact]
-        public void ExplorePlate10()
-        {
-            GameObject hero = Level(10);
-            int e = Player.errors.Count;
-            Quests q = Camera.main.GetComponent<Quests>();
-            q.ActivateQuest(4);
-            GameObject task = GameObject.Find("BlockGate");
-            TapTask(hero, task);
-            Host.Game.Wait(0.1f);
-            GameObject cam = GameObject.Find("Camera10Puzzle(Clone)");
-            output.WriteLine("cam " + (cam != null));
-            float x = 640;
-            for (int k = 0; k < 3; k++) { Swipe(x, 2); x += 40; Host.Game.Wait(0.2f); }
-            Host.Game.Wait(1f);
-            GameObject rc = GameObject.Find("CameraRocks(Clone)");
-            output.WriteLine("rocks cam " + (rc != null));
-            Host.Game.Wait(2f);
-            output.WriteLine("task " + (task != null) + " cam " + (cam != null) + " q4 " + q.IsFinishedQuest(4) + " q5 " + q.IsActivateQuest(5) + " falling " + GameObject.Find("padajuceKamenje").animation.IsPlaying("falling"));
-            if (rc != null) rc.SendMessage("StopAnim");
-            Host.Game.Wait(0.5f);
-            output.WriteLine("rocks cam " + (rc != null));
-            // prisoner camera
-            GameObject pr = GameObject.Find("Prisoner");
-            WalkTo(hero, pr.transform.position + new Vector3(0, 0, -1.5f));
-            for (int i = 0; i < 12 && Shown("dialog/background.png"); i++) Tap("dialog/background.png");
-            Host.Game.Wait(0.5f);
-            GameObject sc = GameObject.Find("Camera10ShowRocks(Clone)");
-            output.WriteLine("show cam " + (sc != null));
-            // cage
-            GameObject cage = GameObject.Find("Cage");
-            WalkTo(hero, cage.transform.position);
-            output.WriteLine("cage " + cage.animation.IsPlaying("OpeningDoor"));
-            Errors(e);
-        }
-
-        [Fact]
-        public void Explore7()
-        {
-            GameObject hero = Level(7);
-            int e = Player.errors.Count;
-            Quests q = Camera.main.GetComponent<Quests>();
-            GameObject b1 = GameObject.Find("bure1");
-            output.WriteLine("barrels " + (b1 != null));
-            for (int i = 1; i <= 4; i++)
-            {
-                GameObject b = GameObject.Find("bure" + i);
-                output.WriteLine("b " + i + " fire " + b.GetComponent<colliderDestroy>().thisBarrelHasFire);
-                WalkTo(hero, b.transform.position + new Vector3(0, 0, -1f));
-                Tap("mix/Attack_button_passive.png", 0.1f);
-                hero.SendMessage("DoDamagageOnEnemy");
-                Host.Game.Wait(0.6f);
-                output.WriteLine("  gone " + (b == null) + " raspad " + " map " + (GameObject.Find("Map(Clone)") != null));
-                WalkTo(hero, new Vector3(0, 0, 0));
-            }
-            // lever
-            GameObject lever = GameObject.Find("Poluga");
-            GameObject task = ((BonusHandler)UnityEngine.Object.FindObjectOfType(typeof(BonusHandler))).gameObject;
-            TapTask(hero, task);
-            Host.Game.Wait(0.1f);
-            foreach (var kv in Player.drawnGUI) output.WriteLine(kv.Key + " " + kv.Value);
-            Tap("EmptyButton", 2f);
-            output.WriteLine("lever " + lever.GetComponent<BoxCollider>().enabled + " task " + (task != null));
-            // catapult
-            q.ActivateQuest(3);
-            GameObject cat = GameObject.Find("OgreShovelQuest");
-            WalkTo(hero, cat.transform.position + new Vector3(0, 0, -2f));
-            output.WriteLine("catapult " + cat.animation.IsPlaying("Catapult"));
-            for (int i = 0; i < 12 && Shown("dialog/background.png"); i++) Tap("dialog/background.png");
-            cat.SendMessage("Fire");
-            Host.Game.Wait(1.6f);
-            output.WriteLine("camcat " + (GameObject.Find("CameraCatapult(Clone)") != null));
-            Host.Game.Wait(1f);
-            GameObject gate = GameObject.Find("OrcGate");
-            output.WriteLine("gate " + gate.animation.IsPlaying("Take 001") + " " + gate.GetComponent<BoxCollider>().enabled);
-            Errors(e);
-        }
-
-        [Fact]
-        public void ExploreMore()
-        {
-            GameObject hero = Level(3);
-            int e = Player.errors.Count;
-            GameObject t = GameObject.Find("TerenParts2");
-            GameObject on = GameObject.Find("TerenPart2");
-            output.WriteLine("on " + on.activeSelf + " far " + t.GetComponent<TriggerTerenParts>().partsOff[0].activeSelf);
-            for (float z = -5; z <= 5; z += 0.5f) { hero.transform.position = t.transform.position + new Vector3(0, 0, z); Host.Game.Wait(0.1f); }
-            output.WriteLine("on " + on.activeSelf + " far " + t.GetComponent<TriggerTerenParts>().partsOff[0].activeSelf);
-            for (float z = 5; z >= -5; z -= 0.5f) { hero.transform.position = t.transform.position + new Vector3(0, 0, z); Host.Game.Wait(0.1f); }
-            output.WriteLine("on " + on.activeSelf + " far " + t.GetComponent<TriggerTerenParts>().partsOff[0].activeSelf);
-            GameObject l = GameObject.Find("teren-3_load4");
-            WalkTo(hero, l.transform.position);
-            output.WriteLine("load4 gone " + (l == null) + " on3 " + GameObject.Find("TerenParts3").GetComponent<TriggerTerenParts>().parts[0].activeSelf);
-            Errors(e);
-
-            Coordinator().goToLevel(6);
-            Assert.True(WaitFor(() => Application.loadedLevel == 6 && Coordinator() != null && Coordinator().start && Coordinator().levelNum == 6));
-            Host.Game.Wait(1f);
-            hero = Hero();
-            e = Player.errors.Count;
-            GameObject door = GameObject.Find("CryptDoor");
-            WalkTo(hero, door.transform.Find("DoorTrigger").position);
-            output.WriteLine("door6 " + door.animation.IsPlaying("OpenDoor"));
-            Errors(e);
-
-            Coordinator().goToLevel(8);
-            Assert.True(WaitFor(() => Application.loadedLevel == 8 && Coordinator() != null && Coordinator().start && Coordinator().levelNum == 8));
-            Host.Game.Wait(1f);
-            hero = Hero();
-            e = Player.errors.Count;
-            Quests q = Camera.main.GetComponent<Quests>();
-            GameObject g8 = GameObject.Find("VrataGornjiGrad");
-            WalkTo(hero, g8.transform.position);
-            output.WriteLine("gate8 " + GameObject.Find("VrataGornjiGradKrilo").animation.IsPlaying("OpenGateLevel8"));
-            q.ActivateQuest(2);
-            GameObject vz = GameObject.Find("VojnickaZelja");
-            WalkTo(hero, vz.transform.position + new Vector3(0, 0, -1.5f));
-            for (int i = 0; i < 12 && Shown("dialog/background.png"); i++) Tap("dialog/background.png");
-            WalkTo(hero, vz.transform.position + new Vector3(0, 0, -20f));
-            output.WriteLine("vz " + vz.name + " metal " + GameObject.Find("MetalGate").animation.IsPlaying("OldGate-Open") + " pos " + vz.transform.position);
-            Errors(e);
-
-            Coordinator().goToLevel(9);
-            Assert.True(WaitFor(() => Application.loadedLevel == 9 && Coordinator() != null && Coordinator().start && Coordinator().levelNum == 9));
-            Host.Game.Wait(1f);
-            hero = Hero();
-            e = Player.errors.Count;
-            GameObject pc = GameObject.Find("PortalCheck");
-            output.WriteLine("portal " + pc.transform.parent.GetComponent<MeshCollider>().enabled);
-            WalkTo(hero, pc.transform.position);
-            output.WriteLine("portal " + pc.transform.parent.GetComponent<MeshCollider>().enabled);
-            UnityEngine.Object.Destroy(GameObject.Find("SkeletonGeneral1"));
-            WalkTo(hero, Vector3.zero);
-            WalkTo(hero, pc.transform.position);
-            output.WriteLine("portal " + pc.transform.parent.GetComponent<MeshCollider>().enabled);
-            Errors(e);
-        }
-
-        static void TapOn(Vector3 world)
-        {
-            Camera c = Camera.main;
-            Vector3 l = c.transform.InverseTransformPoint(world);
-            float tan = Mathf.Tan(c.fieldOfView * Mathf.Deg2Rad / 2), aspect = (float)Screen.width / Screen.height;
-            Host.Game.Tap((l.x / l.z / (tan * aspect) + 1) / 2 * Screen.width, (1 - (l.y / l.z / tan + 1) / 2) * Screen.height);
-        }
-
-        // The hero steps in front of a tapped task (the camera behind him), and the player taps it.
+        // The hero stands in front of a task (the camera behind him) and the player taps it on the screen.
         static void TapTask(GameObject hero, GameObject task)
         {
             Vector3 f = Camera.main.transform.forward;
             f.y = 0;
             WalkTo(hero, task.transform.position - f.normalized * 5f);
             Host.Game.Wait(1f);
-            TapOn(task.transform.position + Vector3.up);
-        }
-
-        [Fact]
-        public void ExploreBug()
-        {
-            GameObject hero = Level(1);
-            int e = Player.errors.Count;
-            UnitStatHero st = hero.GetComponent<UnitStatHero>();
-            int dex = st.Dexterity;
-            GameObject task = GameObject.Find("BonusTask");
-            TapTask(hero, task);
+            Camera c = Camera.main;
+            Vector3 l = c.transform.InverseTransformPoint(task.transform.position + Vector3.up);
+            float tan = Mathf.Tan(c.fieldOfView * Mathf.Deg2Rad / 2), aspect = (float)Screen.width / Screen.height;
+            Host.Game.Tap((l.x / l.z / (tan * aspect) + 1) / 2 * Screen.width, (1 - (l.y / l.z / tan + 1) / 2) * Screen.height);
             Host.Game.Wait(0.1f);
-            output.WriteLine("ruka " + Shown("ruka") + " " + Shown("buba"));
-            for (int i = 0; i < 30 && Shown("ruka"); i++)
-            {
-                if (Shown("buba")) Tap("buba", 0.1f); else Host.Game.Wait(0.1f);
-            }
-            output.WriteLine("dex " + dex + " -> " + st.Dexterity + " task " + (task != null));
-            Errors(e);
         }
 
         [Fact]
-        public void ExploreMemory()
-        {
-            GameObject hero = Level(3);
-            int e = Player.errors.Count;
-            UnitStatHero st = hero.GetComponent<UnitStatHero>();
-            int vit = st.Vitality;
-            GameObject task = GameObject.Find("RememberTask");
-            TapTask(hero, task);
-            Host.Game.Wait(0.1f);
-            foreach (var kv in Player.drawnGUI) output.WriteLine(kv.Key + " " + kv.Value);
-            Tap("Munja");
-            output.WriteLine("vit " + vit + " -> " + st.Vitality + " task " + (task != null));
-            Errors(e);
-        }
-
-        [Fact]
-        public void ExplorePlate4()
+        public void CryptDoorsOpenOnTheHerosStep()
         {
             GameObject hero = Level(4);
-            int e = Player.errors.Count;
-            UnitStatHero st = hero.GetComponent<UnitStatHero>();
-            int vit = st.Vitality;
+            GameObject door = GameObject.Find("CryptDoor1"), door2 = GameObject.Find("CryptDoor2");
+            Assert.False(door.animation.IsPlaying("OpeningDoor"));
+            WalkTo(hero, door.transform.position + new Vector3(0, 0, -1));
+            Assert.True(door.animation.IsPlaying("OpeningDoor"));
+            WalkTo(hero, door2.transform.position + new Vector3(0, 0, -1));
+            Assert.True(door2.animation.IsPlaying("OpeningDoor2"));
+        }
+
+        // Level 1: the Shrine's first talk gives the wolf quest and shows the old gate by its cut-scene camera, which
+        // returns to the hero when its clip ends (StopAnim, the clip's last event, fired as Unity would). The gate stays
+        // shut until the hero brings the skull key that the great wolf drops.
+        [Fact]
+        public void ShrineShowsTheOldGateAndTheSkullKeyOpensIt()
+        {
+            GameObject hero = Level(1);
+            HeroController hc = hero.GetComponent<HeroController>();
+            GameObject shrine = GameObject.Find("Shrine"), gate = GameObject.Find("MetalGate");
+            Vector3 atShrine = shrine.transform.position + new Vector3(0, 0, -1.5f);
+            WalkTo(hero, atShrine);
+            EndDialog();
+            Assert.True(Quests().IsActivateQuest(5));
+            GameObject cam = GameObject.Find("CameraOldGate(Clone)");
+            Assert.True(cam != null && hc.priority, "the old gate's camera did not start");
+            Assert.True(WaitFor(() => cam.animation.IsPlaying("cameraOldGate"), 3f), "the camera did not reach the gate");
+            cam.SendMessage("StopAnim");
+            Assert.True(WaitFor(() => cam == null, 20f), "the camera did not come back");
+            Assert.False(hc.priority);
+            Assert.False(gate.animation.IsPlaying("OldGate-Open"));
+
+            // The wolf's death (a direct kill: fights are J9's) drops the key; the hero picks it up and returns.
+            GameObject.Find("VelikiVuk-NPC1").GetComponent<UnitStat>().KillInstantly();
+            GameObject key = null;
+            Assert.True(WaitFor(() => (key = GameObject.Find("Key(Clone)")) != null, 3f), "no key dropped");
+            WalkTo(hero, key.transform.position);
+            Assert.True(hero.GetComponent<HeroKeys>().GetOldGateKey());
+            Host.Game.Wait(0.1f);
+            Assert.True(key == null);
+            WalkTo(hero, atShrine);
+            Assert.True(gate.animation.IsPlaying("OldGate-Open"));
+        }
+
+        // Level 5: the table by the cave opens only to the hero who has the footman's key (the archers killed; set
+        // directly, that dialog is J21's); a wrong order of symbols leaves the cave shut, Sun-Fire-Water opens it.
+        [Fact]
+        public void PasswordCaveOpensOnlyInTheRightOrder()
+        {
+            GameObject hero = Level(5);
+            GameObject table = GameObject.Find("PasswordTable"), cave = GameObject.Find("CaveDoor");
+            WalkTo(hero, table.transform.position);
+            Assert.False(Shown("SezamTable"));
+            WalkTo(hero, Vector3.zero);
+            hero.GetComponent<HeroKeys>().SetKilledEnemiesTrue();
+            WalkTo(hero, table.transform.position);
+            Assert.True(Shown("SezamTable"));
+            Assert.False(Shown(AttackButton));
+
+            // The three empty slots are drawn right after the nine symbols.
+            List<KeyValuePair<string, Rect>> drawn = Player.drawnGUI;
+            int z = drawn.FindIndex(d => d.Key == "Zemlja");
+            Rect[] slots = { drawn[z + 1].Value, drawn[z + 2].Value, drawn[z + 3].Value };
+            Action<string, int> put = (symbol, slot) =>
+            {
+                Tap(symbol, 0.1f);
+                Host.Game.Tap(slots[slot].center.x, slots[slot].center.y);
+                Host.Game.Wait(0.1f);
+            };
+            put("Voda", 0);
+            put("Vatra", 1);
+            put("Sunce", 2);
+            Assert.False(cave.animation.IsPlaying("VrataPecine"));
+            Assert.True(Shown("SezamTable"));
+
+            put("Sunce", 0);
+            put("Voda", 2);
+            Assert.True(cave.animation.IsPlaying("VrataPecine"));
+            Assert.False(Shown("SezamTable"));
+            Assert.True(Shown(AttackButton));
+            cave.SendMessage("UnlockPassageToCave");   // the door clip's event, as Unity fires it
+            Assert.True(cave.GetComponent<CaveDoor>().unlocked);
+        }
+
+        // Level 1: the knife-and-bug task: each bug the player hits counts; enough hits raise the dexterity and drop
+        // the reward.
+        [Fact]
+        public void BugTaskRaisesDexterity()
+        {
+            GameObject hero = Level(1);
+            UnitStatHero stats = hero.GetComponent<UnitStatHero>();
+            int dexterity = stats.Dexterity, experience = stats.experiencePoints;
             GameObject task = GameObject.Find("BonusTask");
             TapTask(hero, task);
+            Assert.True(Shown("ruka"));
+            Assert.False(Shown(AttackButton));
+            for (int i = 0; i < 40 && Shown("ruka"); i++)
+            {
+                if (Shown("buba"))
+                    Tap("buba", 0.1f);
+                else
+                    Host.Game.Wait(0.1f);
+            }
             Host.Game.Wait(0.1f);
-            GameObject cam = GameObject.Find("Camera4level(Clone)");
-            output.WriteLine("cam " + (cam != null));
-            Transform plane = cam.transform.Find("PlaneIn");
-            output.WriteLine("rot " + plane.rotation.eulerAngles);
-            Host.Game.Drag(640, 360, 700, 360, 3 * Player.frameTime);
-            output.WriteLine("rot " + plane.rotation.eulerAngles);
+            Assert.Equal(dexterity + 1, stats.Dexterity);
+            Assert.True(stats.experiencePoints > experience);
+            Assert.True(task == null);
+            Assert.True(Shown(AttackButton));
+        }
+
+        // Level 4: the crypt's plate turns 15 degrees per swipe step; let go off the mark it stays, on the mark the
+        // crypt unlocks once (vitality +1) and the puzzle's camera goes.
+        [Fact]
+        public void CryptPlatePuzzleRaisesVitalityOnce()
+        {
+            GameObject hero = Level(4);
+            UnitStatHero stats = hero.GetComponent<UnitStatHero>();
+            int vitality = stats.Vitality;
+            TapTask(hero, GameObject.Find("BonusTask"));
+            GameObject puzzle = GameObject.Find("Camera4level(Clone)");
+            Assert.True(puzzle != null && !Shown(AttackButton));
+
+            Host.Game.Drag(640, 360, 680, 360, 2 * Player.frameTime);
+            Host.Game.Wait(0.2f);
+            Assert.True(puzzle != null);
+            Assert.Equal(vitality, stats.Vitality);
+
+            Host.Game.Drag(680, 360, 700, 360, Player.frameTime);
             Host.Game.Wait(1f);
-            output.WriteLine("vit " + vit + " -> " + st.Vitality + " task " + (task != null) + " cam " + (cam != null));
-            Errors(e);
+            Assert.Equal(vitality + 1, stats.Vitality);
+            Assert.True(puzzle == null);
+            Assert.True(Shown(AttackButton));
+        }
+
+        // Level 7: the hero's swing (the attack clip's DoDamagageOnEnemy event, fired as Unity would) breaks the barrel
+        // he stands at; only the one that holds the fire drops the map.
+        [Fact]
+        public void OnlyTheFireBarrelDropsTheMap()
+        {
+            GameObject hero = Level(7);
+            List<GameObject> barrels = new List<GameObject>();
+            foreach (Transform b in GameObject.Find("BarrelsWithHealth").transform)
+                barrels.Add(b.gameObject);
+            GameObject fire = barrels.Find(b => b.GetComponent<colliderDestroy>().thisBarrelHasFire);
+            GameObject plain = barrels.Find(b => b != fire);
+            Assert.Single(barrels.FindAll(b => b.GetComponent<colliderDestroy>().thisBarrelHasFire));
+            foreach (GameObject barrel in new[] { plain, fire })
+            {
+                WalkTo(hero, barrel.transform.position + new Vector3(0, 0, -1));
+                Tap(AttackButton, 0.1f);
+                hero.SendMessage("DoDamagageOnEnemy");
+                Assert.True(barrel.animation.IsPlaying("raspad"));
+                Host.Game.Wait(0.5f);
+                Assert.True(barrel == null);
+                Assert.Equal(barrel == fire, GameObject.Find("Map") != null);
+                WalkTo(hero, Vector3.zero);
+            }
+        }
+
+        // Level 7: with the catapult quest (given by the orc general's dialog, J21's), the catapult charges as the
+        // hero comes; its clip's Fire event shoots, the catapult camera shows the ball breaking the orcs' gate.
+        [Fact]
+        public void CatapultBallBreaksTheOrcGate()
+        {
+            GameObject hero = Level(7);
+            GameObject catapult = GameObject.Find("OgreShovelQuest"), gate = GameObject.Find("OrcGate");
+            Quests().ActivateQuest(3);
+            WalkTo(hero, catapult.transform.position + new Vector3(0, 0, -2));
+            Assert.True(catapult.animation.IsPlaying("Catapult"));
+            EndDialog();
+            catapult.SendMessage("Fire");
+            Assert.True(WaitFor(() => GameObject.Find("CameraCatapult(Clone)") != null, 2f), "no catapult camera");
+            Assert.True(WaitFor(() => gate.animation.IsPlaying("Take 001"), 2f), "the gate did not break");
+            Assert.False(gate.GetComponent<BoxCollider>().enabled);
+            Assert.True(WaitFor(() => GameObject.Find("CameraCatapult(Clone)") == null, 5f));
         }
     }
 }

@@ -1,70 +1,161 @@
+// J21 (NPCs and quests) in level 1 and J24 (the tutorial overlay), from the program's start.
 using System;
+using System.Collections.Generic;
 using Host;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Game.Tests
 {
     public class QuestTests : GameTest
     {
-        readonly ITestOutputHelper output;
-        public QuestTests(ITestOutputHelper o) { output = o; }
-
+        // J21: in Serbian, the hero walks into the smith: his dialog plays (his portrait, the Serbian lines, a tap
+        // advances, the HUD comes back after the last), quest 1 finishes and quest 2 starts with the quest button
+        // flashing again; the quest page lists the finished quest first, then the open one, with its description.
         [Fact]
-        public void Explore()
+        public void J21_TheSmithsDialogPlaysAndMovesTheQuestsOn()
         {
-            GameObject coordinator = GameObject.Find("GameCoordinator");
-            Host.Build.Add<SplashScreen>(coordinator);
-            GameObject tutor = Host.Build.Obj("TutorObj");
-            Explain ex = Host.Build.Add<Explain>(tutor, e => { e.textBox = Scenes.Texture("GUI/Tutorial/TextBox"); e.leftdownArrow1 = Scenes.Texture("GUI/Tutorial/LeftDown1"); e.leftdownArrow2 = Scenes.Texture("GUI/Tutorial/LeftDown2"); });
+            Tap("Language");
+            TapNth("main_menu/exit.png", 1);   // the Serbian flag
+            Tap("Nazad");
+            Tap("Nova igra");
+            Tap("Lako");
+            Tap("choose_hero/perxan.png");
+            Assert.True(WaitFor(() => Application.loadedLevel == 1 && Coordinator() != null && Coordinator().start));
             Host.Game.Wait(1f);
-            foreach (var e in Player.drawnGUI) output.WriteLine(e.Key + " " + e.Value);
-            ex.SetProgress(5); ex.SetStatsActive();
-            Host.Game.Wait(3.2f);
-            foreach (var e in Player.drawnGUI) output.WriteLine(e.Key + " " + e.Value);
-            Assert.True(Host.Game.Tap("skip"));
-            Assert.True(WaitFor(() => Application.loadedLevel == 1 && Coordinator() != null && Coordinator().start), "level 1 did not start");
-            Host.Game.Wait(2f);
-            output.WriteLine(Host.Game.ListScreen());
-            output.WriteLine("tutor " + GameObject.Find("TutorObj") + " hero " + Hero());
-            foreach (string e in Player.errors) output.WriteLine("ERR " + e);
+            Quests quests = Camera.main.GetComponent<Quests>();
+            Assert.True(quests.IsActivateQuest(1) && !quests.IsFinishedQuest(1));
+
+            // The page stops the flashing that quest 1 started.
+            QuestButton();
+            Assert.True(Shown("Kovač") && Shown("quest/quest_empty.png") && !Shown("Staro groblje"), Host.Game.ListScreen());
+            Tap("mix/quest_icon_sel.png");
+            Assert.False(WaitFor(() => Shown("mix/quest_blink.png"), 1f));
+
+            Assert.True(Host.Game.HoldJoystick(0, 1, 4f));   // the smith stands 15 m ahead
+            Assert.True(Shown("dialog/Kovac.png") && Shown("Strance! Hvala bogovima što si došao. Naše selo je u velikoj nevolji."), Host.Game.ListScreen());
+            Assert.False(Shown("joystick_ball.png"));
+            for (int i = 0; i < 9; i++)
+                Tap("dialog/background.png");
+            Assert.True(Shown("dialog/Kovac.png") && Shown("Vrati mi se kad nešto saznaš. Neka te Irdion čuva!"), Host.Game.ListScreen());
+            Tap("dialog/background.png", 0.5f);
+            Assert.False(Shown("dialog/background.png"));
+            Assert.True(Shown("joystick_ball.png"));
+            Assert.True(quests.IsFinishedQuest(1) && quests.IsActivateQuest(2) && !quests.IsFinishedQuest(2));
+            Assert.True(WaitFor(() => Shown("mix/quest_blink.png"), 1f));
+
+            QuestButton();
+            Rect done = new Rect(), open = new Rect();
+            Assert.True(Host.Game.Find("Kovač", out done) && Host.Game.Find("Staro groblje", out open), Host.Game.ListScreen());
+            Assert.True(done.y < open.y && Shown("quest/quest_done.png"));
+            Tap("Staro groblje");
+            Assert.True(Shown("Mrtvi ustaju sa starog groblja. Otkrij ko ih podiže."), Host.Game.ListScreen());
+            Assert.Empty(Player.errors);
         }
 
+        // J21, a quest's reward path: at the shrine the hero learns of the great wolf (quest 5 starts, gameManager
+        // shows the wolf that waited for it); its death finishes quest 5 and pays (experience, the skull key); back at
+        // the shrine the key shows and the metal gate opens.
         [Fact]
-        public void Explore2()
+        public void J21_TheShrinesQuestShowsTheWolfWhoseDeathOpensTheGate()
         {
             GameObject hero = NewGame();
-            Quests q = Camera.main.GetComponent<Quests>();
-            hero.transform.position = new Vector3(-30, 0, -38.5f);
+            Quests quests = Camera.main.GetComponent<Quests>();
+            Assert.Null(GameObject.Find("VelikiVuk-NPC1"));
+            // The walks are J7's: the hero is put at each place.
+            Vector3 shrine = GameObject.Find("Shrine").transform.position + new Vector3(0, 0, 1.5f);
+            hero.transform.position = shrine;
             Host.Game.Wait(0.5f);
-            output.WriteLine(Host.Game.ListScreen());
-            for (int i = 0; i < 3 && Shown("dialog/background.png"); i++) Tap("dialog/background.png");
-            Host.Game.Wait(1f);
-            output.WriteLine(Host.Game.ListScreen());
-            for (int i = 1; i <= 5; i++) output.WriteLine(i + " act " + q.IsActivateQuest(i) + " fin " + q.IsFinishedQuest(i));
+            Assert.True(Shown("dialog/hero_perxan.png"), Host.Game.ListScreen());
+            Tap("dialog/background.png", 0.5f);
+            Assert.True(quests.IsActivateQuest(5) && !quests.IsFinishedQuest(5));
             GameObject wolf = GameObject.Find("VelikiVuk-NPC1");
-            output.WriteLine("wolf " + wolf + " cam " + Camera.main + " " + GameObject.Find("CameraOldGate(Clone)"));
-            Host.Game.Wait(8f);
-            output.WriteLine("cam " + Camera.main + " " + GameObject.Find("CameraOldGate(Clone)"));
-            int exp = hero.GetComponent<UnitStatHero>().experiencePoints;
-            wolf.GetComponent<UnitStat>().KillInstantly();
-            Host.Game.Wait(1f);
-            output.WriteLine("exp " + exp + " -> " + hero.GetComponent<UnitStatHero>().experiencePoints);
-            for (int i = 1; i <= 5; i++) output.WriteLine(i + " act " + q.IsActivateQuest(i) + " fin " + q.IsFinishedQuest(i));
-            foreach (Transform tr in UnityEngine.Object.FindObjectsOfType(typeof(Transform))) { GameObject g = tr.gameObject; if (g.transform.parent == null && Vector3.Distance(g.transform.position, wolf.transform.position) < 3) output.WriteLine("near wolf: " + g.name + " " + g.transform.position); }
-            output.WriteLine("key " + hero.GetComponent<HeroKeys>().GetOldGateKey());
-            hero.transform.position = wolf.transform.position + new Vector3(0, 0, 1);
-            Host.Game.Wait(1f);
-            output.WriteLine("key " + hero.GetComponent<HeroKeys>().GetOldGateKey());
-            hero.transform.position = new Vector3(-30, 0, -34f);
-            Host.Game.Wait(0.5f);
-            hero.transform.position = new Vector3(-30, 0, -38.5f);
-            Host.Game.Wait(0.5f);
-            output.WriteLine(Host.Game.ListScreen());
+            Assert.NotNull(wolf);
             Animation gate = GameObject.Find("MetalGate").GetComponent<Animation>();
-            output.WriteLine("gate playing " + gate.IsPlaying("OldGate-Open") + " key shown " + GameObject.Find("Shrine").transform.Find("Key").gameObject.activeSelf);
-            foreach (string e in Player.errors) output.WriteLine("ERR " + e);
+            Assert.False(gate.IsPlaying("OldGate-Open"));
+
+            // The fight is J9's: the wolf dies at once.
+            UnitStatHero stats = hero.GetComponent<UnitStatHero>();
+            int experience = stats.experiencePoints;
+            wolf.GetComponent<UnitStat>().KillInstantly();
+            Assert.True(quests.IsFinishedQuest(5));
+            Assert.Equal(experience + ExperienceConstants.VELIKI_VUK_EXP + ExperienceConstants.OLD_GATE_EXP, stats.experiencePoints);
+            hero.transform.position = wolf.transform.position + new Vector3(0, 0, 1);   // where the skull fell
+            Host.Game.Wait(0.5f);
+            Assert.True(hero.GetComponent<HeroKeys>().GetOldGateKey());
+
+            hero.transform.position = shrine + new Vector3(0, 0, 5);
+            Host.Game.Wait(0.3f);
+            hero.transform.position = shrine;
+            Host.Game.Wait(0.5f);
+            Assert.True(GameObject.Find("Shrine").transform.Find("Key").gameObject.activeSelf);
+            Assert.True(gate.IsPlaying("OldGate-Open"));
+            Assert.Empty(Player.errors);
+        }
+
+        // J24: the tutorial overlay is Explain on "TutorObj" in the tutorial scene (levelNum 0: NpcDialog's and
+        // InstantiateCollOnGround's tutorial cases), whose coordinator carries the splash that Skip starts
+        // (gameManager.loadLevel looks there first). No scene of the start loads the tutorial (the menu's Tutorial
+        // plays a movie), so the test puts both into scene 0, whose coordinator is levelNum 0 as the tutorial's.
+        [Fact]
+        public void J24_ExplainWalksItsStepsAndSkipStartsLevelOne()
+        {
+            Host.Build.Add<SplashScreen>(GameObject.Find("GameCoordinator"));
+            Explain explain = Host.Build.Add<Explain>(Host.Build.Obj("TutorObj"), e =>
+            {
+                e.textBox = Scenes.Texture("GUI/Tutorial/TextBox");
+                e.leftdownArrow1 = Scenes.Texture("GUI/Tutorial/Arrow1");
+                e.leftdownArrow2 = Scenes.Texture("GUI/Tutorial/Arrow2");
+            });
+            Host.Game.Wait(0.5f);
+            Assert.True(Shown("use joystick for movement") && Shown("TextBox") && Shown("skip"), Host.Game.ListScreen());
+            // The arrow blinks.
+            bool one = false, two = false;
+            for (int i = 0; i < 30; i++, Player.Step())
+            {
+                one |= Shown("Arrow1");
+                two |= Shown("Arrow2");
+            }
+            Assert.True(one && two);
+
+            // Steps 0-4 move on from outside: the tutorial's villager (NpcDialog) and its first wolf's death call
+            // SetProgress, as here.
+            explain.SetProgress(1);
+            Host.Game.Wait(0.1f);
+            Assert.True(Shown("click on text to continue"));
+            // From step 5 a step moves on 3 s after the panel it waits for is open (Set...Active, which the tutorial's
+            // HUD would call).
+            explain.SetProgress(5);
+            explain.SetStatsActive();
+            Host.Game.Wait(3.2f);
+            Assert.True(Shown("OnHero window shows what hero is carrying"), Host.Game.ListScreen());
+            Host.Game.Wait(4f);
+            Assert.Equal(6, explain.ReturnProgress());   // it waits for the backpack
+            explain.SetInventoryActive();
+            Host.Game.Wait(3.2f);
+            Assert.True(Shown("Selected window shows stats of item you selected"));
+
+            Tap("skip", 0.5f);
+            Assert.True(Shown("Level 1") && !Shown("use joystick for movement"), Host.Game.ListScreen());
+            Assert.True(WaitFor(() => Application.loadedLevel == 1 && Coordinator() != null && Coordinator().start), "level 1 did not start");
+            Assert.Equal("Hero", Hero().name);
+            Assert.Null(GameObject.Find("TutorObj"));
+            Assert.Empty(Player.errors);
+        }
+
+        static void QuestButton()
+        {
+            Assert.True(Host.Game.Tap("mix/quest_icon.png") || Host.Game.Tap("mix/quest_blink.png"));
+            Host.Game.Wait(0.2f);
+        }
+
+        // Taps the n-th shown sprite of that name (in drawing order).
+        static void TapNth(string name, int n)
+        {
+            List<KeyValuePair<string, Rect>> all = Host.Game.ScreenItems().FindAll(e => e.Key == name);
+            Rect r = all[n].Value;
+            Host.Game.Tap(r.x + r.width / 2, r.y + r.height / 2);
+            Host.Game.Wait(0.2f);
         }
     }
 }

@@ -2,6 +2,7 @@
 // level's end, driven through the pages' buttons and the level's quest object.
 using System.Collections.Generic;
 using System.Linq;
+using Host;
 using UnityEngine;
 using Xunit;
 
@@ -111,8 +112,8 @@ namespace Game.Tests
             Assert.Equal(fresh, State());
         }
 
-        // J5: level 1's quests done, the hero walks into the level's end ("Quest"): level 2's splash, and the hero
-        // arrives there with everything he carries; the autosave moves on to level 2.
+        // J5: the level's end ("Quest") does nothing before level 1's quests are done; after them the hero walks into it:
+        // level 2's splash, and the hero arrives there with everything he carries; the autosave moves on to level 2.
         [Fact]
         public void LevelEndCrossesWithWhatTheHeroCarries()
         {
@@ -120,6 +121,11 @@ namespace Game.Tests
             SplashGone();
             Change();
             string carried = Carried(State());
+            EnterLevelEnd();   // before its quests: nothing
+            Host.Game.Wait(3f);
+            Assert.True(Application.loadedLevel == 1 && !GameObject.Find("gSaveObj").GetComponent<SplashScreen>().enabled, "crossed too early");
+            Hero().transform.position = LevelScene.HeroStart;
+            Host.Game.Wait(0.2f);
             CrossLevel1();
             Assert.Equal(2, Coordinator().levelNum);
             Assert.Equal(carried, Carried(State()));
@@ -137,9 +143,10 @@ namespace Game.Tests
             splash.StartSplash(10);   // as level 9's end does (NpcDialog)
             WaitForLevel(10, true);
             Camera.main.GetComponent<Quests>().FinishQuest(5);   // the dragons are slain
-            Assert.False(Shown("New game"));
+            System.Func<bool> endShown = () => Player.drawnGUI.Exists(e => e.Key == "" && e.Value.width == Screen.width && e.Value.height == Screen.height);
+            Assert.False(endShown());
             EnterLevelEnd();
-            Assert.True(WaitFor(() => Player.drawnGUI.Exists(e => e.Key == "" && e.Value.width == Screen.width && e.Value.height == Screen.height), 2f), "no end splash");
+            Assert.True(WaitFor(endShown, 2f), "no end splash");
             Host.Game.Tap(Screen.width / 2f, Screen.height / 2f);
             Assert.True(WaitFor(() => Application.loadedLevel == 0 && Shown("New game")), "no main menu");
         }

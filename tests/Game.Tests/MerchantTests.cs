@@ -1,0 +1,85 @@
+// J18 buying (the backpack's lists, the level's OnGUI merchant) and J20 gems and purchases, in the free edition on its
+// phone (Google Play; Fortumo where said), started from the menu. The hero's money is set directly where the test needs
+// a sum (as if earned); the billing stand-ins answer every purchase unpaid.
+using System;
+using Host;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class MerchantTests : GameTest
+    {
+        static InventoryPositionController Bag() { return Camera.main.GetComponent<InventoryPositionController>(); }
+
+        static bool InBag(string item)
+        {
+            foreach (CurentCollected c in Bag().GetObjectsFromArray())
+                if (c.nameOfItem == item) return true;
+            return false;
+        }
+
+        static void OpenTab(string tab)
+        {
+            if (Shown("mix/pelrerel_frame.png"))
+                Tap("mix/pelrerel_frame.png", 0.5f);
+            Tap("side_icon/" + tab + ".png", 0.5f);
+        }
+
+        static SkillCollect Spell(int id)
+        {
+            return Array.Find(Camera.main.GetComponent<Skills>().skills, s => s.GetComponent<SkillCollect>().id == id).GetComponent<SkillCollect>();
+        }
+
+        // J18: a coin brings the money to a price (the hints), then Buy on an item and on a spell; the game autosaves.
+        [Fact]
+        public void BuyingFromTheBackpackLists()
+        {
+            NewGame();
+            Bag().money = 9;
+            GameObject.Find("LoadCollectables").GetComponent<ExtraCollectables>().InstantiateCoinsOnGround(1, 0, 0.5f, -3, 0, 0, 0);
+            Host.Game.HoldJoystick(0, -1, 1f);
+            Assert.True(WaitFor(() => Shown("You can buy a new weapon:\nBroadSword"), 20f), Host.Game.ListScreen());
+            Bag().money = 30;
+
+            OpenTab("weapon");
+            Tap("weapon/passive/broadsword_de_sel.png");                    // for sale and affordable
+            Tap("Buy");
+            Assert.Equal(20, Bag().Money());                                  // ReturnItemData.ReturnPrice: 10
+            Assert.True(InBag("BroadSword"));
+            heroSaveClass save = new heroSaveClass();
+            Assert.True(save.Load(constants.HERO_SAVE_SLOT));
+            Assert.Equal(20, save.GetMoney());
+
+            SkillCollect devineTouch = Spell(2);
+            Assert.False(devineTouch.unLocked);
+            OpenTab("magic");
+            Tap("magic/passive/devine_touch_de_sel.png");
+            Tap("Buy");
+            Assert.Equal(20 - devineTouch.price, Bag().Money());
+            Assert.True(devineTouch.unLocked);
+            Assert.Empty(Player.errors);
+        }
+
+        // J18: too little money shows "not enough money" and changes nothing (an item, then a spell).
+        [Fact]
+        public void TooLittleMoneyBuysNothing()
+        {
+            NewGame();
+            Bag().money = 12;
+            OpenTab("weapon");
+            Tap("weapon/passive/aeterna_de.png");                            // 35 coins
+            Tap("Buy");
+            Assert.True(Shown("Not enough gold coins! Get gems in the market and exchange them for coins."), Host.Game.ListScreen());
+            Assert.Equal(12, Bag().Money());
+            Assert.Equal(0, Bag().GetNumberOfItems());
+
+            OpenTab("magic");
+            Tap("magic/passive/storm_de.png");
+            Tap("Buy");
+            Assert.Equal(12, Bag().Money());
+            Assert.False(Spell(8).unLocked);
+            Assert.Empty(Player.errors);
+        }
+    }
+}
