@@ -81,5 +81,51 @@ namespace Game.Tests
             Assert.False(Spell(8).unLocked);
             Assert.Empty(Player.errors);
         }
+
+        // The i-th item button of the merchant's list (its icons have no texture: the buttons draw no name).
+        static void TapMerchantItem(int i)
+        {
+            int n = -1;
+            foreach (var e in Player.drawnGUI)
+                if (e.Key == "" && e.Value.width < 200 && ++n == i)
+                {
+                    Host.Game.Tap(e.Value.x + e.Value.width / 2, e.Value.y + e.Value.height / 2);
+                    Host.Game.Wait(0.1f);
+                    return;
+                }
+            Assert.Fail("no item " + i);
+        }
+
+        // J18: walking into the level's "Merchant" opens his OnGUI window; Buy takes an item of his stock for its price.
+        [Fact]
+        public void TheMerchantSellsFromHisStock()
+        {
+            NewGame();
+            TradePositionController stock = GameObject.Find("Merchant").GetComponent<TradePositionController>();
+            Host.Game.HoldJoystick(0.7f, 0.7f, 2f);                         // to the merchant, near the start
+            Assert.True(Shown("Selected MItem") && Shown("exit"), Host.Game.ListScreen());
+            Bag().money = 45;
+
+            TapMerchantItem(0);                                               // BroadSword, 10 coins
+            Tap("Buy");
+            Assert.Equal(35, Bag().Money());
+            Assert.True(InBag("BroadSword"));
+
+            Tap("Armor");
+            TapMerchantItem(1);                                               // ChainMailShirt (prefab ChainArmor), 40 coins
+            Assert.True(Shown("40"), Host.Game.ListScreen());
+            Tap("Buy");
+            Assert.Equal(35, Bag().Money());                                  // too little: nothing changes
+            Assert.Equal(8, stock.GetObjectsFromArray().Count);
+            Bag().money = 40;
+            TapMerchantItem(1);
+            Tap("Buy");
+            Assert.Equal(0, Bag().Money());
+            Assert.True(InBag("ChainMailShirt"));
+            Assert.Equal(7, stock.GetObjectsFromArray().Count);
+            Tap("exit");
+            Assert.False(Shown("Selected MItem"));
+            Assert.Empty(Player.errors);
+        }
     }
 }
