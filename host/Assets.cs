@@ -25,6 +25,8 @@ namespace Host
             UISpriteManager.frameSizes["inventory/window.png"] = new Vector2(640, 560);
             // The quest window: its two lists (names, description) fill fractions of it.
             UISpriteManager.frameSizes["quest/quest_window.png"] = new Vector2(640, 560);
+            // The exchange window: its convert, get-gems and back buttons sit at fractions of it.
+            UISpriteManager.frameSizes["exchange/exchange_window.png"] = new Vector2(640, 560);
         }
     }
 }

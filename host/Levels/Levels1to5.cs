@@ -15,7 +15,7 @@ namespace Host
             GameObject merchant = Npc("Merchant", 8, 8);
             Add<TradeCollision>(merchant);
             // The stock in TradePositionController's own format ("name,prefab,type" lines ending in CR LF); while that
-            // file is not shipped, the net trade list stands in (its ';'-ended lines give no item the window shows).
+            // file is not shipped, the net trade list stands in (another format: it gives no item the window shows).
             Add<TradePositionController>(merchant, t => t.itemsToSell = (TextAsset)(Resources.Load("Merchant/itemsToSell", typeof(TextAsset))
                 ?? Resources.Load("NetTrade/itemsToSell", typeof(TextAsset))));
             Add<MerchantGUI>(merchant, m =>
@@ -55,7 +55,8 @@ namespace Host
         }
 
         // 2: Villager (q1 -> q2) -> kill the three skeleton footmen, then "Prizemna kuca 1" (q2 -> q3) -> Villager
-        // (q3 -> q4, reward) -> Quest (splash 3). Barrels burst when the hero comes near.
+        // (q3 -> q4, reward) -> Quest (splash 3). Barrels burst when the hero comes near. No knife-and-bug task: its
+        // BonusHandler sets level 2 up but starts the buttons only on level 1 (BonusHandler.cs:99), so it would throw.
         static void Level2()
         {
             Npc("Villager", 0, 15, 66);

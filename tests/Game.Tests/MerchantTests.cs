@@ -127,5 +127,92 @@ namespace Game.Tests
             Assert.False(Shown("Selected MItem"));
             Assert.Empty(Player.errors);
         }
+
+        static int Gems() { return PlayerPrefs.GetInt("MoneyFromStore"); }
+
+        // J20: the exchange page (the HUD's gem) turns a gem into 5 coins; with no gems left it says so.
+        [Fact]
+        public void ExchangingGemsForCoins()
+        {
+            NewGame();
+            int gems = Gems();
+            Assert.True(gems > 0);                                            // a new install's gift
+            Tap("gem.png");
+            Assert.True(false, Host.Game.ListScreen());
+            for (int i = 0; i < gems; i++)
+                Tap("Exchange");
+            Assert.Equal(0, Gems());
+            Assert.Equal(5 * gems, Bag().Money());
+            Tap("Exchange");
+            Assert.True(Shown("Not enough gems!"), Host.Game.ListScreen());
+            Assert.Equal(5 * gems, Bag().Money());
+            Assert.Empty(Player.errors);
+        }
+
+        // J20, unpaid: on the Google Play path the heroine, the dwarf, Restore and "Get gems" start the billing
+        // activity; it answers nothing, so nothing is unlocked or added.
+        [Fact]
+        public void GooglePlayPurchasesStayUnpaid()
+        {
+            Tap("New game");
+            Tap("Easy");
+            Tap("choose_hero/sonya_passive.png");
+            Tap("choose_hero/mirlan_passive.png");
+            Tap("Restore purchases");
+            Tap("choose_hero/perxan.png");
+            Assert.True(WaitFor(() => Application.loadedLevel == 1 && Coordinator() != null && Coordinator().start));
+            Host.Game.Wait(1f);
+            int gems = Gems();
+            Tap("gem.png");
+            Tap("Get gems", 3f);
+            Assert.Equal(new[] { "GooglePlay store", "GooglePlay store", "GooglePlay store", "GooglePlay store" }, BillingStandIn.purchaseRequests);
+            Assert.Equal(0, PlayerPrefs.GetInt("HeroineUnlocked"));
+            Assert.Equal(0, PlayerPrefs.GetInt("DwarfUnlocked"));
+            Assert.Equal(gems, Gems());
+            Assert.Equal(0, Bag().Money());
+            Assert.Equal("Hero", Hero().name);
+            Assert.Empty(Player.errors);
+        }
+
+        // J20, unpaid: in the Fortumo edition the same buttons go through ReturnFromBilling to Fortumo's mp SDK, which
+        // bills nothing; Restore (and its premium-SMS lookup at the local portal) grants nothing.
+        [Fact]
+        public void FortumoPurchasesStayUnpaid()
+        {
+            constants.FORTUMO = true;                                         // what VersionSelection sets for that edition
+            GamePortal.Start();
+            try
+            {
+                Tap("New game");
+                Tap("Easy");
+                Tap("choose_hero/sonya_passive.png");
+                Tap("fortumo/in_app.png");
+                Tap("fortumo/7.png");
+                Tap("choose_hero/mirlan_passive.png");
+                Tap("fortumo/in_app.png");
+                Tap("fortumo/8.png");
+                Tap("Restore purchases", 3f);
+                Tap("choose_hero/perxan.png");
+                Assert.True(WaitFor(() => Application.loadedLevel == 1 && Coordinator() != null && Coordinator().start));
+                Host.Game.Wait(1f);
+                int gems = Gems();
+                Tap("gem.png");
+                Tap("Get gems");
+                Tap("fortumo/in_app.png");
+                Tap("fortumo/gems.png", 5f);
+                Assert.Equal(new[] { "Fortumo " + constants.SERVICE_PRODUCT_NAME_GIRL, "Fortumo " + constants.SERVICE_PRODUCT_NAME_DWARF, "Fortumo " + constants.SERVICE_PRODUCT_NAME_GEMS }, BillingStandIn.purchaseRequests);
+                Assert.Contains(GamePortal.requests, r => r.Contains("SmsService/PaidProducts"));
+                Assert.Equal(0, PlayerPrefs.GetInt("HeroineUnlocked"));
+                Assert.Equal(0, PlayerPrefs.GetInt("DwarfUnlocked"));
+                Assert.Equal(gems, Gems());
+                Assert.Equal("Hero", Hero().name);
+                Assert.Empty(Player.errors);
+            }
+            finally
+            {
+                constants.FORTUMO = false;
+                GamePortal.Stop();
+            }
+        }
     }
 }
