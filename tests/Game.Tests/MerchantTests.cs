@@ -138,7 +138,6 @@ namespace Game.Tests
             int gems = Gems();
             Assert.True(gems > 0);                                            // a new install's gift
             Tap("gem.png");
-            Assert.True(false, Host.Game.ListScreen());
             for (int i = 0; i < gems; i++)
                 Tap("Exchange");
             Assert.Equal(0, Gems());
