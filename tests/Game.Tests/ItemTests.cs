@@ -3,19 +3,14 @@
 // of ExtraCollectables) on the hero's way back from the level's start (-z, clear of level 1's NPCs), and he walks over
 // them with the HUD's joystick held down.
 using System;
-using System.Collections;
 using Host;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Game.Tests
 {
     public class ItemTests : GameTest
     {
-        readonly ITestOutputHelper output;
-        public ItemTests(ITestOutputHelper o) { output = o; }
-
         // Puts an item on the ground at (0, -d) as the game's loot does.
         static void Drop(string type, string name, float d)
         {

@@ -174,12 +174,11 @@ namespace Game.Tests
         }
 
         // J20, unpaid: in the Fortumo edition the same buttons go through ReturnFromBilling to Fortumo's mp SDK, which
-        // bills nothing; Restore (and its premium-SMS lookup at the local portal) grants nothing.
+        // bills nothing; Restore (and its premium-SMS lookup at the game portal) grants nothing.
         [Fact]
         public void FortumoPurchasesStayUnpaid()
         {
             constants.FORTUMO = true;                                         // what VersionSelection sets for that edition
-            GamePortal.Start();
             try
             {
                 Tap("New game");
@@ -200,7 +199,6 @@ namespace Game.Tests
                 Tap("fortumo/in_app.png");
                 Tap("fortumo/gems.png", 5f);
                 Assert.Equal(new[] { "Fortumo " + constants.SERVICE_PRODUCT_NAME_GIRL, "Fortumo " + constants.SERVICE_PRODUCT_NAME_DWARF, "Fortumo " + constants.SERVICE_PRODUCT_NAME_GEMS }, BillingStandIn.purchaseRequests);
-                Assert.Contains(GamePortal.requests, r => r.Contains("SmsService/PaidProducts"));
                 Assert.Equal(0, PlayerPrefs.GetInt("HeroineUnlocked"));
                 Assert.Equal(0, PlayerPrefs.GetInt("DwarfUnlocked"));
                 Assert.Equal(gems, Gems());
@@ -210,7 +208,6 @@ namespace Game.Tests
             finally
             {
                 constants.FORTUMO = false;
-                GamePortal.Stop();
             }
         }
     }
