@@ -14,10 +14,8 @@ namespace Host
         {
             GameObject merchant = Npc("Merchant", 8, 8);
             Add<TradeCollision>(merchant);
-            // The stock in TradePositionController's own format ("name,prefab,type" lines ending in CR LF); while that
-            // file is not shipped, the net trade list stands in (another format: it gives no item the window shows).
-            Add<TradePositionController>(merchant, t => t.itemsToSell = (TextAsset)(Resources.Load("Merchant/itemsToSell", typeof(TextAsset))
-                ?? Resources.Load("NetTrade/itemsToSell", typeof(TextAsset))));
+            // The stock in TradePositionController's own format ("name,prefab,type" lines ending in CR LF).
+            Add<TradePositionController>(merchant, t => t.itemsToSell = (TextAsset)Resources.Load("Merchant/itemsToSell", typeof(TextAsset)));
             Add<MerchantGUI>(merchant, m =>
             {
                 m.TexArmorRating = Tex("GUI/Merchant/ArmorRating");
