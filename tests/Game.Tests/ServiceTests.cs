@@ -88,7 +88,7 @@ namespace Game.Tests
                 Assert.Equal("\x89PNG", System.Text.Encoding.Latin1.GetString(png, 0, 4));
                 FB.Post photo = FB.posts.Find(p => p.query == "me/photos");
                 Assert.Equal(png, photo.image);
-                Assert.Equal("My score in World of Pelrerel is " + score, photo.fields["message"]);
+                Assert.Equal("My score in the game is " + score, photo.fields["message"]);
                 lock (GamePortal.scores)
                     Assert.Equal(new[] { "Alexandra", score }, new[] { GamePortal.scores[0]["name"], GamePortal.scores[0]["score"] });
                 Assert.Equal(gems + constants.PELREREL_FUN_PAGE_LIKE_REWARD_GEMS, PlayerPrefs.GetInt("MoneyFromStore"));
