@@ -80,7 +80,7 @@ public class HeroCollision : MonoBehaviour
 					string _type = go.name;
 					if(_type.EndsWith("(Clone)")) _type = _type.Remove(_type.Length - 7, 7);
 					
-					bool animationPlaying = transform.root.GetComponent<HeroInit>().animationPlaying;
+					bool animationPlaying = transform.root.GetComponent<HeroController>().animationPlaying;
 					
 					if(animationPlaying)
 					{
