@@ -173,7 +173,7 @@ namespace Game.Tests
         [Fact]
         public void EveryEnemyKindWakesNoticesChasesAndHitsTheHero()
         {
-            GameObject hero = ToLevel10();
+            GameObject hero = ToLevel(10, 0.5f);
             UnitStatHero hs = hero.GetComponent<UnitStatHero>();
             HeroInit hi = hero.GetComponent<HeroInit>();
             for (int id = 0; id < 24; id++)
@@ -208,7 +208,7 @@ namespace Game.Tests
         [Fact]
         public void QuestDragonsWaitForTheirQuestAndADragonBitesFromItsTrigger()
         {
-            GameObject hero = ToLevel10();
+            GameObject hero = ToLevel(10, 0.5f);
             Assert.Null(GameObject.Find("LohNes1"));
             Camera.main.GetComponent<Quests>().ActivateQuest(5);
             Assert.NotNull(GameObject.Find("LohNes1"));
@@ -307,30 +307,12 @@ namespace Game.Tests
             return damage > 0 ? (int)(vitality - damage) : vitality;
         }
 
-        // From level 1 the hero crosses to level 10, as the quest objects of levels 1-9 take him (gameManager.goToLevel).
-        static GameObject ToLevel10()
-        {
-            NewGame();
-            Coordinator().goToLevel(10);
-            Assert.True(WaitFor(() => Application.loadedLevel == 10 && Coordinator() != null && Coordinator().levelNum == 10 && Coordinator().start));
-            Host.Game.Wait(0.5f);
-            return Hero();
-        }
-
         // Turns the camera towards a point with a one-finger drag (ForCamera: 0.45 degrees per pixel).
         static void Face(GameObject hero, Vector3 point)
         {
             Vector3 to = point - hero.transform.position;
             float turn = Mathf.DeltaAngle(Camera.main.transform.eulerAngles.y, Mathf.Atan2(to.x, to.z) * Mathf.Rad2Deg);
             Host.Game.Drag(640, 150, 640 + turn / 0.45f, 150, 0.5f);
-        }
-
-        static void TapOn(Vector3 world)
-        {
-            Camera c = Camera.main;
-            Vector3 l = c.transform.InverseTransformPoint(world);
-            float tan = Mathf.Tan(c.fieldOfView * Mathf.Deg2Rad / 2), aspect = (float)Screen.width / Screen.height;
-            Host.Game.Tap((l.x / l.z / (tan * aspect) + 1) / 2 * Screen.width, (1 - (l.y / l.z / tan + 1) / 2) * Screen.height);
         }
     }
 }

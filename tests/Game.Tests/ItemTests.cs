@@ -27,8 +27,6 @@ namespace Game.Tests
             }
         }
 
-        static InventoryPositionController Bag() { return Camera.main.GetComponent<InventoryPositionController>(); }
-
         static string BagList()
         {
             string s = "";
@@ -67,27 +65,6 @@ namespace Game.Tests
             Assert.Empty(Player.errors);
         }
 
-        // Opens the backpack (the hero's portrait button) at a tab, unless it is open.
-        static void OpenTab(string tab)
-        {
-            if (Shown("mix/pelrerel_frame.png"))
-                Tap("mix/pelrerel_frame.png", 0.5f);
-            Tap("side_icon/" + tab + ".png", 0.5f);
-        }
-
-        // Taps the first listed of several same sprites (the backpack lists owned potions before those for sale).
-        static void TapFirst(string sprite)
-        {
-            foreach (var e in Host.Game.ScreenItems())
-                if (e.Key == sprite)
-                {
-                    Host.Game.Tap(e.Value.x + e.Value.width / 2, e.Value.y + e.Value.height / 2);
-                    Host.Game.Wait(0.2f);
-                    return;
-                }
-            Assert.Fail("not shown: " + sprite);
-        }
-
         // J17: the tabs' states, an item's window, Equip, Unequip, a potion drunk, a spell on and off the quick bar.
         [Fact]
         public void BackpackListsEquipsAndDrinks()
@@ -122,7 +99,7 @@ namespace Game.Tests
 
             int health = stats.GetVitalityPoints();
             OpenTab("energy");
-            TapFirst("energy/active/health_half.png");
+            TapNth("energy/active/health_half.png", 0);   // the backpack lists owned potions before those for sale
             Tap("Equip");
             Assert.True(stats.GetVitalityPoints() > health);
             Assert.Equal("Clymore,BastardSword,", BagList());

@@ -50,7 +50,7 @@ namespace Game.Tests
             Tap("Hard");
             Assert.Equal(2, constants.LEVEL_HARDNESS);
             Tap("choose_hero/perxan.png");
-            Assert.True(WaitFor(() => Application.loadedLevel == 1 && Coordinator() != null && Coordinator().start), "level 1 did not start");
+            Assert.True(WaitFor(() => LevelStarted(1)), "level 1 did not start");
             SplashScreen splash = GameObject.Find("gSaveObj").GetComponent<SplashScreen>();
             Assert.True(WaitFor(() => !splash.enabled, 10f), "the splash did not fade");
 
@@ -114,19 +114,6 @@ namespace Game.Tests
             Assert.False(audio.musicON || audio.soundEffectsON);
             Assert.False(audio.audio.isPlaying);
             Assert.Empty(Player.errors);
-        }
-
-        // Taps the n-th shown item whose name starts so, counting in drawing order.
-        static void TapNth(string what, int n)
-        {
-            foreach (KeyValuePair<string, Rect> e in Host.Game.ScreenItems())
-                if (e.Key.StartsWith(what) && n-- == 0)
-                {
-                    Host.Game.Tap(e.Value.x + e.Value.width / 2, e.Value.y + e.Value.height / 2);
-                    Host.Game.Wait(0.2f);
-                    return;
-                }
-            Assert.Fail("not shown: " + what + "\n" + Host.Game.ListScreen());
         }
 
         // The named texts are shown, and every shown text is a text of that language's file (or blank).

@@ -10,20 +10,11 @@ namespace Game.Tests
 {
     public class MerchantTests : GameTest
     {
-        static InventoryPositionController Bag() { return Camera.main.GetComponent<InventoryPositionController>(); }
-
         static bool InBag(string item)
         {
             foreach (CurentCollected c in Bag().GetObjectsFromArray())
                 if (c.nameOfItem == item) return true;
             return false;
-        }
-
-        static void OpenTab(string tab)
-        {
-            if (Shown("mix/pelrerel_frame.png"))
-                Tap("mix/pelrerel_frame.png", 0.5f);
-            Tap("side_icon/" + tab + ".png", 0.5f);
         }
 
         static SkillCollect Spell(int id)
@@ -159,7 +150,7 @@ namespace Game.Tests
             Tap("choose_hero/mirlan_passive.png");
             Tap("Restore purchases");
             Tap("choose_hero/perxan.png");
-            Assert.True(WaitFor(() => Application.loadedLevel == 1 && Coordinator() != null && Coordinator().start));
+            Assert.True(WaitFor(() => LevelStarted(1)));
             Host.Game.Wait(1f);
             int gems = Gems();
             Tap("gem.png");
@@ -191,7 +182,7 @@ namespace Game.Tests
                 Tap("fortumo/8.png");
                 Tap("Restore purchases", 3f);
                 Tap("choose_hero/perxan.png");
-                Assert.True(WaitFor(() => Application.loadedLevel == 1 && Coordinator() != null && Coordinator().start));
+                Assert.True(WaitFor(() => LevelStarted(1)));
                 Host.Game.Wait(1f);
                 int gems = Gems();
                 Tap("gem.png");

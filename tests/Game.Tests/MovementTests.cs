@@ -96,21 +96,6 @@ namespace Game.Tests
             return v.normalized;
         }
 
-        static void TapOn(Vector3 world)
-        {
-            Vector2 s = ScreenPoint(world);
-            Host.Game.Tap(s.x, s.y);
-        }
-
-        // Where a world point shows on the screen (pixels, origin top-left), through the game camera.
-        static Vector2 ScreenPoint(Vector3 world)
-        {
-            Camera c = Camera.main;
-            Vector3 l = c.transform.InverseTransformPoint(world);
-            float tan = Mathf.Tan(c.fieldOfView * Mathf.Deg2Rad / 2), aspect = (float)Screen.width / Screen.height;
-            return new Vector2((l.x / l.z / (tan * aspect) + 1) / 2 * Screen.width, (1 - (l.y / l.z / tan + 1) / 2) * Screen.height);
-        }
-
         // The ground point seen at a screen point (origin top-left).
         static Vector3 Ground(float x, float y)
         {

@@ -14,18 +14,6 @@ namespace Game.Tests
     {
         const string AttackButton = "mix/Attack_button_passive.png";
 
-        static GameObject Level(int n)
-        {
-            NewGame();
-            if (n != 1)
-            {
-                Coordinator().goToLevel(n);
-                Assert.True(WaitFor(() => Application.loadedLevel == n && Coordinator() != null && Coordinator().start && Coordinator().levelNum == n), "level " + n);
-                Host.Game.Wait(1f);
-            }
-            return Hero();
-        }
-
         static void WalkTo(GameObject hero, Vector3 to)
         {
             hero.transform.position = to;
@@ -50,17 +38,14 @@ namespace Game.Tests
             f.y = 0;
             WalkTo(hero, task.transform.position - f.normalized * 5f);
             Host.Game.Wait(1f);
-            Camera c = Camera.main;
-            Vector3 l = c.transform.InverseTransformPoint(task.transform.position + Vector3.up);
-            float tan = Mathf.Tan(c.fieldOfView * Mathf.Deg2Rad / 2), aspect = (float)Screen.width / Screen.height;
-            Host.Game.Tap((l.x / l.z / (tan * aspect) + 1) / 2 * Screen.width, (1 - (l.y / l.z / tan + 1) / 2) * Screen.height);
+            TapOn(task.transform.position + Vector3.up);
             Host.Game.Wait(0.1f);
         }
 
         [Fact]
         public void CryptDoorsOpenOnTheHerosStep()
         {
-            GameObject hero = Level(4);
+            GameObject hero = ToLevel(4);
             GameObject door = GameObject.Find("CryptDoor1"), door2 = GameObject.Find("CryptDoor2");
             Assert.False(door.animation.IsPlaying("OpeningDoor"));
             WalkTo(hero, door.transform.position + new Vector3(0, 0, -1));
@@ -75,7 +60,7 @@ namespace Game.Tests
         [Fact]
         public void ShrineShowsTheOldGateAndTheSkullKeyOpensIt()
         {
-            GameObject hero = Level(1);
+            GameObject hero = ToLevel(1);
             HeroController hc = hero.GetComponent<HeroController>();
             GameObject shrine = GameObject.Find("Shrine"), gate = GameObject.Find("MetalGate");
             Vector3 atShrine = shrine.transform.position + new Vector3(0, 0, -1.5f);
@@ -107,7 +92,7 @@ namespace Game.Tests
         [Fact]
         public void PasswordCaveOpensOnlyInTheRightOrder()
         {
-            GameObject hero = Level(5);
+            GameObject hero = ToLevel(5);
             GameObject table = GameObject.Find("PasswordTable"), cave = GameObject.Find("CaveDoor");
             WalkTo(hero, table.transform.position);
             Assert.False(Shown("SezamTable"));
@@ -147,7 +132,7 @@ namespace Game.Tests
         [Fact]
         public void BugTaskRaisesDexterity()
         {
-            GameObject hero = Level(1);
+            GameObject hero = ToLevel(1);
             UnitStatHero stats = hero.GetComponent<UnitStatHero>();
             int dexterity = stats.Dexterity, experience = stats.experiencePoints;
             GameObject task = GameObject.Find("BonusTask");
@@ -173,7 +158,7 @@ namespace Game.Tests
         [Fact]
         public void CryptPlatePuzzleRaisesVitalityOnce()
         {
-            GameObject hero = Level(4);
+            GameObject hero = ToLevel(4);
             UnitStatHero stats = hero.GetComponent<UnitStatHero>();
             int vitality = stats.Vitality;
             TapTask(hero, GameObject.Find("BonusTask"));
@@ -197,7 +182,7 @@ namespace Game.Tests
         [Fact]
         public void OnlyTheFireBarrelDropsTheMap()
         {
-            GameObject hero = Level(7);
+            GameObject hero = ToLevel(7);
             List<GameObject> barrels = new List<GameObject>();
             foreach (Transform b in GameObject.Find("BarrelsWithHealth").transform)
                 barrels.Add(b.gameObject);
@@ -222,7 +207,7 @@ namespace Game.Tests
         [Fact]
         public void CatapultBallBreaksTheOrcGate()
         {
-            GameObject hero = Level(7);
+            GameObject hero = ToLevel(7);
             GameObject catapult = GameObject.Find("OgreShovelQuest"), gate = GameObject.Find("OrcGate");
             Quests().ActivateQuest(3);
             WalkTo(hero, catapult.transform.position + new Vector3(0, 0, -2));

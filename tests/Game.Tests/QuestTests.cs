@@ -21,7 +21,7 @@ namespace Game.Tests
             Tap("Nova igra");
             Tap("Lako");
             Tap("choose_hero/perxan.png");
-            Assert.True(WaitFor(() => Application.loadedLevel == 1 && Coordinator() != null && Coordinator().start));
+            Assert.True(WaitFor(() => LevelStarted(1)));
             Host.Game.Wait(1f);
             Quests quests = Camera.main.GetComponent<Quests>();
             Assert.True(quests.IsActivateQuest(1) && !quests.IsFinishedQuest(1));
@@ -137,7 +137,7 @@ namespace Game.Tests
 
             Tap("skip", 0.5f);
             Assert.True(Shown("Level 1") && !Shown("use joystick for movement"), Host.Game.ListScreen());
-            Assert.True(WaitFor(() => Application.loadedLevel == 1 && Coordinator() != null && Coordinator().start), "level 1 did not start");
+            Assert.True(WaitFor(() => LevelStarted(1)), "level 1 did not start");
             Assert.Equal("Hero", Hero().name);
             Assert.Null(GameObject.Find("TutorObj"));
             Assert.Empty(Player.errors);
@@ -146,15 +146,6 @@ namespace Game.Tests
         static void QuestButton()
         {
             Assert.True(Host.Game.Tap("mix/quest_icon.png") || Host.Game.Tap("mix/quest_blink.png"));
-            Host.Game.Wait(0.2f);
-        }
-
-        // Taps the n-th shown sprite of that name (in drawing order).
-        static void TapNth(string name, int n)
-        {
-            List<KeyValuePair<string, Rect>> all = Host.Game.ScreenItems().FindAll(e => e.Key == name);
-            Rect r = all[n].Value;
-            Host.Game.Tap(r.x + r.width / 2, r.y + r.height / 2);
             Host.Game.Wait(0.2f);
         }
     }

@@ -16,7 +16,7 @@ namespace Game.Tests
             {
                 Player.errors.Clear();
                 Coordinator().goToLevel(level);
-                bool started = WaitFor(() => Application.loadedLevel == level && Coordinator() != null && Coordinator().start);
+                bool started = WaitFor(() => LevelStarted(level));
                 Host.Game.Wait(2f);
                 if (!started || Coordinator().levelNum != level || Hero() == null || Player.errors.Count > 0)
                     failures.Add("level " + level + ": " + string.Join(" | ", Player.errors));
