@@ -52,6 +52,8 @@ namespace UnityEngine
             }
         }
         public bool isActiveAndEnabled { get { return enabledField && go.live; } }
+        // Animation and Animator advance here once a frame, after Update, as Unity evaluates them.
+        internal virtual void Animate(float deltaTime) { }
     }
 
     public class MonoBehaviour : Behaviour

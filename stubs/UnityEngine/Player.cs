@@ -11,6 +11,7 @@ namespace UnityEngine
     {
         internal static List<GameObject> objects = new List<GameObject>();
         internal static List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+        internal static List<Behaviour> animated = new List<Behaviour>();
         internal static int building;
         internal static bool inFrame;
         static bool loading;
@@ -38,7 +39,7 @@ namespace UnityEngine
         {
             foreach (GameObject g in objects) Kill(g);
             Resources.Clear();
-            objects.Clear(); behaviours.Clear(); pendingWake.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear();
+            objects.Clear(); behaviours.Clear(); animated.Clear(); pendingWake.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear();
             pendingLevel = -1; pendingOps.Clear(); building = 0; inFrame = false; loading = false; quit = false;
             drawn = new List<KeyValuePair<string, Rect>>();
             errs.Clear();
@@ -113,6 +114,7 @@ namespace UnityEngine
                 MarkAsset(g);
                 objects.RemoveAll(o => o.isAsset);
                 behaviours.RemoveAll(b => b.go.isAsset);
+                animated.RemoveAll(b => b.go.isAsset);
                 pendingWake.RemoveAll(b => b.go.isAsset);
             }
             FlushWakes();
@@ -123,6 +125,7 @@ namespace UnityEngine
         // ---------- components ----------
         internal static void Added(Component c)
         {
+            if ((c is Animation || c is Animator) && !c.go.isAsset) animated.Add((Behaviour)c);
             MonoBehaviour mb = c as MonoBehaviour;
             if (mb == null || c.go.isAsset) return;
             behaviours.Add(mb);
@@ -199,6 +202,7 @@ namespace UnityEngine
         {
             objects.RemoveAll(o => o.destroyed);
             behaviours.RemoveAll(b => b.destroyed);
+            animated.RemoveAll(b => b.destroyed);
         }
         internal static void DestroyNow(Object obj, bool callbacks)
         {
@@ -262,6 +266,8 @@ namespace UnityEngine
                 Each("Update");
                 RunCoroutines(0);
                 RunInvokes();
+                foreach (Behaviour a in animated.ToArray())
+                    if (a.enabledField && !a.destroyed && a.go.live) a.Animate(Time.deltaTime);
                 Each("LateUpdate");
                 GUI.BeginFrame();
                 foreach (MonoBehaviour mb in behaviours.ToArray())
