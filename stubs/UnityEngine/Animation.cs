@@ -32,10 +32,31 @@ namespace UnityEngine
         }
     }
 
+    // A clip's event: the method sent (SendMessage) to the clip's object as the clip passes time.
+    public sealed class AnimationEvent
+    {
+        public float time;
+        public string functionName;
+        public string stringParameter;
+        public float floatParameter;
+        public int intParameter;
+        public Object objectReferenceParameter;
+
+        // The argument is the parameter the event was given, if any.
+        internal void Send(GameObject target)
+        {
+            object arg = stringParameter ?? (object)objectReferenceParameter ?? (intParameter != 0 ? intParameter : floatParameter != 0 ? (object)floatParameter : null);
+            Player.Send(target, functionName, arg, arg != null, SendMessageOptions.DontRequireReceiver);
+        }
+    }
+
     public sealed class AnimationClip : Object
     {
         public float length;
         public WrapMode wrapMode;
+        List<AnimationEvent> evts = new List<AnimationEvent>();
+        public AnimationEvent[] events { get { return evts.ToArray(); } set { evts = new List<AnimationEvent>(value ?? new AnimationEvent[0]); } }
+        public void AddEvent(AnimationEvent evt) { evts.Add(evt); }
     }
 
     public sealed class Animation : Behaviour
