@@ -22,7 +22,7 @@ namespace Host
             GameObject hero = Build.Obj(name, null, position, "Hero");
             Transform t = hero.transform;
             Build.Add<CharacterController>(hero, c => { c.center = new Vector3(0, 1, 0); c.height = 2f; c.radius = 0.4f; });
-            Build.Add<Animator>(hero);
+            Build.Add<Animator>(hero, a => a.runtimeAnimatorController = HeroAnimator.Controller);
             Build.Add<Animation>(hero);
             Build.Add<AudioSource>(hero);
 

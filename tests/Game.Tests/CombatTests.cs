@@ -1,6 +1,5 @@
-// J9, J10, J12-J14: fights with enemies placed as the levels have them (Host.Prefabs.Enemy). Unity's animator
-// controller and the enemies' animation events come from assets that are not here: the tests play that part
-// (Animator.Play/SetFloat/CrossFade, SendMessage), as the comments say.
+// J9, J10, J12-J14: fights with enemies placed as the levels have them (Host.Prefabs.Enemy), played through the
+// heroes' animator controller (host/HeroAnimator.cs) and the enemies' clips.
 using Host;
 using UnityEngine;
 using Xunit;
@@ -106,6 +105,14 @@ namespace Game.Tests
             Assert.Equal(Hit(vp, attack, os.ArmorRating) - 5, os.VitalityPoints);   // the hit and the first poison tick
             Host.Game.Wait(3f);
             Assert.Equal(Hit(vp, attack, os.ArmorRating) - 4 * 5, os.VitalityPoints);
+
+            // The swap button: the controller's SwitchWeapon puts the bow away and ends; a second swap takes it again.
+            Animator a = hero.GetComponent<Animator>();
+            Tap("side_icon/swap.png", 1.5f);
+            Assert.False(a.GetBool("archer"));
+            Assert.False(hero.GetComponent<HeroController>().animationPlaying);
+            Tap("side_icon/swap.png", 1.5f);
+            Assert.True(a.GetBool("archer"));
         }
 
         // J10: the ice bow freezes the enemy (AI and motor off, the frost material on its body) and thaws it after
@@ -271,33 +278,16 @@ namespace Game.Tests
             Assert.Equal(fresh.MaxVitalityPoints, fresh.VitalityPoints);
         }
 
-        // Unity's animator controller: CharState leads to Base Layer.AttackN (ComboN from 41), whose AttackKey curve
-        // rises mid-swing; then the controller moves on to BattleIdle.
+        // The swing plays through the hero's controller: AttackN (ComboN) hits as AttackKey rises, then BattleIdle.
         static void Swing(GameObject hero)
         {
-            Animator a = hero.GetComponent<Animator>();
-            int state = a.GetInteger("CharState");
-            a.Play(state > 40 ? "Combo" + (state - 40) : "Attack" + state);
-            a.SetFloat("AttackKey", 0.5f);
-            Player.Step();
-            a.SetFloat("AttackKey", 0f);
-            a.CrossFade("BattleIdle", 0.1f);
-            Host.Game.Wait(0.2f);
+            Host.Game.Wait(1f);
         }
 
-        // Unity's animator controller for a shot: Get_Arrow (GetArrowCurve: the arrow in hand), BowCharging
-        // (GrabString: the string drawn), BowShooting (BowShoot: the arrow released), back to ArcherBattleIdle.
+        // A shot through the controller: Get_Arrow, BowCharging, BowShooting (the arrow let go), ArcherBattleIdle.
         static void Shoot(GameObject hero)
         {
-            Animator a = hero.GetComponent<Animator>();
-            foreach (string[] step in new[] { new[] { "Get_Arrow", "GetArrowCurve" }, new[] { "BowCharging", "GrabString" }, new[] { "BowShooting", "BowShoot" } })
-            {
-                a.Play(step[0]);
-                a.SetFloat(step[1], 0.5f);
-                Player.Step();
-                a.SetFloat(step[1], 0f);
-            }
-            a.CrossFade("ArcherBattleIdle", 0.1f);
+            Host.Game.Wait(1.4f);
         }
 
         // Vitality after a hit of attack a against the armour (UnitStat.DamageFromAttacker).

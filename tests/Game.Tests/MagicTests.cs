@@ -1,6 +1,6 @@
 // J11 Magic: skills unlocked (as a scroll does, Skills.UnlockSkill), put on the quick bar through the backpack's magic
-// tab and cast by a tap on their quick-bar button (HeroInit.CastSpell). The test plays Unity's controller part: on
-// CharState 20 the Magic state, whose haloHand curve rises and falls (the cast), then the transition to BattleIdle.
+// tab and cast by a tap on their quick-bar button (HeroInit.CastSpell): the controller's Magic state, whose haloHand
+// curve rises and falls (the cast), then BattleIdle.
 using UnityEngine;
 using Xunit;
 
@@ -29,28 +29,13 @@ namespace Game.Tests
             Tap("mix/pelrerel_frame_sel.png");
         }
 
-        // Taps the quick-bar button and plays what the controller would; true when the hero went into the Magic state.
+        // Taps the quick-bar button; true when the hero went into the cast (CharState 20), which then plays through.
         bool Cast(string sprite)
         {
             Tap("magic/active/" + sprite + ".png", 0.1f);
-            return PlayMagic();
-        }
-
-        // The controller's part of a cast: Magic while CharState is 20, haloHand up and down, back to BattleIdle.
-        bool PlayMagic()
-        {
-            Animator a = hero.GetComponent<Animator>();
-            if (a.GetInteger("CharState") != 20)
-                return false;
-            a.Play("Magic");
-            a.SetFloat("haloHand", 1f);
-            Host.Game.Wait(0.1f);
-            a.SetFloat("haloHand", -1f);
-            Host.Game.Wait(0.1f);
-            a.SetFloat("haloHand", 0f);
-            a.CrossFade("BattleIdle", 0.1f);
-            Host.Game.Wait(0.2f);
-            return true;
+            bool cast = hero.GetComponent<Animator>().GetInteger("CharState") == 20;
+            Host.Game.Wait(1.4f);
+            return cast;
         }
 
         // An orc near the hero once it has noticed him (it is then in his list of enemies) and come to fight.

@@ -8,7 +8,7 @@ namespace Game.Tests
     public class MovementTests : GameTest
     {
         // J7: a drag turns the camera, the joystick walks the hero along the camera's forward, the camera follows,
-        // he stops on release and while an attack holds him, a pinch zooms within 2.5..10.
+        // he stops on release and while an attack holds him and walks after it, a pinch zooms within 2.5..10.
         [Fact]
         public void JoystickMovesHeroRelativeToCameraWhichFollowsTurnsAndZooms()
         {
@@ -34,6 +34,9 @@ namespace Game.Tests
             Host.Game.HoldJoystick(0, 1, 0.5f);
             Assert.True(hero.GetComponent<HeroController>().noMove);
             Assert.Equal(released, hero.transform.position);
+            Host.Game.Wait(0.5f);   // the swing is over: he walks again
+            Host.Game.HoldJoystick(0, 1, 0.5f);
+            Assert.True(Vector3.Distance(released, hero.transform.position) > 1f);
 
             Pinch(100, 3, 60);
             Assert.InRange(fc.GetDistance(), 2.2f, 2.5f);

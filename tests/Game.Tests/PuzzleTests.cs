@@ -177,7 +177,7 @@ namespace Game.Tests
             Assert.True(Shown(AttackButton));
         }
 
-        // Level 7: the hero's swing (the attack clip's DoDamagageOnEnemy event, fired as Unity would) breaks the barrel
+        // Level 7: the hero's swing (its AttackKey curve: HeroInit.DoDamagageOnEnemy) breaks the barrel
         // he stands at; only the one that holds the fire drops the map.
         [Fact]
         public void OnlyTheFireBarrelDropsTheMap()
@@ -193,8 +193,7 @@ namespace Game.Tests
             {
                 WalkTo(hero, barrel.transform.position + new Vector3(0, 0, -1));
                 Tap(AttackButton, 0.1f);
-                hero.SendMessage("DoDamagageOnEnemy");
-                Assert.True(barrel.animation.IsPlaying("raspad"));
+                Assert.True(WaitFor(() => barrel.animation.IsPlaying("raspad"), 1f));
                 Host.Game.Wait(0.5f);
                 Assert.True(barrel == null);
                 Assert.Equal(barrel == fire, GameObject.Find("Map") != null);
