@@ -2,6 +2,7 @@
 // device: the program's typed input and the tests use the same calls.
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Text;
 using UnityEngine;
 
@@ -19,6 +20,21 @@ namespace Host
             Scenes.RegisterAll();
             Player.LoadScene(0);
             Player.Run(0.5f);
+        }
+
+        // The game portal's stand-in at the game's default address, when $GAME_PORTAL_URL is unset and nothing answers
+        // there yet (another program's stand-in).
+        public static void StartPortal()
+        {
+            if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("GAME_PORTAL_URL")))
+                return;
+            try
+            {
+                GamePortal.Start();
+            }
+            catch (HttpListenerException)
+            {
+            }
         }
 
         // Everything on screen, top-most last: UIToolkit sprites and texts, then the IMGUI texts of the last frame.

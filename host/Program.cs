@@ -17,6 +17,7 @@ namespace Host
             string data = Environment.GetEnvironmentVariable("GAME_DATA_PATH");
             if (string.IsNullOrEmpty(data))
                 data = Path.Combine(AppContext.BaseDirectory, "save");
+            Game.StartPortal();
             Game.Start(data);
 
             string line;

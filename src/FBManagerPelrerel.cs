@@ -126,13 +126,13 @@ public class FBManagerPelrerel : MonoBehaviour {
 								{
 									AddCoinsToBag(constants.PELREREL_FUN_PAGE_LIKE_REWARD_COINS);
 									PlayerLikedFunPage = true;
-									Write(LanguageManager.Instance.GetTextValue("thank_you_for_liking") + "\n" + LanguageManager.Instance.GetTextValue("your_reward_is") + " " + constants.PELREREL_FUN_PAGE_LIKE_REWARD_COINS + " " + LanguageManager.Instance.GetTextValue("gems"));
+									Write(LanguageManager.Instance.GetTextValue("thank_you_for_liking") + "\n" + LanguageManager.Instance.GetTextValue("your_reward_is") + " " + constants.PELREREL_FUN_PAGE_LIKE_REWARD_COINS + " " + LanguageManager.Instance.GetTextValue("MONEY_ADDED_PLURAL"));
 								}
 								else
 								{
 									AddGemsToBag(constants.PELREREL_FUN_PAGE_LIKE_REWARD_GEMS);
 									PlayerLikedFunPage = true;
-									Write(LanguageManager.Instance.GetTextValue("thank_you_for_liking") + "\n" + LanguageManager.Instance.GetTextValue("your_reward_is") + " " + constants.PELREREL_FUN_PAGE_LIKE_REWARD_GEMS + " " + LanguageManager.Instance.GetTextValue("MONEY_ADDED_PLURAL"));
+									Write(LanguageManager.Instance.GetTextValue("thank_you_for_liking") + "\n" + LanguageManager.Instance.GetTextValue("your_reward_is") + " " + constants.PELREREL_FUN_PAGE_LIKE_REWARD_GEMS + " " + LanguageManager.Instance.GetTextValue("gems"));
 								}
 								Debug.Log("4 Gems for You!!!!!!!!!!!!!!");
 								responseMessage = "123_Found_Pelrerel_ID";

@@ -44,7 +44,8 @@ public static class FB
 	public static string scope = string.Empty;	// permissions asked at the last login
 	// The signed-in user's profile, answered for "me?fields=..." (tests may change it).
 	public static Dictionary<string, object> profile;
-	// Ids of the pages the user likes, answered for "me?fields=likes" (none by default; tests may add some).
+	// Ids of the pages the user likes, answered for "me?fields=likes": those in $FB_LIKES (comma-separated; none by
+	// default; tests may add some).
 	public static readonly List<string> likes = new List<string>();
 	public static readonly List<Post> posts = new List<Post>();
 	static int nextId;
@@ -54,13 +55,14 @@ public static class FB
 		Reset();
 	}
 
-	// Back to a fresh install: not initialized, logged out, the stand-in profile, no likes, no posts, no pending answer.
+	// Back to a fresh install: not initialized, logged out, the stand-in profile, the likes of $FB_LIKES, no posts, no pending answer.
 	public static void Reset()
 	{
 		IsInitialized = false;
 		IsLoggedIn = false;
 		scope = string.Empty;
 		likes.Clear();
+		likes.AddRange((Environment.GetEnvironmentVariable("FB_LIKES") ?? string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries));
 		posts.Clear();
 		if (carrier != null)
 			carrier.queue.Clear();

@@ -155,5 +155,44 @@ namespace Game.Tests
             Assert.True(Host.Game.HoldJoystick(0f, 1f, 1f));
             Assert.True(Vector3.Distance(start, Hero().transform.position) > 0.5f, "the hero does not move");
         }
+
+        [Fact]
+        public void J25_PostShowsOnTopTenWithThePortalAsTheProgramStartsIt()
+        {
+            GamePortal.Clear();
+            Host.Game.StartPortal();
+            try
+            {
+                NewGame();
+                OpenFacebookPage();
+                Tap("Post without a screenshot");
+                Assert.True(WaitReal(() => Shown("Your position on the leaderboard: \n1")), Host.Game.ListScreen());
+                OpenFacebookPage();
+                Tap("Top ten players");
+                Assert.True(WaitReal(() => Shown("Test Player")), Host.Game.ListScreen());
+            }
+            finally
+            {
+                GamePortal.Stop();
+            }
+        }
+
+        [Fact]
+        public void J25_FanPageLikeIsPaidOnceInGems()
+        {
+            FB.likes.Add(constants.PELREREL_FUN_PAGE_ID);
+            NewGame();
+            int gems = PlayerPrefs.GetInt("MoneyFromStore");
+            string thanks = "Thank you for liking our fan page!\nYour reward is " + constants.PELREREL_FUN_PAGE_LIKE_REWARD_GEMS + " gems";
+            for (int post = 1; post <= 2; post++)
+            {
+                OpenFacebookPage();
+                Tap("Post without a screenshot");
+                Assert.True(WaitFor(() => FB.posts.Count == 3 * post), "no score posted");
+                Assert.Equal(post == 1, WaitFor(() => Shown(thanks), 1f));
+                Assert.Equal(gems + constants.PELREREL_FUN_PAGE_LIKE_REWARD_GEMS, PlayerPrefs.GetInt("MoneyFromStore"));
+                Host.Game.Wait(5f);
+            }
+        }
     }
 }
