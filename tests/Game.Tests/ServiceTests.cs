@@ -66,7 +66,7 @@ namespace Game.Tests
         public void J25_PostScreenshotSendsScorePaysLikeOnceAndTopTenListsIt()
         {
             GamePortal.Clear();
-            GamePortal.Start();
+            Host.Game.StartPortal();   // as the program starts it
             try
             {
                 NewGame();
@@ -82,6 +82,7 @@ namespace Game.Tests
                 TapYes();
                 Tap("Take a screenshot");
                 Assert.True(WaitReal(() => PortalScores() == 1 && PlayerPrefs.GetInt("PlayerLikedFunPage") == 1), "no score at the portal");
+                Assert.True(WaitFor(() => Shown("Thank you for liking our fan page!\nYour reward is " + constants.PELREREL_FUN_PAGE_LIKE_REWARD_GEMS + " gems"), 1f));
                 Assert.True(FB.IsLoggedIn && FB.scope == "publish_actions");
                 Assert.True(WaitReal(() => Shown("Your position on the leaderboard: \n1")), Host.Game.ListScreen());
                 byte[] png = Convert.FromBase64String(PlayerPrefs.GetString("ScreenshotNew"));
@@ -154,45 +155,6 @@ namespace Game.Tests
             Vector3 start = Hero().transform.position;
             Assert.True(Host.Game.HoldJoystick(0f, 1f, 1f));
             Assert.True(Vector3.Distance(start, Hero().transform.position) > 0.5f, "the hero does not move");
-        }
-
-        [Fact]
-        public void J25_PostShowsOnTopTenWithThePortalAsTheProgramStartsIt()
-        {
-            GamePortal.Clear();
-            Host.Game.StartPortal();
-            try
-            {
-                NewGame();
-                OpenFacebookPage();
-                Tap("Post without a screenshot");
-                Assert.True(WaitReal(() => Shown("Your position on the leaderboard: \n1")), Host.Game.ListScreen());
-                OpenFacebookPage();
-                Tap("Top ten players");
-                Assert.True(WaitReal(() => Shown("Test Player")), Host.Game.ListScreen());
-            }
-            finally
-            {
-                GamePortal.Stop();
-            }
-        }
-
-        [Fact]
-        public void J25_FanPageLikeIsPaidOnceInGems()
-        {
-            FB.likes.Add(constants.PELREREL_FUN_PAGE_ID);
-            NewGame();
-            int gems = PlayerPrefs.GetInt("MoneyFromStore");
-            string thanks = "Thank you for liking our fan page!\nYour reward is " + constants.PELREREL_FUN_PAGE_LIKE_REWARD_GEMS + " gems";
-            for (int post = 1; post <= 2; post++)
-            {
-                OpenFacebookPage();
-                Tap("Post without a screenshot");
-                Assert.True(WaitFor(() => FB.posts.Count == 3 * post), "no score posted");
-                Assert.Equal(post == 1, WaitFor(() => Shown(thanks), 1f));
-                Assert.Equal(gems + constants.PELREREL_FUN_PAGE_LIKE_REWARD_GEMS, PlayerPrefs.GetInt("MoneyFromStore"));
-                Host.Game.Wait(5f);
-            }
         }
     }
 }
