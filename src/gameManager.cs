@@ -2,7 +2,7 @@
  * The coordinator, on the object named and tagged "GameCoordinator" in every scene. levelNum tells
  * the scene (0 menu or tutorial, 1-10 the levels) and is set in the scene. It keeps the level's
  * quest objects and hidden enemies and wakes them when a quest changes; it saves a game into a
- * slot (slot list, hero, pickups, props, enemies, quests) and loads a slot, a new game or the next
+ * slot (slot list, hero, pickups, props, enemies, quests, fog) and loads a slot, a new game or the next
  * level through the splash screen on gSaveObj. One frame after the new scene starts it restores
  * what gameRecord asked for (a slot, or the hero carried over a level crossing as slot 99), then
  * sets start, which the in-game Hud waits for.
@@ -37,6 +37,10 @@ public class gameManager : MonoBehaviour
 		public int[] questIDs;
 		public bool[] questActivated;
 		public bool[] questFinished;
+		//the fog level bought and the level's revealed fog grid, a byte a cell (the serializer takes no bool[,])
+		public int fogLevel;
+		public int fogWidth;
+		public byte[] fogCells;
 	}
 
 	void Awake()
@@ -218,6 +222,11 @@ public class gameManager : MonoBehaviour
 			levelSave.questActivated[i] = quest.activate;
 			levelSave.questFinished[i] = quest.finished;
 		}
+		levelSave.fogLevel = constants.FOG_WAR_LEVEL;
+		bool[,] fog = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<FogOfWar>().GetMapMatrix();
+		levelSave.fogWidth = fog.GetLength(0);
+		levelSave.fogCells = new byte[fog.Length];
+		Buffer.BlockCopy(fog, 0, levelSave.fogCells, 0, fog.Length);
 		SaveLoad.EncryptFile(LEVEL_SAVE + slot.ToString() + constants.SAVEGAME_EXT, levelSave);
 	}
 
@@ -231,6 +240,10 @@ public class gameManager : MonoBehaviour
 			return;
 		}
 		collMan.loadcollectables(slot);
+		constants.FOG_WAR_LEVEL = levelSave.fogLevel;
+		bool[,] fog = new bool[levelSave.fogWidth, levelSave.fogCells.Length / levelSave.fogWidth];
+		Buffer.BlockCopy(levelSave.fogCells, 0, fog, 0, fog.Length);
+		GameObject.FindGameObjectWithTag("MainCamera").GetComponent<FogOfWar>().SetMapMatrix(fog, levelSave.fogLevel);
 		PropsHandler props = (PropsHandler)FindObjectOfType(typeof(PropsHandler));
 		if (props != null)
 		{

@@ -22,7 +22,7 @@ namespace Game.Tests
             FlurryManager.Reset();
             InfobipPush.Reset();
             BillingStandIn.Reset();
-            constants.FOG_WAR_LEVEL = 0;   // a bought fog level lives only in this static (no save keeps it)
+            constants.FOG_WAR_LEVEL = 0;   // a bought fog level lives in this static, which outlives a world
             Host.Game.Start(dataPath);
         }
 

@@ -53,5 +53,33 @@ namespace Game.Tests
             Assert.True(grid[180, 235]);   // radius 45
             Assert.Empty(Player.errors);
         }
+
+        // The bought radius and the revealed area are kept by the save the purchase writes: after a restart, Continue
+        // brings back the same grid, cells passed on the way included, and the page shows the large radius.
+        [Fact]
+        public void J22_TheBoughtRadiusAndTheRevealedAreaComeBackWithContinue()
+        {
+            NewGame();
+            Assert.True(Host.Game.HoldJoystick(0, -1, 6f) && Host.Game.HoldJoystick(1, 0, 6f));   // about 24 m south, then east
+            Host.Game.Wait(1f);
+            Bag().AddMoney(100);   // as gathered in the level
+            Tap("mix/map.png", 0.3f);
+            Tap("Fog of war");
+            Tap("Buy", 1f);
+            bool[,] saved = (bool[,])Camera.main.GetComponent<FogOfWar>().GetMapMatrix().Clone();
+            Assert.True(saved[165, 156]);   // passed on the way; out of the radius of the start and of where he stands
+
+            Host.Game.Start(dataPath);   // the program again, with the same saves
+            constants.FOG_WAR_LEVEL = 0;   // as a new program starts
+            Tap("Continue");
+            Assert.True(WaitFor(() => LevelStarted(1)), "not continued");
+            Host.Game.Wait(1f);
+            Assert.Equal(1, constants.FOG_WAR_LEVEL);
+            Assert.Equal(saved, Camera.main.GetComponent<FogOfWar>().GetMapMatrix());
+            Tap("mix/map.png", 0.3f);
+            Tap("Fog of war");
+            Assert.True(Shown("Your view radius on the map:\n\nLarge") && Shown(constants.FOG_WAR_LEVEL_2_PRICE.ToString()), Host.Game.ListScreen());
+            Assert.Empty(Player.errors);
+        }
     }
 }
