@@ -40,6 +40,18 @@ namespace Host
             return c;
         }
 
+        // A legacy clip, as the prefab's asset gives it, added to the object's Animation: its length, wrap mode and
+        // events (time, method sent to the object; a null method is left out).
+        public static AnimationClip Clip(GameObject go, string name, float length, WrapMode wrap, params (float time, string method)[] events)
+        {
+            AnimationClip clip = new AnimationClip { name = name, length = length, wrapMode = wrap };
+            foreach ((float time, string method) e in events)
+                if (e.method != null)
+                    clip.AddEvent(new AnimationEvent { time = e.time, functionName = e.method });
+            go.GetComponent<Animation>().AddClip(clip, name);
+            return clip;
+        }
+
         // What Unity's scene loading gives a script's serialized fields that the inspector left alone: an empty string,
         // array or list, a new instance of a serializable class (GUIStyle ...), instead of null. Build.Add does it; call
         // it for components added otherwise.

@@ -9,25 +9,38 @@ namespace UnityEngine
     public sealed class AnimationState
     {
         internal Animation owner;
-        internal double startTime;
+        internal AnimationClip clip;   // none: the state plays until stopped
         internal bool playing;
+        internal float time;
         public string name { get; internal set; }
         public WrapMode wrapMode { get; set; }
         public float speed { get; set; } = 1f;
-        // Clip lengths come from absent assets: 0 (unknown) plays until stopped; a host may set one.
-        public float length { get; set; }
-        public float time
+        WrapMode wrap { get { return wrapMode == WrapMode.Default ? owner.wrapMode : wrapMode; } }
+
+        // Moves the clip's time on, sending each event it passes (each loop); a clip that does not loop ends at its
+        // length, ClampForever holds its last frame.
+        internal void Advance(float dt)
         {
-            get { return playing ? (float)(Time.t - startTime) * speed : 0f; }
-            set { startTime = Time.t - (speed != 0 ? value / speed : 0); }
-        }
-        internal bool running
-        {
-            get
+            if (clip == null || clip.length <= 0 || dt <= 0) return;
+            bool loops = wrap == WrapMode.Loop || wrap == WrapMode.PingPong;
+            float len = clip.length, from = time, to = time + dt;
+            while (true)
             {
-                if (!playing) return false;
-                WrapMode w = wrapMode == WrapMode.Default ? owner.wrapMode : wrapMode;
-                return length <= 0 || w == WrapMode.Loop || w == WrapMode.PingPong || w == WrapMode.ClampForever || time < length;
+                foreach (AnimationEvent e in clip.events)
+                    if ((e.time > from || (from == 0 && e.time == 0)) && e.time <= Math.Min(to, len))
+                    {
+                        e.Send(owner.gameObject);
+                        if (!playing || owner.destroyed) return;
+                    }
+                if (!loops || to < len) break;
+                from = 0;
+                to -= len;
+            }
+            time = to;
+            if (!loops && to >= len)
+            {
+                if (wrap == WrapMode.ClampForever) time = len;
+                else { playing = false; time = 0; }
             }
         }
     }
@@ -62,38 +75,67 @@ namespace UnityEngine
     public sealed class Animation : Behaviour
     {
         Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+        // The clips by state name, in lists so that Instantiate copies them.
+        List<AnimationClip> clips = new List<AnimationClip>();
+        List<string> clipNames = new List<string>();
+        [NonSerialized] bool started;
         public AnimationClip clip;
         public bool playAutomatically = true;
         public WrapMode wrapMode { get; set; }
-        public string lastPlayed { get; private set; }
 
+        public void AddClip(AnimationClip clip, string newName)
+        {
+            clips.Add(clip);
+            clipNames.Add(newName);
+            AnimationState s;
+            if (states.TryGetValue(newName, out s)) { s.clip = clip; s.wrapMode = clip.wrapMode; }
+        }
+        AnimationClip ClipOf(string name)
+        {
+            int i = clipNames.IndexOf(name);
+            return i >= 0 ? clips[i] : clip != null && clip.name == name ? clip : null;
+        }
         public AnimationState this[string name]
         {
             get
             {
                 AnimationState s;
-                if (!states.TryGetValue(name, out s)) states[name] = s = new AnimationState { owner = this, name = name };
+                if (!states.TryGetValue(name, out s))
+                {
+                    AnimationClip c = ClipOf(name);
+                    states[name] = s = new AnimationState { owner = this, name = name, clip = c, wrapMode = c != null ? c.wrapMode : WrapMode.Default };
+                }
                 return s;
             }
         }
-        public bool isPlaying { get { foreach (AnimationState s in states.Values) if (s.running) return true; return false; } }
-        public bool IsPlaying(string name) { AnimationState s; return states.TryGetValue(name, out s) && s.running; }
+        public bool isPlaying { get { foreach (AnimationState s in states.Values) if (s.playing) return true; return false; } }
+        public bool IsPlaying(string name) { AnimationState s; return states.TryGetValue(name, out s) && s.playing; }
         public bool Play() { return clip != null && Play(clip.name); }
+        // Stops the others; a state already playing goes on without rewinding.
         public bool Play(string animation)
         {
             if (string.IsNullOrEmpty(animation)) return false;
-            foreach (AnimationState o in states.Values) o.playing = false;
             AnimationState s = this[animation];
+            foreach (AnimationState o in states.Values) if (o != s) { o.playing = false; o.time = 0; }
             s.playing = true;
-            s.startTime = Time.t;
-            lastPlayed = animation;
             return true;
         }
         public void CrossFade(string animation) { Play(animation); }
         public void CrossFade(string animation, float fadeLength) { Play(animation); }
         public AnimationState CrossFadeQueued(string animation) { if (!isPlaying) Play(animation); return this[animation]; }
-        public void Stop() { foreach (AnimationState s in states.Values) s.playing = false; }
-        public void Stop(string name) { AnimationState s; if (states.TryGetValue(name, out s)) s.playing = false; }
+        public void Stop() { foreach (AnimationState s in states.Values) { s.playing = false; s.time = 0; } }
+        public void Stop(string name) { AnimationState s; if (states.TryGetValue(name, out s)) { s.playing = false; s.time = 0; } }
+
+        internal override void Animate(float deltaTime)
+        {
+            if (!started)
+            {
+                started = true;
+                if (playAutomatically) Play();
+            }
+            foreach (AnimationState s in new List<AnimationState>(states.Values))
+                if (s.playing && !destroyed) s.Advance(deltaTime * s.speed);
+        }
     }
 
     public sealed class AudioClip : Object
