@@ -31,6 +31,7 @@ namespace Host
             Npc("Seljanka", -12, 20, 64);
             GameObject general = Npc("SkeletonGeneral-NPC", 30, 45);
             Add<SkeletonGeneralNPCEfect>(general, s => s.fadingEffect = (GameObject)Resources.Load("Extra/SkeletonGeneralFade", typeof(GameObject)));
+            Host.Build.Clip(general, "GeneralNPC-magija", 3f, WrapMode.ClampForever, (2.5f, "ActivateEffect"));
             Enemy(4, 40, 55);
             Enemy(4, 44, 51);
 
@@ -172,6 +173,7 @@ namespace Host
 
             GameObject cave = Gate("CaveDoor", 90, 112);
             Add<CaveDoor>(cave);
+            Host.Build.Clip(cave, "VrataPecine", 3f, WrapMode.Default, (3f, "UnlockPassageToCave"));
             GameObject table = Obj("PasswordTable", 88, 104);
             Area(table, 4f);
             Add<OpenSezameScript>(table, s =>

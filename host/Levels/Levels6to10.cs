@@ -75,6 +75,7 @@ namespace Host
             Transform shot = Host.Build.Obj("DjuleGatePos", catapult.transform, P(80, 97.5f, 2)).transform;
             Transform view = Host.Build.Obj("CameraCatapultPos", catapult.transform, P(75, 85, 6)).transform;
             Add<OrcShovelCatapult>(catapult, c => { c.djuleGatePos = shot; c.cameraCatapultPosition = view; });
+            Host.Build.Clip(catapult, "Catapult", 2.5f, WrapMode.Default, (1.5f, "Fire"));
 
             GameObject orcGate = Gate("OrcGate", 80, 100);
             orcGate.GetComponent<BoxCollider>().size = new Vector3(8, 5, 2);

@@ -45,6 +45,51 @@ namespace Host
             K("LohNes", typeof(LohNesInit), "WaterDragon"),
         };
 
+        // The attack clips that each AI plays (it sets them looping), 1.2 s long: the swing's event at 0.3 s, the hit at
+        // 0.7 s, the last at 1 s. The dragon's hits come from its head and breath triggers; a spider climbs down a wall.
+        static readonly (Type ai, string clip, string swing, string hit, string end)[] attacks =
+        {
+            (typeof(OrcInit), "attack-D", "PlayAttack1", "DoDamage", null),
+            (typeof(OrcInit), "attack2-D", "PlayAttack2", "DoDamage", null),
+            (typeof(ShamanInit), "attackShaman", "HaloStaffOn", "DoDamageWithStaffMagic", "HaloStaffOff"),
+            (typeof(ShamanInit), "attack2Shaman", null, "DoDamageWithChestMagic", null),
+            (typeof(OrcBowman), "attack-D", null, "DoDamage", null),
+            (typeof(WolfInit), "Attack-MD", "PlayAttack", "DoDamage", null),
+            (typeof(WolfWhite), "Attack-DB", "PlayAttack", "DoDamage", null),
+            (typeof(SkeletorInit), "Skeleton footman napad 1-D", "PlayAttack1", "DoDamage", null),
+            (typeof(SkeletorInit), "Skeleton footman napad 2-D", "PlayAttack2", "DoDamage", null),
+            (typeof(SkeletonGhost), "Skeleton footman napad 1-D", "PlayAttack1", "DoDamage", null),
+            (typeof(SkeletonGhost), "Skeleton footman napad 2-D", "PlayAttack2", "DoDamage", null),
+            (typeof(SkeletonGeneralInit), "General skeleton napad 1-D", "PlayAttack1", "DoDamage", null),
+            (typeof(SkeletonGeneralInit), "General skeleton napad 2-D", "PlayAttack2", "DoDamage", null),
+            (typeof(UndeadWraith), "Napad1-D", "PlayAttack1", "DoDamage", null),
+            (typeof(UndeadWraith), "napad2-D", "PlayAttack2", "DoDamage", null),
+            (typeof(UndeadChampionWraith), "Napad1-D", "PlayAttack1", "DoDamage", null),
+            (typeof(UndeadChampionWraith), "napad2-D", "PlayAttack2", "DoDamage", null),
+            (typeof(OrcGeneralInit), "OrkGeneralAttack1", "PlayAttack1", "DoDamage", null),
+            (typeof(OrcGeneralInit), "OrkGeneralAttack2", "PlayAttack2", "DoDamage", null),
+            (typeof(OgrInit), "OgrAttack", "PlayAttack1", "DoDamage", "PlayAttack2"),
+            (typeof(PantherInit), "Attack-D", "PlayAttack", "DoDamage", null),
+            (typeof(PantherInit), "Jump_Attack-D", "PlayAttack", "DoDamage", null),
+            (typeof(TigerInit), "Attack-D", "PlayAttack", "DoDamage", null),
+            (typeof(TigerInit), "Jump_Attack-D", "PlayAttack", "DoDamage", null),
+            (typeof(PigInit), "Bite-D", "PlayAttack", "DoDamage", null),
+            (typeof(PigInit), "Jump_Bite-D", "PlayAttack", "DoDamage", null),
+            (typeof(PigBigInit), "Bite-D", "PlayAttack", "DoDamage", null),
+            (typeof(PigBigInit), "Jump_Bite-D", "PlayAttack", "DoDamage", null),
+            (typeof(SpiderBlack), "Napad-D", "PlayAttack", "DoDamage", null),
+            (typeof(SpiderRed), "Napad-D", "PlayAttack", "DoDamage", null),
+            (typeof(SpiderBlue), "Napad-D", "PlayAttack", "DoDamage", null),
+            (typeof(SpiderBlackBoss), "Napad-D", "PlayAttack", "DoDamage", null),
+            (typeof(SpiderBlack), "SilazakSaZida-D", null, null, "PutSpiderToGround"),
+            (typeof(SpiderRed), "SilazakSaZida-D", null, null, "PutSpiderToGround"),
+            (typeof(SpiderBlue), "SilazakSaZida-D", null, null, "PutSpiderToGround"),
+            (typeof(SpiderBlackBoss), "SilazakSaZida-D", null, null, "PutSpiderToGround"),
+            (typeof(LohNesInit), "Attack1New", null, null, "ResetInAnimation"),
+            (typeof(LohNesInit), "Attack2New", null, null, "ResetInAnimation"),
+            (typeof(LohNesInit), "AttackBreath", "StartBreathEfffect", "StopBreathEfffect", "ResetInAnimation"),
+        };
+
         // An enemy of kind enemyId at position. Names are unique in the scene ("Orc", "Orc (1)" ...): Storm finds its
         // targets by name. The AI script comes last and the whole object wakes at the end, as a loaded prefab does.
         public static GameObject Enemy(int enemyId, Vector3 position, Transform parent = null)
@@ -88,6 +133,9 @@ namespace Host
                 Trigger("BodyCollider", t, 1.5f, new Vector3(0, 0.75f, 0));
 
             Component ai = AddScript(go, k.ai);
+            foreach (var a in attacks)
+                if (a.ai == k.ai)
+                    Build.Clip(go, a.clip, 1.2f, WrapMode.Loop, (0.3f, a.swing), (0.7f, a.hit), (1f, a.end));
             if (ai is ShamanInit)
             {
                 ShamanInit s = (ShamanInit)ai;

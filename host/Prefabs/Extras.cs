@@ -72,6 +72,7 @@ namespace Host
             {
                 GameObject go = Root("TreasureChest", "props");
                 Add<Animation>(go);
+                Build.Clip(go, "OpenChest", 1.5f, WrapMode.Once, (1f, "DestroyChest"));
                 Add<AudioSource>(go);
                 Add<TreasureChest>(go);
                 Add<InstantiateCollOnGround>(go, i => i.creatureID = 50);
@@ -92,9 +93,9 @@ namespace Host
             Reg("Bonus/Camera4level", () => Puzzle("Camera4level", typeof(BonusLevel4Camera), "PlaneIn"));
             Reg("Bonus/Camera6level", () => Puzzle("Camera6level", typeof(BonusLevel4Camera), "PlaneIn"));
             Reg("Extra/nivo10/Camera10Puzzle", () => Puzzle("Camera10Puzzle", typeof(BonusLevel10Camera), "PlaneFinished"));
-            Reg("Extra/nivo10/CameraRocks", () => CutCamera("CameraRocks", typeof(RockCamera)));
-            Reg("Extra/nivo10/Camera10ShowRocks", () => CutCamera("Camera10ShowRocks", typeof(DestoyCameraLevel10ShowRocks)));
-            Reg("Extra/CameraOldGate", () => CutCamera("CameraOldGate", typeof(OldGateCameraScript)));
+            Reg("Extra/nivo10/CameraRocks", () => Shot(CutCamera("CameraRocks", typeof(RockCamera)), "CameraRocks", true));
+            Reg("Extra/nivo10/Camera10ShowRocks", () => Shot(CutCamera("Camera10ShowRocks", typeof(DestoyCameraLevel10ShowRocks)), "Camera10ShowRocks", true));
+            Reg("Extra/CameraOldGate", () => Shot(CutCamera("CameraOldGate", typeof(OldGateCameraScript)), "cameraOldGate", false));
             Reg("Extra/CameraCatapult", () => CutCamera("CameraCatapult", null));
 
             // The game reads only its Skills (ResetAllSkills on the asset): the skill prefabs hold the unlock state, so
@@ -133,6 +134,16 @@ namespace Host
             Add<Animation>(go);
             if (script != null) AddScript(go, script);
             return go;
+        }
+
+        // A cut-scene camera's flight: a 5 s clip whose last event, StopAnim, ends the scene; played by the script or
+        // on its own (the Animation's default clip).
+        static GameObject Shot(GameObject cam, string clip, bool plays)
+        {
+            AnimationClip c = Build.Clip(cam, clip, 5f, WrapMode.Once, (5f, "StopAnim"));
+            if (plays)
+                cam.animation.clip = c;
+            return cam;
         }
 
         static GameObject Puzzle(string name, System.Type script, string extra)

@@ -48,19 +48,23 @@ namespace Host
                     break;
                 case "IrdionHammer":   // falls where the enemy stands; its trigger kills
                     Add<AudioSource>(go);
-                    Add<HammerCollision>(Trigger("Hammer", t, 1.5f, new Vector3(0, 1, 0)));
+                    GameObject hammer = Trigger("Hammer", t, 1.5f, new Vector3(0, 1, 0));
+                    Add<HammerCollision>(hammer);
+                    Add<Animation>(hammer).clip = Build.Clip(hammer, "IrdionHammer", 1f, WrapMode.Once, (0.8f, "DeactivateSpell"));
                     break;
                 case "Thunderbolt":
                     Build.Obj("Emitter", t);
                     Build.Obj("Target", t);
                     break;
-                case "YarsWill":       // the spirit's animation events Fire1/Fire2 come through "Mag Magija"
+                case "YarsWill":       // the spirit's clips send Fire1/Fire2 through "Mag Magija"
                     YarsWill y = go.GetComponent<YarsWill>();
                     y.YarsWillShootingPoint1 = Build.Obj("ShootingPoint", t, new Vector3(0, 1, 0));
                     y.magicSpell1 = Get("Host/YarsWillSpell").GetComponent<Rigidbody>();
                     y.magicSpell2 = Get("Host/YarsWillWind").GetComponent<Rigidbody>();
                     GameObject spirit = Build.Obj("Mag Magija", t);
                     Add<Animation>(spirit);
+                    Build.Clip(spirit, "YarsWill1", 2f, WrapMode.Once, (1f, "Fire1"));
+                    Build.Clip(spirit, "YarsWill2", 2f, WrapMode.Once, (1f, "Fire2"));
                     Add<YarsWillAnim>(spirit);
                     break;
             }
