@@ -46,7 +46,8 @@ namespace Host
         };
 
         // The attack clips that each AI plays (it sets them looping), 1.2 s long: the swing's event at 0.3 s, the hit at
-        // 0.7 s, the last at 1 s. The dragon's hits come from its head and breath triggers; a spider climbs down a wall.
+        // 0.7 s, the last at 1 s. The dragon hurts through its head and breath triggers: its clips turn the breath on
+        // and off and pick its next attack. A spider's climb down a wall ends with it on the ground.
         static readonly (Type ai, string clip, string swing, string hit, string end)[] attacks =
         {
             (typeof(OrcInit), "attack-D", "PlayAttack1", "DoDamage", null),

@@ -1,6 +1,6 @@
-// J9, J10, J12-J14: fights with enemies placed as the levels have them (Host.Prefabs.Enemy). Unity's animator
-// controller and the enemies' animation events come from assets that are not here: the tests play that part
-// (Animator.Play/SetFloat/CrossFade, SendMessage), as the comments say.
+// J9, J10, J12-J14: fights with enemies placed as the levels have them (Host.Prefabs.Enemy), whose attack clips hit
+// the hero. Unity's animator controller comes from assets that are not here: the tests play that part
+// (Animator.Play/SetFloat/CrossFade), as the comments say.
 using Host;
 using UnityEngine;
 using Xunit;
@@ -191,12 +191,11 @@ namespace Game.Tests
                 bool shoots = id == 1 || id == 2 || id == 16;
                 Assert.True(shoots == Vector3.Distance(e.transform.position, hero.transform.position) > 5f, kind + " chase");
 
-                // The attack animation's event (the shaman's staff magic, the others' DoDamage); the roll always hits.
+                // Its attack clip's hit (the shaman's magic, the others' DoDamage); the roll always hits.
                 hs.RegenerateHealth(10000);
                 int hp = hs.VitalityPoints;
                 ai.ChanceToHit = 100;
-                e.SendMessage(id == 1 ? "DoDamageWithStaffMagic" : "DoDamage");
-                Assert.True(WaitFor(() => hs.VitalityPoints < hp, 1f), kind + " did not hurt the hero");
+                Assert.True(WaitFor(() => hs.VitalityPoints < hp, 4f), kind + " did not hurt the hero");
                 Assert.Equal(hs.VitalityPoints * 100 / hs.MaxVitalityPoints, LevelHud().HealthBarValue, 1f);
                 UnityEngine.Object.DestroyImmediate(e);
                 Host.Game.Wait(0.1f);
@@ -248,20 +247,20 @@ namespace Game.Tests
             Assert.True(orc == null);
         }
 
-        // J14: at zero health the hero dies; the free edition shows the interstitial ad and the autosave (level 1)
-        // loads again with the hero whole.
+        // J14: the hero standing among orcs loses health (the HUD's bar falls) until he dies; the free edition shows
+        // the interstitial ad and the autosave (level 1) loads again with the hero whole.
         [Fact]
-        public void HeroAtZeroHealthDiesAdShowsAndAutosaveLoads()
+        public void HeroAmongEnemiesDiesAdShowsAndAutosaveLoads()
         {
             GameObject hero = NewGame();
             UnitStatHero hs = hero.GetComponent<UnitStatHero>();
             Assert.True(WaitFor(() => !GameObject.Find("gSaveObj").GetComponent<SplashScreen>().enabled, 5f));   // the level's splash is over
-            GameObject orc = Prefabs.Enemy(0, new Vector3(-3, 0, -3));
-            Assert.True(WaitFor(() => orc.GetComponentInChildren<EnemyCollision>().StopCharAndFight(), 3f));
-            orc.GetComponent<OrcInit>().ChanceToHit = 100;
-            hs.VitalityPoints = 1;
-            orc.SendMessage("DoDamage");   // the orc's attack animation event
-            Assert.True(hs.UnitIsDead());
+            for (int i = 0; i < 3; i++)
+                Prefabs.Enemy(0, new Vector3(3 * i - 3, 0, -3));
+            Assert.True(WaitFor(() => LevelHud().HealthBarValue < 100, 5f), "no hit");
+            float bar = LevelHud().HealthBarValue;
+            Assert.True(WaitFor(() => LevelHud().HealthBarValue < bar, 5f), "no second hit");
+            Assert.True(WaitFor(() => hs.UnitIsDead(), 120f), "the hero did not die");
             Assert.Equal(0, GoogleMobileAdsDemoScript.interstitialsShown);
             Assert.True(WaitFor(() => Hero() != hero && Hero() != null && Coordinator() != null && Coordinator().start, 10f), "no reload");
             Assert.Equal(1, GoogleMobileAdsDemoScript.interstitialsShown);

@@ -178,9 +178,7 @@ namespace Game.Tests
             GameObject chest = Array.Find(GameObject.FindGameObjectsWithTag("props"), p => p.transform.position.z == -5);
             Host.Game.HoldJoystick(0, -1, 1f);         // into the chest's opening trigger
             Assert.True(chest.animation.IsPlaying("OpenChest"));
-            chest.SendMessage("DestroyChest");          // the OpenChest clip's event, as the animation fires it
-            Host.Game.Wait(2f);
-            Assert.True(chest == null);
+            Assert.True(WaitFor(() => chest == null, 4f), "the chest did not break");
             Host.Game.HoldJoystick(0, -1, 0.5f);       // over the loot: level 1's chests give a large health potion
             Assert.Equal("Buckler,HealthBottleLarge,", BagList());
 

@@ -158,12 +158,16 @@ namespace Game.Tests
             Assert.NotNull(will);
             Assert.Equal(mana - 20, stat.GetAstralPoints());
 
-            // The spirit's clip fires its events: a bolt that flies to the orc, then the wind that strikes at once.
+            // The spirit's two clips, picked at random, send their events: a bolt that flies to the orc (Fire1), the
+            // wind that strikes it at once (Fire2).
             int before = Health(orc);
-            will.transform.Find("Mag Magija").gameObject.SendMessage("Fire1");
-            Assert.True(WaitFor(() => Health(orc) < before, 3f), "the spirit's bolt did not hit");
-            before = Health(orc);
-            will.transform.Find("Mag Magija").gameObject.SendMessage("Fire2");
+            bool bolt = false, wind = false;
+            Assert.True(WaitFor(() =>
+            {
+                bolt |= GameObject.Find("YarsWillSpell(Clone)") != null;
+                wind |= GameObject.Find("YarsWillWind(Clone)") != null;
+                return bolt && wind;
+            }, 10f), "the spirit did not cast both");
             Assert.True(Health(orc) < before);
 
             Host.Game.Wait(40f);

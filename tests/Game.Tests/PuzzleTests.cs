@@ -55,8 +55,8 @@ namespace Game.Tests
         }
 
         // Level 1: the Shrine's first talk gives the wolf quest and shows the old gate by its cut-scene camera, which
-        // returns to the hero when its clip ends (StopAnim, the clip's last event, fired as Unity would). The gate stays
-        // shut until the hero brings the skull key that the great wolf drops.
+        // returns to the hero when its clip ends (StopAnim, the clip's last event); then the hero walks on. The gate
+        // stays shut until the hero brings the skull key that the great wolf drops.
         [Fact]
         public void ShrineShowsTheOldGateAndTheSkullKeyOpensIt()
         {
@@ -70,9 +70,10 @@ namespace Game.Tests
             GameObject cam = GameObject.Find("CameraOldGate(Clone)");
             Assert.True(cam != null && hc.priority, "the old gate's camera did not start");
             Assert.True(WaitFor(() => cam.animation.IsPlaying("cameraOldGate"), 3f), "the camera did not reach the gate");
-            cam.SendMessage("StopAnim");
             Assert.True(WaitFor(() => cam == null, 20f), "the camera did not come back");
             Assert.False(hc.priority);
+            Host.Game.HoldJoystick(0, -1, 0.5f);
+            Assert.True(Vector3.Distance(atShrine, hero.transform.position) > 1f, "the hero does not walk");
             Assert.False(gate.animation.IsPlaying("OldGate-Open"));
 
             // The wolf's death (a direct kill: fights are J9's) drops the key; the hero picks it up and returns.
@@ -85,6 +86,21 @@ namespace Game.Tests
             Assert.True(key == null);
             WalkTo(hero, atShrine);
             Assert.True(gate.animation.IsPlaying("OldGate-Open"));
+        }
+
+        // Level 10: after the prisoner's talk (quest 3) a cut-scene camera shows the rocks with the HUD hidden; its
+        // clip's end (StopAnim) gives the HUD back.
+        [Fact]
+        public void PrisonersCutSceneGivesTheHudBack()
+        {
+            GameObject hero = ToLevel(10);
+            Quests().ActivateQuest(3);
+            WalkTo(hero, GameObject.Find("Prisoner").transform.position + new Vector3(0, 0, -1.5f));
+            EndDialog();
+            Assert.NotNull(GameObject.Find("Camera10ShowRocks(Clone)"));
+            Assert.False(Shown(AttackButton));
+            Assert.True(WaitFor(() => Shown(AttackButton), 10f), "the HUD did not come back");
+            Assert.Null(GameObject.Find("Camera10ShowRocks(Clone)"));
         }
 
         // Level 5: the table by the cave opens only to the hero who has the footman's key (the archers killed; set
@@ -123,8 +139,7 @@ namespace Game.Tests
             Assert.True(cave.animation.IsPlaying("VrataPecine"));
             Assert.False(Shown("SezamTable"));
             Assert.True(Shown(AttackButton));
-            cave.SendMessage("UnlockPassageToCave");   // the door clip's event, as Unity fires it
-            Assert.True(cave.GetComponent<CaveDoor>().unlocked);
+            Assert.True(WaitFor(() => cave.GetComponent<CaveDoor>().unlocked, 4f), "the door clip did not unlock the cave");
         }
 
         // Level 1: the knife-and-bug task: each bug the player hits counts; enough hits raise the dexterity and drop
@@ -213,8 +228,7 @@ namespace Game.Tests
             WalkTo(hero, catapult.transform.position + new Vector3(0, 0, -2));
             Assert.True(catapult.animation.IsPlaying("Catapult"));
             EndDialog();
-            catapult.SendMessage("Fire");
-            Assert.True(WaitFor(() => GameObject.Find("CameraCatapult(Clone)") != null, 2f), "no catapult camera");
+            Assert.True(WaitFor(() => GameObject.Find("CameraCatapult(Clone)") != null, 5f), "no catapult camera");
             Assert.True(WaitFor(() => gate.animation.IsPlaying("Take 001"), 2f), "the gate did not break");
             Assert.False(gate.GetComponent<BoxCollider>().enabled);
             Assert.True(WaitFor(() => GameObject.Find("CameraCatapult(Clone)") == null, 5f));
