@@ -1,5 +1,5 @@
 // The heroes' animator controller (an asset of the hero prefabs), in its plainest form: the states HeroController
-// names, the curves it reads, the transitions its parameters drive, and the sword-hit event of the swings.
+// names, the curves it reads, the transitions its parameters drive, the swings' sword-hit and the death's events.
 using UnityEngine;
 
 namespace Host
@@ -61,7 +61,7 @@ namespace Host
             c.AddCurve(L + "SwitchWeapon", "GetArrowCurve", 0f, 0f, 0.4f, 0f, 0.5f, 1f, 0.6f, 0f);
             c.AddCurve(L + "SwitchWeapon", "switchWeaponCurve", 0f, 0f, 0.75f, 0f, 0.85f, -1f);
             c.AddTransition(L + "SwitchWeapon", L + "BattleIdle", null, 0.95f, 0.1f);
-            c.AddState(L + "Death", 2f);
+            c.AddState(L + "Death", 2f).events.Add(new AnimationEvent { time = 1.5f, functionName = "DeathAnim" });
             c.AddTransition(null, L + "Death", a => a.GetBool("Death"), -1f, 0.1f);
 
             foreach (string s in Idles)
