@@ -20,14 +20,17 @@ namespace UnityEngine
         static List<KeyValuePair<string, Rect>> drawing = new List<KeyValuePair<string, Rect>>();
         static List<Vector2> offsets = new List<Vector2>();
         static List<Rect> clips = new List<Rect>();
-        static bool tapped, used;
-        static Vector2 tap;
+        static bool tapped, used, down;
+        static Vector2 tap, downAt;
+        static Rect hot;   // the button a touch began on
 
         internal static void Reset() { drawing = new List<KeyValuePair<string, Rect>>(); offsets.Clear(); clips.Clear(); }
         internal static void BeginFrame()
         {
             drawing = new List<KeyValuePair<string, Rect>>();
             tapped = Input.EndedTouch(out tap);
+            down = Input.BeganTouch(out downAt);
+            if (down) hot = new Rect();
             used = false;
         }
         internal static void BeginCall()
@@ -56,9 +59,11 @@ namespace UnityEngine
             return s;
         }
         static string Name(Texture t) { return t == null ? "" : t.name; }
+        // A button answers a touch that began on it (while it was drawn) and ends inside it.
         static bool Hit(Rect s)
         {
-            if (!tapped || used || !enabled || !s.Contains(tap)) return false;
+            if (down && hot == new Rect() && enabled && s.Contains(downAt)) hot = s;
+            if (!tapped || used || !enabled || s != hot || !s.Contains(tap)) return false;
             foreach (Rect c in clips) if (!c.Contains(tap)) return false;
             used = true;
             return true;

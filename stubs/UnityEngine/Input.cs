@@ -86,10 +86,13 @@ namespace UnityEngine
         }
         internal static void EndFrame() { }
         // The touch that ended this frame (top-left coordinates), for IMGUI buttons.
-        internal static bool EndedTouch(out Vector2 topLeft)
+        internal static bool EndedTouch(out Vector2 topLeft) { return FirstIn(TouchPhase.Ended, out topLeft); }
+        // The touch that began this frame.
+        internal static bool BeganTouch(out Vector2 topLeft) { return FirstIn(TouchPhase.Began, out topLeft); }
+        static bool FirstIn(TouchPhase phase, out Vector2 topLeft)
         {
             foreach (Touch t in current)
-                if (t.ph == TouchPhase.Ended) { topLeft = new Vector2(t.pos.x, Screen.height - t.pos.y); return true; }
+                if (t.ph == phase) { topLeft = new Vector2(t.pos.x, Screen.height - t.pos.y); return true; }
             topLeft = Vector2.zero;
             return false;
         }

@@ -132,7 +132,8 @@ namespace Game.Tests
             Assert.True(WaitFor(() => Coordinator().getSlotString(constants.HERO_SAVE_SLOT).StartsWith("Level 2 ")), "no autosave on level 2");
         }
 
-        // J5: level 10's end shows SplashEnd; its full-screen button brings back the main menu.
+        // J5: level 10's end shows SplashEnd while the hero walks in; letting go of the joystick presses nothing, a tap
+        // on its full-screen button brings back the main menu.
         [Fact]
         public void LastLevelEndShowsSplashEndAndItsButtonBringsBackTheMenu()
         {
@@ -145,8 +146,12 @@ namespace Game.Tests
             Camera.main.GetComponent<Quests>().FinishQuest(5);   // the dragons are slain
             System.Func<bool> endShown = () => Player.drawnGUI.Exists(e => e.Key == "" && e.Value.width == Screen.width && e.Value.height == Screen.height);
             Assert.False(endShown());
-            EnterLevelEnd();
-            Assert.True(WaitFor(endShown, 2f), "no end splash");
+            Hero().transform.position = GameObject.Find("Quest").transform.position - new Vector3(0, 0, 4);
+            Host.Game.Wait(0.5f);
+            Assert.True(Host.Game.HoldJoystick(0, 1, 1.5f));
+            Assert.True(endShown());
+            Host.Game.Wait(1f);
+            Assert.True(Application.loadedLevel == 10 && endShown(), "the end did not wait for a tap");
             Host.Game.Tap(Screen.width / 2f, Screen.height / 2f);
             Assert.True(WaitFor(() => Application.loadedLevel == 0 && Shown("New game")), "no main menu");
         }
