@@ -137,12 +137,9 @@ namespace Host
         }
 
         // A barrel (tag "props", 75); on level 2 it bursts through NpcDialog's "bureXplode" case.
-        static GameObject Barrel(float x, float z, bool talks, Transform parent = null, string name = "bureXplode")
+        static GameObject Barrel(float x, float z, Transform parent = null, string name = "bureXplode")
         {
-            GameObject go = Place("Extra/Collectables/bureXplode", name, x, z, parent);
-            if (talks && go.GetComponent<NPCCollision>() == null)
-                Add<NPCCollision>(go);
-            return go;
+            return Place("Extra/Collectables/bureXplode", name, x, z, parent);
         }
 
         static GameObject Scroll(string magic, float x, float z)

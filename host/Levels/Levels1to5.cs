@@ -63,9 +63,9 @@ namespace Host
             Enemy(4, 50, 47, "SkeletonFootman2");
             Enemy(4, 42, 57, "SkeletonFootman3");
 
-            Barrel(-20, 10, true);
-            Barrel(-23, 13, true);
-            Barrel(-18, 15, true);
+            Barrel(-20, 10);
+            Barrel(-23, 13);
+            Barrel(-18, 15);
             Scroll("FrostBolt", -30, -20);
             Chest(25, 20, "Tuzakknife");
 

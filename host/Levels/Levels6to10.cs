@@ -59,7 +59,7 @@ namespace Host
             Spot("Ograda1", -30, 20, 4f);
             GameObject barrels = Obj("BarrelsWithHealth", -36, 26);
             for (int i = 0; i < 4; i++)
-                Barrel(-36 + 2 * i, 26, false, barrels.transform, "bure" + (i + 1));
+                Barrel(-36 + 2 * i, 26, barrels.transform, "bure" + (i + 1));
             Add<BarrelWithHealth>(barrels);
 
             GameObject catapult = Obj("OgreShovelQuest", 70, 70);

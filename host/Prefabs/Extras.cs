@@ -65,6 +65,7 @@ namespace Host
                 Add<Animation>(go);
                 Add<colliderDestroy>(go);
                 Add<InstantiateCollOnGround>(go, i => i.creatureID = 75);
+                Add<NPCCollision>(go);   // the hero's step bursts it (NpcDialog's "bureXplode(Clone)" case, after a load)
                 return go;
             });
             // The chest's colliders are on untagged children, so the hero's swing (HeroCollision "props") skips it.

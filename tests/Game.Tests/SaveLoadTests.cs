@@ -12,7 +12,7 @@ namespace Game.Tests
     {
         // J4: on level 2, Save page -> slot 3, whose label then shows on the load pages; after a restart the menu's
         // Load -> slot 3 brings back level 2 with the hero where he stood, his things, the quests, the pickups and the
-        // props as they were.
+        // props as they were; a restored barrel bursts when he steps to it.
         [Fact]
         public void SavedSlotLoadsFromTheMenu()
         {
@@ -35,6 +35,10 @@ namespace Game.Tests
             Tap("Slot 3");
             WaitForLevel(2);
             Assert.Equal(saved, State());
+            GameObject barrel = GameObject.Find("bureXplode(Clone)");
+            Hero().transform.position = barrel.transform.position;   // the walk is J7's
+            Host.Game.Wait(0.5f);
+            Assert.True(barrel == null);
         }
 
         // J4: in the game, Load -> a used slot brings it back; an "Empty" slot, there or on the menu's page, does nothing.
