@@ -1,6 +1,6 @@
 // The program: starts the game at the main menu and plays the commands typed on standard input, one a line.
-//   tap X Y | tap <sprite name or text> | drag X1 Y1 X2 Y2 [SECONDS] | joystick DX DY SECONDS | key NAME
-//   wait SECONDS | list | quit
+//   tap X Y | tap <sprite name or text> | drag X1 Y1 X2 Y2 [SECONDS] | pinch X Y GAP1 GAP2 [SECONDS]
+//   joystick DX DY SECONDS | key NAME | wait SECONDS | list | quit
 // Coordinates are screen pixels, origin top-left. Saves and settings go to $GAME_DATA_PATH (default: "save" beside
 // the program). It ends at quit, at the end of the input, or when the game quits (menu Exit).
 using System;
@@ -50,6 +50,11 @@ namespace Host
                     if (n.Length < 4)
                         break;
                     Game.Drag(n[0], n[1], n[2], n[3], n.Length > 4 ? n[4] : 0.5f);
+                    return true;
+                case "pinch":
+                    if (n.Length < 4)
+                        break;
+                    Game.Pinch(n[0], n[1], n[2], n[3], n.Length > 4 ? n[4] : 0.5f);
                     return true;
                 case "joystick":
                     if (n.Length < 3)

@@ -161,6 +161,13 @@ namespace UnityEngine
             return new Ray(t.position, t.TransformDirection(new Vector3(nx * tan * aspect, ny * tan, 1)));
         }
         public Ray ScreenPointToRay(Vector3 position) { return ViewportPointToRay(new Vector3(position.x / Screen.width, position.y / Screen.height, 0)); }
+        // Screen pixels (origin bottom-left) of a world point seen through a perspective camera; z: its depth in front of it.
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            Vector3 l = transform.InverseTransformPoint(position);
+            float tan = (float)Math.Tan(fieldOfView * Mathf.Deg2Rad / 2);
+            return new Vector3((l.x / l.z / (tan * aspect) + 1) / 2 * Screen.width, (l.y / l.z / tan + 1) / 2 * Screen.height, l.z);
+        }
     }
 
     public sealed class ParticleSystem : Component

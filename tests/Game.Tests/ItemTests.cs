@@ -187,13 +187,13 @@ namespace Game.Tests
             extras.InstantiatePergamentOnGround("Storm", 0, 0, -10, 0, 0, 0);
             extras.InstantiateRingOnGround(0, 0, -14, 0, 0, 0);
             extras.InstantiateSkullKeyOnGround(0, 0, -18, 0, 0, 0);
-            Host.Game.HoldJoystick(0, -1, 2.2f);
+            Host.Game.HoldJoystick(0, -1, 0.8f);
             Assert.Contains(Camera.main.GetComponent<Skills>().GetSkillsArray(), m => m != null && m.id == 8 && m.unLocked);
             Assert.True(WaitFor(() => Shown("You have learned a new spell:\nStorm"), 10f), Host.Game.ListScreen());
             HeroKeys keys = hero.GetComponent<HeroKeys>();
             Assert.True(keys.GetRingLvl3());
             Assert.False(keys.GetOldGateKey());
-            Host.Game.HoldJoystick(0, -1, 1.2f);
+            Host.Game.HoldJoystick(0, -1, 0.6f);
             Assert.True(keys.GetOldGateKey());
             Assert.True(WaitFor(() => Shown("You found the skull of the great white wolf!"), 10f), Host.Game.ListScreen());
 

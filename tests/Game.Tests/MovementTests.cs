@@ -35,20 +35,22 @@ namespace Game.Tests
             Assert.True(hero.GetComponent<HeroController>().noMove);
             Assert.Equal(released, hero.transform.position);
 
-            Pinch(100, 3, 60);
+            Host.Game.Pinch(640, 300, 200, 560, 2f);
             Assert.InRange(fc.GetDistance(), 2.2f, 2.5f);
-            Pinch(300, -4, 60);
+            Host.Game.Pinch(640, 300, 600, 120, 2f);
             Assert.InRange(fc.GetDistance(), 10f, 10.3f);
         }
 
-        // J8: a tap on an enemy puts it first in the hero's list; he turns to it and walks until he is in reach.
+        // J8: a tap on an enemy, where the screen's list shows it, puts it first in the hero's list; he turns to it and
+        // walks until he is in reach.
         [Fact]
         public void TapOnEnemyTurnsHeroAndWalksHimToIt()
         {
             GameObject hero = NewGame();
             GameObject orc = Prefabs.Enemy(0, new Vector3(-6, 0, 12));
             Host.Game.Wait(0.2f);
-            TapOn(orc.transform.position + Vector3.up);
+            Vector3 seen = Host.Game.WorldItems().Find(e => e.Key == "Orc/Ork_telo").Value;
+            Host.Game.Tap(seen.x, seen.y);
             HeroController hc = hero.GetComponent<HeroController>();
             Assert.Same(orc.transform, hc.targetTrans.root);
             Assert.Same(orc, hero.GetComponent<HeroInit>().GetListOfEnemies()[0]);
@@ -101,29 +103,6 @@ namespace Game.Tests
         {
             Ray r = Camera.main.ScreenPointToRay(new Vector3(x, Screen.height - y, 0));
             return r.GetPoint(-r.origin.y / r.direction.y);
-        }
-
-        // Two fingers, half a gap apart from the screen's middle, moving outwards (positive step) or inwards each frame.
-        static void Pinch(float halfGap, float step, int frames)
-        {
-            for (int i = 0; i <= frames; i++)
-            {
-                float d = halfGap + step * i;
-                if (i == 0)
-                {
-                    Player.TouchBegin(0, 640 - d, 300);
-                    Player.TouchBegin(1, 640 + d, 300);
-                }
-                else
-                {
-                    Player.TouchMove(0, 640 - d, 300);
-                    Player.TouchMove(1, 640 + d, 300);
-                }
-                Player.Step();
-            }
-            Player.TouchEnd(0);
-            Player.TouchEnd(1);
-            Player.Step();
         }
     }
 }
