@@ -6,8 +6,9 @@ namespace Host
 {
     public static class LevelScene
     {
-        // The map's corners (Hud and FogOfWar map the hero's x/z between them) and the hero's start.
-        public static readonly Vector3 Marker1 = new Vector3(-180, 0, -180), Marker2 = new Vector3(180, 0, 180);
+        // The map's corners, top-left (north-west) and bottom-right (south-east), as Hud and FogOfWar read them, and the
+        // hero's start.
+        public static readonly Vector3 Marker1 = new Vector3(-180, 0, 180), Marker2 = new Vector3(180, 0, -180);
         public static readonly Vector3 HeroStart = Vector3.zero;
 
         public static void Build(int level)

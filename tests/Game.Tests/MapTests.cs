@@ -18,19 +18,19 @@ namespace Game.Tests
             GameObject hero = NewGame();
             bool[,] grid = Camera.main.GetComponent<FogOfWar>().GetMapMatrix();
             Assert.True(grid[180, 180] && !grid[180, 200]);   // at the centre, radius 18
-            Assert.True(Host.Game.HoldJoystick(0, 1, 3f));     // about 12 m north
+            Assert.True(Host.Game.HoldJoystick(0, 1, 1.8f));   // about 12 m north
             Host.Game.Wait(1f);
-            Assert.True(grid[180, 205] && !grid[180, 215]);
+            Assert.True(grid[180, 155] && !grid[180, 145]);
 
             // The map's art is absent: two of its pixels are painted, one revealed, one not.
             UIToolkit mapKit = GameObject.Find("mapa").GetComponent<UIToolkit>();
             Texture2D art = (Texture2D)mapKit.material.mainTexture;
             int top = art.height - 6;   // the fog map's height (FogMap), which flips the rows
-            art.SetPixel(180, top - 200, Color.green);
+            art.SetPixel(180, top - 155, Color.green);
             art.SetPixel(20, top - 20, Color.green);
             Tap("mix/map.png", 0.3f);
             Texture2D shown = (Texture2D)mapKit.material.mainTexture;
-            Assert.True(shown.GetPixel(180, top - 200) == Color.green && shown.GetPixel(20, top - 20) == Color.black);
+            Assert.True(shown.GetPixel(180, top - 155) == Color.green && shown.GetPixel(20, top - 20) == Color.black);
             Assert.True(Shown("mapa/up.png"), Host.Game.ListScreen());
             Assert.Single(Host.Game.ScreenItems().FindAll(e => e.Key == "mapa/mark.png"));   // quest 1: the smith
 
@@ -46,12 +46,27 @@ namespace Game.Tests
             Assert.Equal(1, constants.FOG_WAR_LEVEL);
             Assert.Equal(100 - constants.FOG_WAR_LEVEL_1_PRICE, bag.Money());
             Assert.True(File.Exists(autosave));
-            Assert.True(grid[180, 225] && !grid[180, 232]);   // radius 35
+            Assert.True(grid[180, 135] && !grid[180, 128]);   // radius 35
             Tap("Buy", 1f);
             Assert.Equal(2, constants.FOG_WAR_LEVEL);
             Assert.Equal(100 - constants.FOG_WAR_LEVEL_1_PRICE - constants.FOG_WAR_LEVEL_2_PRICE, bag.Money());
-            Assert.True(grid[180, 235]);   // radius 45
+            Assert.True(grid[180, 125]);   // radius 45
             Assert.Empty(Player.errors);
+        }
+
+        // J22: the map's top is north (Marker1 the north-west corner): walking south moves the hero's arrow down.
+        [Fact]
+        public void J22_WalkingSouthMovesTheArrowDown()
+        {
+            NewGame();
+            Rect start, now;
+            Tap("mix/map.png", 0.3f);
+            Assert.True(Host.Game.Find("mapa/up.png", out start), Host.Game.ListScreen());
+            Tap("mix/map_sel.png", 0.3f);
+            Assert.True(Host.Game.HoldJoystick(0, -1, 4f));
+            Tap("mix/map.png", 0.3f);
+            Assert.True(Host.Game.Find("mapa/down.png", out now), Host.Game.ListScreen());
+            Assert.True(now.y > start.y + 4, start + " -> " + now);
         }
     }
 }
