@@ -99,6 +99,10 @@ namespace Host
             Npc("PotrebnaVojska", 20, 25, 72);
             GameObject soldier = Npc("VojnickaZelja", -30, 40);
             Add<PotrebnaVojska>(soldier);
+            // PotrebnaVojska moves him up to y = 19.16 (terrain there, none here): his trigger reaches down to the ground.
+            BoxCollider talk = soldier.GetComponent<BoxCollider>();
+            talk.center = new Vector3(0, -9, 0);
+            talk.size = new Vector3(3, 22, 3);
             Gate("MetalGate", -40, 60);
             GameObject ogre = Obj("OgrQuest", -45, 66);
             Add<Animation>(ogre);

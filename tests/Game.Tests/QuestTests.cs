@@ -148,5 +148,26 @@ namespace Game.Tests
             Assert.True(Host.Game.Tap("mix/quest_icon.png") || Host.Game.Tap("mix/quest_blink.png"));
             Host.Game.Wait(0.2f);
         }
+
+        // J21, level 8's army: the footman gives quest 2; the soldier that PotrebnaVojska asks for goes up to the upper
+        // town (y = 19.16) when the hero leaves him; the hero finds him there, and PotrebnaVojska then ends quest 2.
+        [Fact]
+        public void J21_Level8ArmyQuestEndsWhereTheSoldierWent()
+        {
+            GameObject hero = ToLevel(8);
+            Quests quests = Camera.main.GetComponent<Quests>();
+            foreach (string npc in new[] { "FootmanDonjiGrad", "PotrebnaVojska", "VojnickaZelja", "VojnickaZeljaNasao", "PotrebnaVojskaKraj" })
+            {
+                Vector3 at = GameObject.Find(npc).transform.position;
+                hero.transform.position = new Vector3(at.x, 0, at.z);   // the walks are J7's
+                Host.Game.Wait(0.5f);
+                while (Shown("dialog/background.png"))
+                    Tap("dialog/background.png");
+                hero.transform.position += new Vector3(8, 0, 0);
+                Host.Game.Wait(0.5f);
+            }
+            Assert.True(quests.IsFinishedQuest(2));
+            Assert.Empty(Player.errors);
+        }
     }
 }
