@@ -44,7 +44,7 @@ namespace Host
                 GameObject go = Collectable("TargetLevel1", "TargetLevel1");
                 Add<TargetLevel1>(go);
                 for (int i = 1; i <= 3; i++)
-                    Trigger("Target" + i, go.transform, 0.8f, new Vector3(i - 2, 1.5f, 0)).tag = "Target";
+                    Add<MeshRenderer>(Trigger("Target" + i, go.transform, 0.8f, new Vector3(i - 2, 1.5f, 0))).gameObject.tag = "Target";
                 return go;
             });
             Reg(coll + "Bunar", () =>
@@ -66,6 +66,7 @@ namespace Host
                 Add<colliderDestroy>(go);
                 Add<InstantiateCollOnGround>(go, i => i.creatureID = 75);
                 Add<NPCCollision>(go);   // the hero's step bursts it (NpcDialog's "bureXplode(Clone)" case, after a load)
+                Add<MeshRenderer>(go);
                 return go;
             });
             // The chest's colliders are on untagged children, so the hero's swing (HeroCollision "props") skips it.
@@ -76,6 +77,7 @@ namespace Host
                 Add<AudioSource>(go);
                 Add<TreasureChest>(go);
                 Add<InstantiateCollOnGround>(go, i => i.creatureID = 50);
+                Add<MeshRenderer>(go);
                 Add<TreasureChestTrigger>(Trigger("OpenTrigger", go.transform, 1.5f, new Vector3(0, 0.5f, 0)));
                 Add<TreasureChestTriggerOut>(Trigger("HaloTrigger", go.transform, 4f, new Vector3(0, 0.5f, 0)));
                 return go;
