@@ -12,7 +12,7 @@ namespace Game.Tests
     {
         // J4: on level 2, Save page -> slot 3, whose label then shows on the load pages; after a restart the menu's
         // Load -> slot 3 brings back level 2 with the hero where he stood, his things, the quests, the pickups and the
-        // props as they were.
+        // props as they were; a restored barrel bursts when he steps to it.
         [Fact]
         public void SavedSlotLoadsFromTheMenu()
         {
@@ -35,6 +35,10 @@ namespace Game.Tests
             Tap("Slot 3");
             WaitForLevel(2);
             Assert.Equal(saved, State());
+            GameObject barrel = GameObject.Find("bureXplode(Clone)");
+            Hero().transform.position = barrel.transform.position;   // the walk is J7's
+            Host.Game.Wait(0.5f);
+            Assert.True(barrel == null);
         }
 
         // J4: in the game, Load -> a used slot brings it back; an "Empty" slot, there or on the menu's page, does nothing.
@@ -132,7 +136,8 @@ namespace Game.Tests
             Assert.True(WaitFor(() => Coordinator().getSlotString(constants.HERO_SAVE_SLOT).StartsWith("Level 2 ")), "no autosave on level 2");
         }
 
-        // J5: level 10's end shows SplashEnd; its full-screen button brings back the main menu.
+        // J5: level 10's end shows SplashEnd while the hero walks in; letting go of the joystick presses nothing, a tap
+        // on its full-screen button brings back the main menu.
         [Fact]
         public void LastLevelEndShowsSplashEndAndItsButtonBringsBackTheMenu()
         {
@@ -145,8 +150,12 @@ namespace Game.Tests
             Camera.main.GetComponent<Quests>().FinishQuest(5);   // the dragons are slain
             System.Func<bool> endShown = () => Player.drawnGUI.Exists(e => e.Key == "" && e.Value.width == Screen.width && e.Value.height == Screen.height);
             Assert.False(endShown());
-            EnterLevelEnd();
-            Assert.True(WaitFor(endShown, 2f), "no end splash");
+            Hero().transform.position = GameObject.Find("Quest").transform.position - new Vector3(0, 0, 4);
+            Host.Game.Wait(0.5f);
+            Assert.True(Host.Game.HoldJoystick(0, 1, 1.5f));
+            Assert.True(endShown());
+            Host.Game.Wait(1f);
+            Assert.True(Application.loadedLevel == 10 && endShown(), "the end did not wait for a tap");
             Host.Game.Tap(Screen.width / 2f, Screen.height / 2f);
             Assert.True(WaitFor(() => Application.loadedLevel == 0 && Shown("New game")), "no main menu");
         }
