@@ -23,7 +23,7 @@ namespace Game.Tests
             int vp = os.VitalityPoints;
             Tap("mix/Attack_button_passive.png", 0);
             Assert.Equal(6, hero.GetComponent<Animator>().GetInteger("CharState"));
-            Swing(hero);
+            Swing();
             Assert.Equal(Hit(vp, hs.Attack, os.ArmorRating), os.VitalityPoints);
             Assert.True(os.VitalityPoints < vp);
         }
@@ -41,7 +41,7 @@ namespace Game.Tests
             int va = a.VitalityPoints, vb = b.VitalityPoints;
             Tap("side_icon/combat.png", 0);
             Assert.InRange(hero.GetComponent<Animator>().GetInteger("CharState"), 41, 43);
-            Swing(hero);
+            Swing();
             int combo = Mathf.RoundToInt(hero.GetComponent<UnitStatHero>().Attack * 1.2f);
             Assert.Equal(Hit(va, combo, a.ArmorRating), a.VitalityPoints);
             Assert.Equal(Hit(vb, combo, b.ArmorRating), b.VitalityPoints);
@@ -60,13 +60,13 @@ namespace Game.Tests
             int vp = os.VitalityPoints;
             hs.SetChanceToHit(0);
             Tap("mix/Attack_button_passive.png", 0);
-            Swing(hero);
+            Swing();
             Assert.Equal(vp, os.VitalityPoints);
 
             hs.SetChanceToHit(100);
             os.ArmorRating = 1000;
             Tap("mix/Attack_button_passive.png", 0);
-            Swing(hero);
+            Swing();
             Assert.Equal(vp, os.VitalityPoints);
             UnityEngine.Object.DestroyImmediate(orc);
 
@@ -79,7 +79,7 @@ namespace Game.Tests
             Assert.Same(dragon, hero.GetComponent<HeroInit>().GetListOfEnemies()[0]);
             Tap("mix/Attack_button_passive.png", 0);
             Assert.True(hero.GetComponent<HeroInit>().canSlashEnemy);
-            Swing(hero);
+            Swing();
             Assert.Equal(dv, ds.VitalityPoints);
         }
 
@@ -99,7 +99,7 @@ namespace Game.Tests
             UnitStat os = orc.GetComponent<UnitStat>();
             int vp = os.VitalityPoints, attack = hero.GetComponent<UnitStatHero>().QuantityOfBowAttack();
             TapOn(orc.transform.position + Vector3.up);
-            Shoot(hero);
+            Shoot();
             Assert.NotNull(GameObject.Find("aaaStrela"));
             Assert.True(WaitFor(() => os.VitalityPoints < vp, 1f), "the arrow did not hit");
             Assert.Equal(Hit(vp, attack, os.ArmorRating) - 5, os.VitalityPoints);   // the hit and the first poison tick
@@ -134,14 +134,14 @@ namespace Game.Tests
 
             bows.TypeOFBow("IceBow", false);   // as the backpack's Equip does
             TapOn(frozen.transform.position + Vector3.up);
-            Shoot(hero);
+            Shoot();
             Assert.True(WaitFor(() => fs.VitalityPoints < vf, 1f), "the ice arrow did not hit");
             Assert.False(frozen.GetComponent<OrcInit>().enabled || frozen.GetComponent<enemyMotor>().enabled);
             Assert.Same(frost.mainTexture, body.material.mainTexture);
 
             bows.TypeOFBow("BowOfPelrerel", false);
             TapOn(burnt.transform.position + Vector3.up);
-            Shoot(hero);
+            Shoot();
             Assert.True(WaitFor(() => bs.VitalityPoints < vb, 1f), "the fire arrow did not hit");
             int hit = bs.VitalityPoints;
             Host.Game.Wait(4.5f);
@@ -165,7 +165,7 @@ namespace Game.Tests
             {
                 Transform t = targets.transform.Find("Target" + i);
                 TapOn(t.position);
-                Shoot(hero);
+                Shoot();
                 Assert.True(WaitFor(() => t == null, 1.5f), "target " + i + " not hit");
             }
             Assert.Equal(strength + 1, hs.Strength);
@@ -243,7 +243,7 @@ namespace Game.Tests
             hs.SetChanceToHit(100);
             int experience = hs.experiencePoints, coins = UnityEngine.Object.FindObjectsOfType(typeof(Coins)).Length;
             Tap("mix/Attack_button_passive.png", 0);
-            Swing(hero);
+            Swing();
             Assert.True(os.UnitIsDead());
             Assert.Equal(0, os.VitalityPoints);
             Assert.Equal(experience + 500, hs.experiencePoints);
@@ -278,13 +278,13 @@ namespace Game.Tests
         }
 
         // The swing plays through the hero's controller: AttackN (ComboN) hits as AttackKey rises, then BattleIdle.
-        static void Swing(GameObject hero)
+        static void Swing()
         {
             Host.Game.Wait(1f);
         }
 
         // A shot through the controller: Get_Arrow, BowCharging, BowShooting (the arrow let go), ArcherBattleIdle.
-        static void Shoot(GameObject hero)
+        static void Shoot()
         {
             Host.Game.Wait(1.4f);
         }
