@@ -78,10 +78,11 @@ namespace Host
             if (i < 0)
                 return false;
             Rect f = all[i].Value;
+            Func<Vector2, bool> covered = q => all.FindIndex(i + 1, e => e.Value.Contains(q)) >= 0;
             Vector2 p = f.center;
-            for (int k = 0; k < 100 && all.FindIndex(i + 1, e => e.Value.Contains(p)) >= 0; k++)
+            for (int k = 0; k < 100 && covered(p); k++)
                 p = new Vector2(f.x + f.width * (k % 10 + 0.5f) / 10, f.y + f.height * (k / 10 + 0.5f) / 10);
-            if (all.FindIndex(i + 1, e => e.Value.Contains(p)) >= 0)
+            if (covered(p))
                 p = f.center;
             Player.Tap(p.x, p.y);
             return true;
