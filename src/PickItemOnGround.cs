@@ -28,7 +28,7 @@ public class PickItemOnGround : MonoBehaviour {
 			switch(lvlNum){
 			case 5:
 				quest.FinishedQuest(5);
-				Camera.main.transform.GetComponent<NpcDialog>().TalkWithHero(4);
+				Camera.main.transform.GetComponent<NpcDialog>().TalkWithHero(2);
 				Destroy(gameObject);
 				break;
 			case 6:

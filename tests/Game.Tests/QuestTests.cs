@@ -93,6 +93,31 @@ namespace Game.Tests
             Assert.Empty(Player.errors);
         }
 
+        // J21 on level 5: the orc shaman the hero meets drops the orcs' letter; walking over it plays the hero's
+        // lines on the letter, and after them the HUD is back. (Level 5's quest list has quests 1-4 only, so the
+        // quest 5 that the shaman and the letter start and finish shows nowhere.)
+        [Fact]
+        public void J21_TheShamansLetterPlaysTheHerosLinesAndGivesTheHudBack()
+        {
+            GameObject hero = ToLevel(5);
+            Vector3 shaman = GameObject.Find("ork shaman").transform.position;
+            hero.transform.position = shaman + new Vector3(0, 0, -1);   // the walks are J7's
+            Host.Game.Wait(0.5f);
+            GameObject letter = GameObject.Find("Map");
+            Assert.NotNull(letter);
+
+            hero.transform.position = letter.transform.position;
+            Host.Game.Wait(0.5f);
+            Assert.True(Shown("dialog/hero_perxan.png") && Shown(LanguageManager.Instance.GetTextValue("l5_d3_line1_Hero")), Host.Game.ListScreen());
+            Assert.False(Shown("joystick_ball.png"));
+            for (int i = 0; i < 3 && Shown("dialog/background.png"); i++)
+                Tap("dialog/background.png", 0.5f);
+            Assert.False(Shown("dialog/background.png"));
+            Assert.True(Shown("joystick_ball.png"));
+            Assert.True(letter == null);
+            Assert.Empty(Player.errors);
+        }
+
         // J24: the tutorial overlay is Explain on "TutorObj" in the tutorial scene (levelNum 0: NpcDialog's and
         // InstantiateCollOnGround's tutorial cases), whose coordinator carries the splash that Skip starts
         // (gameManager.loadLevel looks there first). No scene of the start loads the tutorial (the menu's Tutorial
