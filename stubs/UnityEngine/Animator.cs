@@ -106,11 +106,9 @@ namespace UnityEngine
         Dictionary<string, bool> bools = new Dictionary<string, bool>();
         Dictionary<string, int> ints = new Dictionary<string, int>();
         Dictionary<int, Layer> playing = new Dictionary<int, Layer>();
-        Dictionary<int, float> weights = new Dictionary<int, float>();
         public RuntimeAnimatorController runtimeAnimatorController;
         public float speed { get; set; } = 1f;
-        int layers = 2;
-        public int layerCount { get { return Controller != null ? Controller.layers.Count : layers; } set { layers = value; } }
+        public int layerCount { get { return Controller != null ? Controller.layers.Count : 2; } }
         AnimatorController Controller { get { return runtimeAnimatorController as AnimatorController; } }
 
         // FNV-1a over the UTF-16 code units: deterministic, equal strings give equal hashes.
@@ -214,7 +212,7 @@ namespace UnityEngine
         public void SetBool(string name, bool value) { bools[name] = value; }
         public int GetInteger(string name) { int v; return ints.TryGetValue(name, out v) ? v : 0; }
         public void SetInteger(string name, int value) { ints[name] = value; }
-        public void SetLayerWeight(int layerIndex, float weight) { weights[layerIndex] = weight; }
+        public void SetLayerWeight(int layerIndex, float weight) { }   // layers are not blended here
         public void SetLookAtPosition(Vector3 lookAtPosition) { }
         public void SetLookAtWeight(float weight) { }
         public void MatchTarget(Vector3 matchPosition, Quaternion matchRotation, AvatarTarget targetBodyPart, MatchTargetWeightMask weightMask, float startNormalizedTime, float targetNormalizedTime) { }
