@@ -164,6 +164,11 @@ public class ArmorLoader : MonoBehaviour {
 			prsluci[3].enabled= false;
 			prsluci[4].enabled= true;
 		}
+		else if (heroType ==1)
+		{
+			prsluci[3].enabled= false;
+			prsluci[4].enabled= false;
+		}
 		herojMesh.renderer.material= herojMaterials[2];
 	}
 	
