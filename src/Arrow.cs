@@ -21,15 +21,22 @@ public class Arrow : MonoBehaviour
 
 		//only act if arrow hits hero and is set to hit
 		if (heroColl.transform.root.tag == "Hero" && hited){
+						float destroyDelay = 0.01f;
 						//do play hit sound only if sound is ON
 						if(cameraAudio.soundEffectsON){
 							// The clip is found by name in CameraAudio's list, and on first use it
 							// is loaded from Resources and cached there, so later arrows reuse it.
 							AudioClip ac = cameraAudio.clips.Find (delegate(AudioClip aClip) {return aClip.name == "ArrowHit";} );
+							if(ac != null ){
+								destroyDelay = ac.length;
+							}
 							
 							if(ac == null ){
 								ac = (AudioClip) Resources.Load(ItemPrefabPaths.ARROW_HIT);
 								cameraAudio.clips.Add(ac);
+								if(ac != null ){
+									destroyDelay = ac.length;
+								}
 							}
 							
 							audio.clip = ac;
@@ -37,8 +44,9 @@ public class Arrow : MonoBehaviour
 						} 
 						// decrise characters health - damage
 						heroColl.transform.root.GetComponent<UnitStatHero>().DamageFromAttacker(damageToHero);
+						hited = false;
 						//destroy arrow after time character is damaged so that sound is played
-						Destroy(gameObject.transform.root.gameObject, 0.01f );
+						Destroy(gameObject.transform.root.gameObject, destroyDelay );
 				}		
 		        
 
