@@ -31,8 +31,7 @@ public class ArrowHead : MonoBehaviour {
 						clip = (AudioClip)Resources.Load(ItemPrefabPaths.ARROW_HIT);
 						cameraAudio.clips.Add(clip);
 					}
-					audio.clip = clip;
-					audio.Play();
+					AudioSource.PlayClipAtPoint(clip, transform.position, audio.volume);
 				}
 				switch (arrowType) {
 				case 1:

@@ -154,5 +154,15 @@ namespace UnityEngine
         public void Play() { playing = clip != null; }
         public void PlayOneShot(AudioClip clip) { lastOneShot = clip; }
         public void Stop() { playing = false; }
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume = 1f)
+        {
+            GameObject go = new GameObject("One shot audio");
+            go.transform.position = position;
+            AudioSource source = go.AddComponent<AudioSource>();
+            source.clip = clip;
+            source.volume = volume;
+            source.Play();
+            Destroy(go, clip != null ? clip.length : 0f);
+        }
     }
 }
