@@ -91,12 +91,12 @@ public class BonusHandler : MonoBehaviour {
 	
 	public void SetVisible(){
 		GetComponent<BoxCollider>().enabled = false;
-		if(levelNum != 4 && levelNum != 6){
+		if(levelNum != 4 && levelNum != 6 && levelNum != 10){
 			visible = true;
 		}
 		hud.HideHud();
 		hero.GetComponent<HeroController>().TalkWithNPC(true);
-		if(levelNum == 1){
+		if(levelNum == 1 || levelNum == 2){
 			StartCoroutine("StartRepeatingShowButton",0.5f);
 		}else if(levelNum == 4){
 			GameObject controlerPrefab = (GameObject)Resources.Load("Bonus/Camera4level");
