@@ -84,6 +84,7 @@ public class BonusLevel10Camera : MonoBehaviour {
 		}
 		
 		if(Input.GetMouseButtonUp(0)){
+			lastHitPosition = Vector3.zero;
 			CheckCompletion();
 		}else if(Input.GetMouseButton(0)){
 			if(lastHitPosition == Vector3.zero){

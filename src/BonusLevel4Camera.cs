@@ -63,6 +63,7 @@ public class BonusLevel4Camera : MonoBehaviour {
 			}
 		}
 		if(Input.GetMouseButtonUp(0)){
+			lastHitPosition = Vector3.zero;
 			CheckCompletion();
 		}else if(Input.GetMouseButton(0)){
 			if(lastHitPosition == Vector3.zero){
