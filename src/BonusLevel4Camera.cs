@@ -118,8 +118,8 @@ public class BonusLevel4Camera : MonoBehaviour {
 					openTunel.collider.enabled = false;
 					openTunel.AddComponent<Rigidbody>().mass = 10;
 					openTunel.rigidbody.constraints = RigidbodyConstraints.FreezePositionX;
-					openTunel.rigidbody.constraints = RigidbodyConstraints.FreezePositionZ;
-					openTunel.rigidbody.constraints = RigidbodyConstraints.FreezeRotation;
+					openTunel.rigidbody.constraints |= RigidbodyConstraints.FreezePositionZ;
+					openTunel.rigidbody.constraints |= RigidbodyConstraints.FreezeRotation;
 					openTunel.rigidbody.useGravity = true;
 					openTunel.rigidbody.AddForce(0,-2,0);
 					Destroy(openTunel, 0.3f);
