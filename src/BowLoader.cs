@@ -98,6 +98,9 @@ public class BowLoader : MonoBehaviour {
 	
 	public void SetTransform( float positionCollX, float positionCollY, float positionCollZ, float rotationCollX, float rotationCollY, float rotationCollZ ){
 		
+		if(pozOfCollectable != null){
+			Destroy(pozOfCollectable);
+		}
 		pozOfCollectable = new GameObject();
 		
 		pozOfCollectable.transform.position = new Vector3(positionCollX,positionCollY,positionCollZ);
@@ -117,6 +120,10 @@ public class BowLoader : MonoBehaviour {
 				EmptyBow emptyBow  = BowPlace.GetComponentInChildren<EmptyBow>();
 				emptyBow.Load();
 				emptyBow.LoadToCurCollect();
+				
+				if(isDying && pozOfCollectable != null){
+					Destroy(pozOfCollectable);
+				}
 				
 				
 				if(!isDying){

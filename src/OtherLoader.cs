@@ -10,6 +10,10 @@ public class OtherLoader : MonoBehaviour {
 
     public void SetTransform(float positionCollX, float positionCollY, float positionCollZ, float rotationCollX, float rotationCollY, float rotationCollZ)
     {
+        if (pozOfCollectable != null)
+        {
+            Destroy(pozOfCollectable);
+        }
         pozOfCollectable = new GameObject();
         pozOfCollectable.transform.position = new Vector3(positionCollX, positionCollY, positionCollZ);
         pozOfCollectable.transform.eulerAngles = new Vector3(270, 0, 0);

@@ -43,6 +43,10 @@ public class ShieldLoader : MonoBehaviour
 
     public void SetTransform(float positionCollX, float positionCollY, float positionCollZ, float rotationCollX, float rotationCollY, float rotationCollZ)
     {
+        if (pozOfCollectable != null)
+        {
+            Destroy(pozOfCollectable);
+        }
         pozOfCollectable = new GameObject();
         pozOfCollectable.transform.position = new Vector3(positionCollX, positionCollY, positionCollZ);
         pozOfCollectable.transform.Rotate(rotationCollX, rotationCollY, rotationCollZ);
