@@ -77,7 +77,7 @@ public class CollectableConsts {
 			switch(name){
 				case "HealthBottleLarge":
 				{
-					if (ARMOR_BRONZECUIRASS <= money){
+					if (HEALTH_BOTTLE_LARGE <= money){
 					result = true;
 					}	
 				}
@@ -85,7 +85,7 @@ public class CollectableConsts {
 				
 				case "HealthBottleSmall":
 				{
-					if (ARMOR_BRONZECUIRASS <= money){
+					if (HEALTH_BOTTLE_SMALL <= money){
 					
 					result = true;
 					}	
@@ -95,7 +95,7 @@ public class CollectableConsts {
 				
 				case "ManaBottleLarge":
 				{
-					if (ARMOR_BRONZECUIRASS <= money){
+					if (MANA_BOTTLE_LARGE <= money){
 					result = true;
 					}	
 				}
@@ -103,7 +103,7 @@ public class CollectableConsts {
 				
 				case "ManaBottleSmall":
 				{
-					if (ARMOR_BRONZECUIRASS <= money){
+					if (MANA_BOTTLE_SMALL <= money){
 					result = true;
 					}	
 				}
@@ -581,7 +581,7 @@ public class CollectableConsts {
 			switch(name){
 				case "HealthBottleLarge":
 				{
-					if (ARMOR_BRONZECUIRASS == money){
+					if (HEALTH_BOTTLE_LARGE == money){
 					result = true;
 					}	
 				}
@@ -589,7 +589,7 @@ public class CollectableConsts {
 				
 				case "HealthBottleSmall":
 				{
-					if (ARMOR_BRONZECUIRASS == money){
+					if (HEALTH_BOTTLE_SMALL == money){
 					
 					result = true;
 					}	
@@ -599,7 +599,7 @@ public class CollectableConsts {
 				
 				case "ManaBottleLarge":
 				{
-					if (ARMOR_BRONZECUIRASS == money){
+					if (MANA_BOTTLE_LARGE == money){
 					result = true;
 					}	
 				}
@@ -607,7 +607,7 @@ public class CollectableConsts {
 				
 				case "ManaBottleSmall":
 				{
-					if (ARMOR_BRONZECUIRASS == money){
+					if (MANA_BOTTLE_SMALL == money){
 					result = true;
 					}	
 				}
