@@ -85,7 +85,7 @@ public class CollectableHandler : MonoBehaviour
 		
 		collectablesInArray = new ArrayList();
 		
-			collectablesInArray = atran;
+			collectablesInArray = new ArrayList(atran);
 		
 		foreach(Collectable col in collectablesInArray)
 		{
