@@ -27,17 +27,17 @@ public class EventHeroAnim : MonoBehaviour {
 	#endregion
 
     public void ActivateWeaponTrail() {
+        if (trailRenderer == null)
+            trailRenderer = RightHand.GetComponentInChildren<TrailRenderer>();
         if (trailRenderer != null)
             trailRenderer.enabled = true;
-        else
-            trailRenderer = RightHand.GetComponentInChildren<TrailRenderer>();
     }
 
     public void DeActivateWeaponTrail() {
+        if (trailRenderer == null)
+            trailRenderer = RightHand.GetComponentInChildren<TrailRenderer>();
         if (trailRenderer != null)
             trailRenderer.enabled = false;
-        else
-            trailRenderer = RightHand.GetComponentInChildren<TrailRenderer>();
     }
 
 
