@@ -942,6 +942,8 @@ public class Explain : MonoBehaviour
         showSkip = false;
         GUI.depth = -1000;
         visible = false;
+        CancelInvoke("TimeSwitch");
+        enteredSwitch = false;
         GameObject.FindGameObjectWithTag("GameCoordinator").GetComponent<SplashScreen>().StartSplash(1);
     }
 }
