@@ -247,15 +247,15 @@ public class FBManagerPelrerel : MonoBehaviour {
 			Dictionary<string, object> o = Json.Deserialize(result.Text) as Dictionary<string, object>;
 			
 			dataRetrievalSucces = o.TryGetValue("first_name", out nameFB) ? true : false;
-			dataRetrievalSucces = o.TryGetValue("last_name", out surname) ? true : false;
-			dataRetrievalSucces = o.TryGetValue("link", out link) ? true : false;
-			dataRetrievalSucces = o.TryGetValue("id", out id) ? true : false;
-			dataRetrievalSucces = o.TryGetValue("gender", out gender) ? true: false;
+			dataRetrievalSucces = o.TryGetValue("last_name", out surname) && dataRetrievalSucces ? true : false;
+			dataRetrievalSucces = o.TryGetValue("link", out link) && dataRetrievalSucces ? true : false;
+			dataRetrievalSucces = o.TryGetValue("id", out id) && dataRetrievalSucces ? true : false;
+			dataRetrievalSucces = o.TryGetValue("gender", out gender) && dataRetrievalSucces ? true: false;
 			
 			object data;
 			if (o.TryGetValue("age_range", out data))
 			{	
-				dataRetrievalSucces = (data as Dictionary<string, object>).TryGetValue("min", out ageRange) ? true : false;
+				dataRetrievalSucces = (data as Dictionary<string, object>).TryGetValue("min", out ageRange) && dataRetrievalSucces ? true : false;
 			}
 			
 			if(dataRetrievalSucces)
