@@ -210,11 +210,9 @@ public class FogOfWar : MonoBehaviour
         while (true)
         {
             //map marker position convert to percentage
-            x1 = Mathf.RoundToInt
-                (hero.transform.position.x - marker1.position.x) /
+            x1 = (hero.transform.position.x - marker1.position.x) /
           (marker2.position.x - marker1.position.x);
-            y1 = Mathf.RoundToInt(
-                hero.transform.position.z - marker1.position.z) /
+            y1 = (hero.transform.position.z - marker1.position.z) /
           (marker2.position.z - marker1.position.z);
 
             // convert to pixel values
@@ -225,7 +223,7 @@ public class FogOfWar : MonoBehaviour
             for (int i = center[0] - radius; i < center[0] + radius; i++)
                 for (int j = center[1] - radius; j < center[1] + radius; j++)
                     // Check matrix constant
-                    if (i > 0 && i < withMap && j > 0 && j < heightMap)
+                    if (i >= 0 && i < withMap && j >= 0 && j < heightMap)
                     {
                         float r = Mathf.Sqrt(
                             Mathf.Pow(i - center[0], 2) +
