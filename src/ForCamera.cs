@@ -80,7 +80,10 @@ public class ForCamera : MonoBehaviour
             headOffset.y = characterController.bounds.max.y - _target.position.y;
         }
         rectholder = new GUIRectHolder();
-        Cut(_target, centerOffset);
+        if (cameraTransform)
+        {
+            Cut(_target, centerOffset);
+        }
         if (controller)
         {
             cameraTriger = Camera.main.transform.GetComponentInChildren<CameraTrigger>();
@@ -97,7 +100,7 @@ public class ForCamera : MonoBehaviour
     {
         a = Mathf.Repeat(a, 360);
         b = Mathf.Repeat(b, 360);
-        return Mathf.Abs(b - a);
+        return Mathf.Abs(Mathf.DeltaAngle(a, b));
     }
 
     private void Apply(Transform dummyTarget, Vector3 dummyCenter)
@@ -108,7 +111,7 @@ public class ForCamera : MonoBehaviour
         currentAngle = cameraTransform.eulerAngles.y;
         float wantedAngle = yB;
         //Select the joystick identifier
-        if (controller.jstick != null)
+        if (controller && controller.jstick != null)
         {
             joystickFingerId = controller.jstick.fingerId;
         }
