@@ -97,7 +97,7 @@ public class GUIScreenSelector : MonoBehaviour
                         inventoryPS = (Texture2D)Resources.LoadAssetAtPath("Assets/Resources/Screens/PlayerStatus/1280x800/inventory.png", typeof(Texture2D));
                         questsPS = (Texture2D)Resources.LoadAssetAtPath("Assets/Resources/Screens/PlayerStatus/1280x800/Quests.png", typeof(Texture2D));
                         mainMenuPS = (Texture2D)Resources.LoadAssetAtPath("Assets/Resources/Screens/PlayerStatus/1280x800/MainMenu.png", typeof(Texture2D));
-                        optionsPS = (Texture2D)Resources.LoadAssetAtPath("Assets/Resources/Screens/PlayerStatus/1024x600/Options.png", typeof(Texture2D));
+                        optionsPS = (Texture2D)Resources.LoadAssetAtPath("Assets/Resources/Screens/PlayerStatus/1280x800/Options.png", typeof(Texture2D));
                         exitNewGamePS = (Texture2D)Resources.LoadAssetAtPath("Assets/Resources/Screens/PlayerStatus/1280x800/Exit-NewGame.png", typeof(Texture2D));
                         loadGamePS = (Texture2D)Resources.LoadAssetAtPath("Assets/Resources/Screens/LevelOCamera/1280x800/LoadGame.png", typeof(Texture2D));
                         exitNewGameQuickPS = (Texture2D)Resources.LoadAssetAtPath("Assets/Resources/Screens/PlayerStatus/1280x800/Exit-QuickSave.png", typeof(Texture2D));
@@ -153,6 +153,18 @@ public class GUIScreenSelector : MonoBehaviour
 
     }
 
+
+    private static class Resources
+    {
+        public static Object LoadAssetAtPath(string path, System.Type type)
+        {
+            const string root = "Assets/Resources/";
+            if (path.StartsWith(root)) path = path.Substring(root.Length);
+            int dot = path.LastIndexOf('.');
+            if (dot >= 0) path = path.Substring(0, dot);
+            return UnityEngine.Resources.Load(path, type);
+        }
+    }
 
     void LoadTOCameraScene()
     {
