@@ -328,6 +328,7 @@ public partial class Hud : MonoBehaviour
 		
 		if ( selected )
 		{
+			rectholder.AddRect( leftSideSVL );
 			backPackSVLBackground.hidden = false;
 			backPackSVL. StopAllCoroutinesOnFirstToolkit();
 			SetupHudShield();
