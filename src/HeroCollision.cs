@@ -16,6 +16,7 @@ public class HeroCollision : MonoBehaviour
 	private Hud hud;
 	
 	private bool inCombo;
+	private ArrayList deadInCombo = new ArrayList();
 	
 	void Start()
 	{
@@ -268,8 +269,6 @@ public class HeroCollision : MonoBehaviour
 		int k = 0;
 		bool rem = false;
 		
-		heroEnterFight = false;
-		
 		for(int i = 0; i < enemyesInCollision.Count; i ++ )
 		{
 			if((GameObject)enemyesInCollision[i] == TenemyName)
@@ -287,6 +286,7 @@ public class HeroCollision : MonoBehaviour
 			else
 			{
 				enemyesInCollision[k] = null;
+				deadInCombo.Add(TenemyName);
 			}
 		}
 		
@@ -296,6 +296,10 @@ public class HeroCollision : MonoBehaviour
 		}
 		
 		enemyesInCollision.TrimToSize();
+		if(enemyesInCollision.Count == 0)
+		{
+			heroEnterFight = false;
+		}
 	}
 	
 	public bool CloseToFight()
@@ -377,7 +381,11 @@ public class HeroCollision : MonoBehaviour
 				}
 				else
 				{
-					transform.root.GetComponent<HeroInit>().DeleteEnemyFromList(EN);
+					if(deadInCombo.Count > 0)
+					{
+						transform.root.GetComponent<HeroInit>().DeleteEnemyFromList((GameObject)deadInCombo[0]);
+						deadInCombo.RemoveAt(0);
+					}
 				}
 			}
 			enemyesInCollision = newList;
