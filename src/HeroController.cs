@@ -514,6 +514,7 @@ public class HeroController : MonoBehaviour {
                         break;
                     case 15:
                         NoMove();
+                        _characterState = CharacterState.BattleIdle;
                         KillHero();
                         break;
                     default:
@@ -1139,6 +1140,7 @@ public class HeroController : MonoBehaviour {
             targetPoint.transform.position = hitPoint;
             targetHitPoint = hitPoint;
             targetPoint.SetActive(true);
+            CancelInvoke("DeactivateTargetPoint");
             Invoke("DeactivateTargetPoint", 4f);
             targetPoint.transform.LookAt(Camera.main.transform);
             Attack();
