@@ -107,6 +107,6 @@ public class HeroExperience : MonoBehaviour {
             currentLevel +=  baseLevel;
             levelNumer++;
         }
-        levelExpList.Add(ExperienceConstants.GAME_EXP - currentLevel+baseLevel);
+        levelExpList[levelExpList.Count - 1] = ExperienceConstants.GAME_EXP - currentLevel+baseLevel;
     }
 }
