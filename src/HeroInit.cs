@@ -990,6 +990,10 @@ public class HeroInit : Stats
     }
     void SetProjector(int comboNum)
     {
+        if (projector != null)
+        {
+            projector.SetActive(false);
+        }
         switch (comboNum)
         {
             case 41:
