@@ -274,6 +274,7 @@ public partial class Hud : MonoBehaviour {
 
         // Encode texture into PNG
         PlayerPrefs.SetString("ScreenshotNew", Convert.ToBase64String(tex.EncodeToPNG()));
+        Destroy(tex);
 
         string Score = unitStat.GetScore();
         fbManagerAnagor.CallFBLoginAndSend(LM("my_score_is") + " " + Score, Score, true);
@@ -420,8 +421,16 @@ public partial class Hud : MonoBehaviour {
                 {
                     uiB.hidden = false;
                     (uiB.children[0] as UITextInstance).hidden = false;
-                    yield return new WaitForSeconds(time);
-                    ClearNotification(uiB);
+                    float elapsed = 0f;
+                    while (elapsed < time && notificationButtonList.Contains(uiB))
+                    {
+                        elapsed += Time.deltaTime;
+                        yield return null;
+                    }
+                    if (notificationButtonList.Contains(uiB))
+                    {
+                        ClearNotification(uiB);
+                    }
                 }
                 else
                 {
