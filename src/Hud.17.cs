@@ -721,14 +721,14 @@ public partial class Hud : MonoBehaviour
 
                 if (info.typeOfItem == "Armor")
                 {
-                    if (onHeroArmor != null) {
+                    if (onHeroArmor != null && onHeroArmor.nameOfItem != "EmptyArmor") {
                         onHeroArmorName = onHeroArmor.nameOfItem; 
                     }
                        
                 }
                 else
                 {
-                   if (onHeroShield != null) { 
+                   if (onHeroShield != null && onHeroShield.nameOfItem != "EmptyShield") { 
                         onHeroArmorName = onHeroShield.nameOfItem; 
                     }
                 }
