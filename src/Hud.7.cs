@@ -449,6 +449,8 @@ public partial class Hud : MonoBehaviour
 					{
 						textQuestDesc.destroy();
 						questDescSprite.destroy();
+						questPageElementsT.Remove(textQuestDesc);
+						questPageElementsS.Remove(questDescSprite);
 						
 						questDescSVL.Clear();
 					}
@@ -498,6 +500,8 @@ public partial class Hud : MonoBehaviour
 					{
 						textQuestDesc.destroy();
 						questDescSprite.destroy();
+						questPageElementsT.Remove(textQuestDesc);
+						questPageElementsS.Remove(questDescSprite);
 						
 						questDescSVL.Clear();
 					}
@@ -567,6 +571,8 @@ public partial class Hud : MonoBehaviour
 			
 			questPageElementsS.Clear();
 			questPageElementsT.Clear();
+			textQuestDesc = null;
+			questDescSprite = null;
 		}
 		
 		joystick.hidden = false;
