@@ -367,7 +367,7 @@ public partial class Hud : MonoBehaviour {
 			if (selected) {
 				Hashtable ht = new Hashtable();
 				ht.Add("Field of view", constants.FOG_WAR_LEVEL.ToString());
-				FlurryManager.logEvent("Map_Page");
+				FlurryManager.logEvent("Map_Page", ht);
 				StartCoroutine(ClearBackPackTimeScaled(false));
 				mainMenuTB.hidden = true;
 				heroStatsSB.hidden = true;
