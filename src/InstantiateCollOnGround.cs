@@ -58,7 +58,7 @@ public class InstantiateCollOnGround : MonoBehaviour {
 	
 	public void CreateOnGround() {
 		if(autoArmor) {
-			int rand = UnityEngine.Random.Range(1,armorbag.Length);
+			int rand = UnityEngine.Random.Range(0,armorbag.Length);
 			specialItem = armorbag[rand];
 		}
 
@@ -275,7 +275,7 @@ public class InstantiateCollOnGround : MonoBehaviour {
 				weaponBag[1] = weaponBag5[1]; //buzdovan
 				CreateWeapon(0);
 				CreateWeapon(1);
-				int rand4 = UnityEngine.Random.Range(1,armorbag.Length);
+				int rand4 = UnityEngine.Random.Range(0,armorbag.Length);
 				CreateArmor(rand4);
 				
 				//StartTutorial!! - aktiviram 3 i zavrsim 2ku - zavrseno u Quests.cs skripci
