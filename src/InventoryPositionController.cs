@@ -303,6 +303,8 @@ public class InventoryPositionController : MonoBehaviour {
         }
         else
         {
+            FreePosition(positionInList);
+            RemoveAt(positionInList);
             wloader.TypeOFWeapon(collectName, false);
         }
     }
@@ -493,6 +495,8 @@ public class InventoryPositionController : MonoBehaviour {
         }
         else
         {
+            FreePosition(positionInList);
+            RemoveAt(positionInList);
             sloader.TypeOFShield(collectName, false);
         }
     }
@@ -553,6 +557,8 @@ public class InventoryPositionController : MonoBehaviour {
         }
         else
         {
+            FreePosition(positionInList);
+            RemoveAt(positionInList);
             bloader.TypeOFBow(collectName, false);
         }
     }
