@@ -98,7 +98,7 @@ public class LohNesInit : Stats {
         if (other.gameObject.CompareTag("Hero"))
         {
           
-            if (helloHero)
+            if (!helloHero)
             {
                 GameObject _health = transform.FindChild("healthB").gameObject as GameObject;
                 if (_health != null)
