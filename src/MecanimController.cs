@@ -245,7 +245,6 @@ public class MecanimController : MonoBehaviour {
     public int lastWayOfAttack = 1;
     public void Attack()
     {
-        FillArrayOfAttack();
         anim.SetBool("InFight", true);
 
         if (!anim.IsInTransition(2))
@@ -380,6 +379,8 @@ public class MecanimController : MonoBehaviour {
                 StopMove();
                 break;
         }
+
+        anim.SetInteger("CharState", (int)_characterState);
     }
 
     public void StopMove()
@@ -411,8 +412,20 @@ public class MecanimController : MonoBehaviour {
     #endregion
 
     #region mrdaj
+    private bool jumpPressed;
+
+    void Update()
+    {
+        if (Input.GetButtonDown("Jump"))
+        {
+            jumpPressed = true;
+        }
+    }
+
     void FixedUpdate()
     {
+        bool jump = jumpPressed;
+        jumpPressed = false;
         anim.SetFloat("Speed", v);
         anim.SetFloat("Direction", h);
         anim.speed = animSpeed;
@@ -436,7 +449,7 @@ public class MecanimController : MonoBehaviour {
         #region climb
         if (currentBaseState.nameHash == locoState)
         {
-            if (Input.GetButtonDown("Jump"))
+            if (jump)
             {
                 anim.SetBool("Jump", true);
             }
@@ -445,7 +458,7 @@ public class MecanimController : MonoBehaviour {
             if(hCollision.CloseToFight() || hCollision.IsTalk())
             {
                 SetAutoAttackMove(false);
-                nPCTransform = null;
+                ResetNpcHead();
                 activeEnemy = string.Empty;	
 				StopMove();
             }
