@@ -48,7 +48,7 @@ public class NetTradePositionController : MonoBehaviour
         int level = GameObject.FindGameObjectWithTag("GameCoordinator").GetComponent<gameManager>().levelNum;
         string[] textLines = null;
         string[] items1, items2;
-        textLines = itemsToSell6.text.Split("\r\n"[0]);
+        textLines = itemsToSell6.text.Split(new string[] { "\r\n", "\n", "\r" }, System.StringSplitOptions.None);
 
         if (textLines != null)
         {
@@ -310,7 +310,7 @@ public class NetTradePositionController : MonoBehaviour
 
         int price = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<ReturnItemData>().
                                                     ReturnPrice(PerabName, NameOfGameObject, typeOfItem);
-        FreePosition(positionInList);
+        flagAvailable.RemoveAt(positionInList);
         RemoveAt(positionInList);
         ClearNull();
         SellItem(price);
