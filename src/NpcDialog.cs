@@ -1590,6 +1590,7 @@ public class NpcDialog : MonoBehaviour
 					npcHeroListKVP.Add(kvpair103);
 
 					KeyValuePair<string, string> kvpair104 = new KeyValuePair<string, string>("Hero", LanguageManager.Instance.GetTextValue("l5_d3_line3_Hero"));
+					npcHeroListKVP.Add(kvpair104);
 
 					break;
 
