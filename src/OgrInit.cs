@@ -8,6 +8,7 @@ public class OgrInit : Stats {
     private float timeDelayed = 3f;
     float rangeOfAttack;
     private bool helloHero = false;
+    private bool inHeroList = false;
     private bool dead = false;
     public GameObject target;
     private float damageTimer;
@@ -139,7 +140,7 @@ public class OgrInit : Stats {
             {
                 animation.CrossFade("idle");
                 animation["idle"].wrapMode = WrapMode.Loop;
-                if (helloHero)
+                if (helloHero || inHeroList)
                 {
                     GameObject _health = transform.FindChild("healthB").gameObject as GameObject;
                     _health.SetActive(false);
@@ -147,12 +148,14 @@ public class OgrInit : Stats {
                     eMotor.enabled = false;
                 }
                 helloHero = false;
+                inHeroList = false;
                 return false;
             }
             animation.CrossFade("Battle Idle");
             animation["Battle Idle"].wrapMode = WrapMode.Loop;
             eMotor.canControl = false;
             target.GetComponent<HeroInit>().UpdateListOfEnemies(enemyName);
+            inHeroList = true;
             return false;
         }
         if (!eMotor.enabled)
