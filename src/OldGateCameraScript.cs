@@ -27,7 +27,7 @@ public class OldGateCameraScript : MonoBehaviour {
 		return new Vector3(x,y,z);	
 	}
 	public Quaternion GetRot(){
-		return new Quaternion(xrot,yrot,zrot,0);		
+		return Quaternion.Euler(xrot,yrot,zrot);		
 	}
 	public void StartPhase(){
 		mainCamera = GameObject.FindGameObjectWithTag("MainCamera");
@@ -56,7 +56,7 @@ public class OldGateCameraScript : MonoBehaviour {
 			
 			Vector3 target = new Vector3(x,y,z);
 			transform.position = Vector3.SmoothDamp(transform.position, target, ref velocity, smoothTime * Time.deltaTime*0.1f);			
-			Quaternion targetRotation = new Quaternion(xrot,yrot,zrot, 1.0f);
+			Quaternion targetRotation = Quaternion.Euler(xrot,yrot,zrot);
 			transform.rotation  = Quaternion.Lerp(transform.rotation,targetRotation, smoothTime*Time.deltaTime);
 			
 			if(transform.position == target && transform.rotation == targetRotation){
