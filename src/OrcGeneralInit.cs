@@ -8,6 +8,7 @@ public class OrcGeneralInit : Stats {
     private float timeDelayed = 3f;
     float rangeOfAttack;
     private bool helloHero = false;
+    private bool listedAtHero = false;
     private bool dead = false;
     public GameObject target;
     private float damageTimer;
@@ -141,11 +142,17 @@ public class OrcGeneralInit : Stats {
                    target.GetComponent<HeroInit>().DeleteEnemyFromList(enemyName);
                     eMotor.enabled = false;
                 }
+                else if (listedAtHero)
+                {
+                    target.GetComponent<HeroInit>().DeleteEnemyFromList(enemyName);
+                }
+                listedAtHero = false;
                 helloHero = false;
                 return false;
             }
             eMotor.canControl = false;
             target.GetComponent<HeroInit>().UpdateListOfEnemies(enemyName);
+            listedAtHero = true;
             return false;
         }
         if (!eMotor.enabled)
