@@ -5,6 +5,7 @@ public class OrcInit : Stats {
 	private CameraAudio cameraAudio;
 	private bool onceAudioSound = false;
     private bool helloHero = false;
+	private bool listedInRange = false;
 	private bool dead  = false;
     public GameObject target;
 	private float rangeOfView = 10.0f;
@@ -144,6 +145,11 @@ public class OrcInit : Stats {
 					target.GetComponent<HeroInit>().DeleteEnemyFromList(enemyName); // removing unit from hero script array
 					eMotor.enabled = false;
 				}
+				else if(listedInRange)
+				{
+					target.GetComponent<HeroInit>().DeleteEnemyFromList(enemyName); // removing unit from hero script array
+				}
+				listedInRange = false;
 				helloHero = false;
 				return false;
 			}
@@ -151,6 +157,7 @@ public class OrcInit : Stats {
 			{
 				eMotor.canControl = false;
 				target.GetComponent<HeroInit>().UpdateListOfEnemies(enemyName); // store this unit in the array of enemies
+				listedInRange = true;
 				return false;
 			}
 		}
