@@ -14,7 +14,7 @@ public class OrcShovelCatapult : MonoBehaviour {
 	{
 
 		GameObject efLeft = (GameObject)Instantiate(djule,djule.transform.position,djule.transform.rotation);
-		efLeft.rigidbody.velocity = efLeft.transform.TransformDirection(Vector3.forward * 3000 * Time.deltaTime);		
+		efLeft.rigidbody.velocity = efLeft.transform.TransformDirection(Vector3.forward * 3000 * Time.fixedDeltaTime);		
 		Destroy(efLeft,0.8f);
 		djule.SetActive(false);
 		Invoke("StartCatapultCamera",1.5f);
@@ -52,7 +52,7 @@ public class OrcShovelCatapult : MonoBehaviour {
 		
 		Destroy(longEffect,3.0f);
 		longEffect.SetActive(true);
-		longEffect.rigidbody.velocity = longEffect.transform.TransformDirection(Vector3.forward * 2000 * Time.deltaTime);	
+		longEffect.rigidbody.velocity = longEffect.transform.TransformDirection(Vector3.forward * 2000 * Time.fixedDeltaTime);	
 	}
 	
 }
