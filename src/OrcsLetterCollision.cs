@@ -61,7 +61,7 @@ public class OrcsLetterCollision : MonoBehaviour {
 	}
 	
 	void OnTriggerExit(Collider other){
-		if(!dialog){
+		if(!dialog && other.transform.tag == "Hero"){
 			inCollisionWithHero = false;
 			Destroy(gameObject);
 		}
