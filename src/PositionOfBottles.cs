@@ -16,7 +16,7 @@ public class PositionOfBottles : MonoBehaviour {
             positions[i] = base.transform.GetChild(i);
         }
 
-        int random = UnityEngine.Random.Range(1,positions.Length);
+        int random = UnityEngine.Random.Range(0,positions.Length);
 
         bool manaHeal = RandomBool();
 
@@ -25,7 +25,7 @@ public class PositionOfBottles : MonoBehaviour {
 
             if (manaHeal)
             {
-                int randomMana = UnityEngine.Random.Range(1, manabag.Length);
+                int randomMana = UnityEngine.Random.Range(0, manabag.Length);
                 PlaseOfCollControlers.SetPositionOfOtherLoaders();
 
                 PlaseOfCollControlers.otherLoader.SetTransform(
@@ -39,7 +39,7 @@ public class PositionOfBottles : MonoBehaviour {
             }
             else
             {
-                int randomHealth = UnityEngine.Random.Range(1, manabag.Length);
+                int randomHealth = UnityEngine.Random.Range(0, healthbag.Length);
                 PlaseOfCollControlers.SetPositionOfOtherLoaders();
 
                 PlaseOfCollControlers.otherLoader.SetTransform(
