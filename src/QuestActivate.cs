@@ -40,7 +40,7 @@ public class QuestActivate : MonoBehaviour {
 		eActive = false;
 		setVisible(false);
 
-		transform.root.gameObject.SetActive(false);
+		gameObject.SetActive(false);
 	}
 	public void setVisible(bool vis){
 		Renderer[] rens = gameObject.GetComponentsInChildren<Renderer>();
@@ -72,7 +72,7 @@ public class QuestActivate : MonoBehaviour {
 		if(anum>0)eDeactivate();
 	}
 	public void setSubQDeAct(int anum){
-		subQuestActivated=anum;
-		if(anum>0)eDeactivate();
+		subQuestDeActivated=anum;
+		if(anum>0 && Camera.main.GetComponent<Quests>().IsFinishedQuest(anum))Deactivate();
 	}
 }
