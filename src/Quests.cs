@@ -291,7 +291,7 @@ public class Quests : MonoBehaviour
 				Quest tmp3 = new Quest();
 				tmp3.questID = 3;tmp3.questsName = LanguageManager.Instance.GetTextValue("q_l10_no3_name");tmp3.questDescription = LanguageManager.Instance.GetTextValue("q_l10_no3_value");tmp3.activate = false;tmp3.finished = false;listOfQuest.Add(tmp3);				
 				Quest tmp4 = new Quest();
-				tmp4.questID = 4;tmp4.questsName = LanguageManager.Instance.GetTextValue("q_l10_no4_value");tmp4.questDescription = LanguageManager.Instance.GetTextValue("q_l10_no4_name");tmp4.activate = false;tmp4.finished = false;listOfQuest.Add(tmp4);				
+				tmp4.questID = 4;tmp4.questsName = LanguageManager.Instance.GetTextValue("q_l10_no4_name");tmp4.questDescription = LanguageManager.Instance.GetTextValue("q_l10_no4_value");tmp4.activate = false;tmp4.finished = false;listOfQuest.Add(tmp4);				
 				Quest tmp5 = new Quest();
 				tmp5.questID = 5;tmp5.questsName = LanguageManager.Instance.GetTextValue("q_l10_no5_name");tmp5.questDescription = LanguageManager.Instance.GetTextValue("q_l10_no5_value");tmp5.activate = false;tmp5.finished = false;listOfQuest.Add(tmp5);
 				Quest tmp6 = new Quest();
