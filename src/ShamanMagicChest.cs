@@ -21,8 +21,7 @@ public class ShamanMagicChest : MonoBehaviour {
 				      clipPlay = (AudioClip)Resources.Load(ItemPrefabPaths.SHAMAN_MAGIC);
 				      cameraAudio.clips.Add(clipPlay);
 				    }
-				    audio.clip = clipPlay;
-				    audio.Play();
+				    AudioSource.PlayClipAtPoint(clipPlay, transform.position);
 				}
 				GameObject.FindGameObjectWithTag("Hero").GetComponent<UnitStatHero>().DamageFromAttacker(damageToHero);
 				Destroy(this.gameObject.transform.gameObject);
