@@ -22,8 +22,7 @@ public class ShamanStaff : MonoBehaviour {
 				      cameraAudio.clips.Add(clipPlay);
 				    }
 				   
-					audio.clip = clipPlay;
-				    audio.Play();
+					AudioSource.PlayClipAtPoint(clipPlay, transform.position);
 				}
 				GameObject.FindGameObjectWithTag("Hero").GetComponent<UnitStatHero>().DamageFromAttacker(damageToHero);
 				Destroy(this.gameObject.transform.gameObject);
