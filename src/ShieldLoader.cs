@@ -325,6 +325,7 @@ public class ShieldLoader : MonoBehaviour
                    {
                        Destroy(LeftHand.transform.GetChild(j).gameObject);
                    }
+                   LeftHand.transform.DetachChildren();
                 }
                 transform.GetComponent<BowLoader>().TypeOFBow("EmptyBow", false);
                 Transform clon =  this.LeftHand.transform;
