@@ -239,7 +239,7 @@ public class Skills : MonoBehaviour {
 						go.rigidbody.velocity = go.transform.TransformDirection(
 							Vector3.forward * 
 							30f *
-							Time.deltaTime);
+							Time.fixedDeltaTime);
 
 						go.GetComponent<FrostBolt>().SetEnemyName(enemy);
 						skill.ActivateSkill(true);
@@ -514,11 +514,11 @@ public class Skills : MonoBehaviour {
 						pointer.LookAt (enemyTargetPos);
 						GameObject go = (GameObject)
 							Instantiate(curentGO, pointer.position,
-							            pointer.localRotation);
+							            pointer.rotation);
 						go.rigidbody.velocity = go.transform.TransformDirection(
 							Vector3.forward *
 							30f * 
-							Time.deltaTime);
+							Time.fixedDeltaTime);
 						go.GetComponent<YarsWrath>().SetEnemyName(enemy);
 						skill.ActivateSkill(true);
 						RefreshArray();
