@@ -66,7 +66,7 @@ public class SpriteSheet : MonoBehaviour {
 							// Example at 3.5 s with 4x4: index 3, uIndex 3, vIndex 0, offset
 							// (0.75, 0.75), which is the top-right cell, since V counts from the
 							// bottom.
-							int vIndex = index / _uvTieY;
+							int vIndex = index / _uvTieX;
 							//convert to 0 -1 + correction
 							Vector2 offset = new Vector2 (uIndex * _size.x, 1.0f - _size.y - vIndex * _size.y);
 							//apply to the material
@@ -98,7 +98,7 @@ public class SpriteSheet : MonoBehaviour {
 						{
 							//get current coordinates
 							int uIndex = index % _uvTieX;
-							int vIndex = index / _uvTieY;
+							int vIndex = index / _uvTieX;
 							//convert to 0 -1 + correction
 							Vector2 offset = new Vector2 (uIndex * _size.x, 1.0f - _size.y - vIndex * _size.y);
 							//apply to the material
