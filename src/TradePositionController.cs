@@ -68,7 +68,8 @@ public class TradePositionController : MonoBehaviour {
 	
 	public void FreePosition(int t)
 	{	
-		flagAvailable[t]= true;
+		flagAvailable.RemoveAt(t);
+		flagAvailable.Add(true);
 	}
 	
 	public void RemoveAt(int t)
