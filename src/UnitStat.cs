@@ -95,6 +95,7 @@ public class UnitStat : Stats {
 	public void FrostBoltEffectOn(bool bowOrNot)
 	{
 		 iceArrow = bowOrNot;
+		Material savedMat = oldSkinedMat;
 		if(frostMaterial == null)
 		{
 			frostMaterial = (Material)Resources.Load(@"Extra/Led");
@@ -313,6 +314,7 @@ public class UnitStat : Stats {
 		FrostBoltMat(water,shade, tex);
 		break;
 		}
+		if(savedMat != null && oldSkinedMat.shader == shade && oldSkinedMat.mainTexture == tex) oldSkinedMat = savedMat;
 		
 		
 	}
@@ -327,6 +329,7 @@ public class UnitStat : Stats {
 	
 	public void FrostBoltEffectOff()
 	{
+		if(dead) return;
 	switch(enemyID)
 		{
 		case 0:
@@ -619,9 +622,11 @@ public class UnitStat : Stats {
 			else arrow_FireEffect.SetActive(true);
 
 			// иммитируем горение
+			CancelInvoke("StopFireEffect");
 			Invoke("StopFireEffect",4f);
 			
 			// запускаем периодический урон от огня
+			StopCoroutine("FireArrowEffectDamage");
 			StartCoroutine("FireArrowEffectDamage");
 		
 		// проверяем, достаточно ли мы наносим урона для броста
@@ -636,6 +641,7 @@ public class UnitStat : Stats {
 		arrowHitCounter++;
 		iceArrow = true;
 		FrostBoltEffectOn(true);
+		CancelInvoke("FrostBoltEffectOff");
 		Invoke("FrostBoltEffectOff",4f);
 		DamageFromAttacker(damage);
 		arrowHitCounter = 15;
@@ -666,7 +672,9 @@ public class UnitStat : Stats {
 			else arrow_Poisonffect.SetActive(true);
 
 		
+			CancelInvoke("StopPoisonEffect");
 			Invoke("StopPoisonEffect",3f);
+			StopCoroutine("PoisonArrowEffectDamage");
 			StartCoroutine("PoisonArrowEffectDamage");
 			
 		CheckArrowCounter();
@@ -812,6 +820,7 @@ public class UnitStat : Stats {
 		if (VitalityPoints <= 0){
 			
 			VitalityPoints = 0;
+			if(dead) return;
 			GameObject deadAp = (GameObject)Instantiate(Resources.Load(@"Prefabs/Smrt Enemy"), transform.position, transform.rotation);
 			Destroy(deadAp, 2f);
 			
