@@ -155,12 +155,13 @@ public class UnitStatHero : Stats {
     public void PlayerDecreaseStrength()
     {
         Strength -= 1;
+        SetAttack();
     }
 
     public void PlayerDecreaseDexterity()
     {
         Dexterity -= 1;
-
+        SetChanceToHit();
     }
 
     private void SetMaxVitalityPoints()
@@ -214,8 +215,8 @@ public class UnitStatHero : Stats {
 
     public void SetCheatArmorRating(int NewArmorRating)
     {
+        ArmorRating = ArmorRating - cheatArmorRating + NewArmorRating;
         cheatArmorRating = NewArmorRating;
-        ArmorRating = ArmorRating + cheatArmorRating;
     }
 
     public void RegenerateHealth(int amountOfHealing)
@@ -415,6 +416,10 @@ public class UnitStatHero : Stats {
         // gives 20 + 20 * 10 * 0.05 = 30, and attack 10 against armour 30 gives 0. The int cast
         // truncates.
         double HP = AttackerAttack + AttackerAttack * (AttackerAttack - ArmorRating) * 0.05;
+        if (HP < 0)
+        {
+            HP = 0;
+        }
 
         VitalityPoints = VitalityPoints - (int)HP;
         hud.HealthBarValue = VitalityPoints;
