@@ -30,6 +30,7 @@ public class UnitStatLohNes : Stats
     private bool                            iceArrow = false;
     private bool                            fireArrow = false;
     private bool                            poisonArrow = false;
+    private bool                            frozen = false;
 
     /// <summary>
     /// Loaded from Resources on the first freeze only; its shader and texture are cached in the two
@@ -128,7 +129,11 @@ public class UnitStatLohNes : Stats
                 SkinnedMeshRenderer talk = transform.FindChild("WaterDragon").GetComponent<SkinnedMeshRenderer>();
                 // The current material is saved before FrostBoltMat replaces it, so the unfreeze
                 // can rebuild it.
-                oldSkinedMat = talk.material;
+                if (!frozen)
+                {
+                    oldSkinedMat = talk.material;
+                }
+                frozen = true;
                 FrostBoltMat(talk, shade, tex);
                 }
                 break;
@@ -146,10 +151,14 @@ public class UnitStatLohNes : Stats
         switch (enemyID)
         {
             case (int)enemyPrefabSave.ID.LOHNES: {
-                transform.GetComponent<LohNesInit>().enabled = true;
-                UnFreezeEnemy();
+                if (!dead)
+                {
+                    transform.GetComponent<LohNesInit>().enabled = true;
+                    UnFreezeEnemy();
+                }
                 SkinnedMeshRenderer talk = transform.FindChild("WaterDragon").GetComponent<SkinnedMeshRenderer>();
                 FrostBoltMat(talk, oldSkinedMat.shader, oldSkinedMat.mainTexture);
+                frozen = false;
                 }
                 break;
         }
@@ -244,6 +253,7 @@ public class UnitStatLohNes : Stats
         // Passing true marks an arrow freeze, so the unfreeze scheduled four seconds later skips
         // the spell's ice effect cleanup.
         FrostBoltEffectOn(true);
+        CancelInvoke("FrostBoltEffectOff");
         Invoke("FrostBoltEffectOff", 4.0f);
         DamageFromAttacker(damage);
         arrowHitCounter = 15;
@@ -272,8 +282,10 @@ public class UnitStatLohNes : Stats
             arrow_Poisonffect.SetActive(true);
         }
         
+        CancelInvoke("StopPoisonEffect");
         Invoke("StopPoisonEffect", 3.0f);
 
+        StopCoroutine("PoisonArrowEffectDamage");
         StartCoroutine("PoisonArrowEffectDamage");
         CheckArrowCounter();
         CheckArrowCounter();
@@ -352,9 +364,12 @@ public class UnitStatLohNes : Stats
     {
         if (VitalityPoints <= 0)
         {
-            
+            if (dead)
+            {
+                return;
+            }
             // The kamenje kill animation under the same root and the Death clip, held on its last
-            // frame by ClampForever, replay on every call while health is at zero.
+            // frame by ClampForever.
             Transform kam = transform.root.FindChild("kamenje");
             kam.animation.Play("ubijanjeAzdaje");
             animation.Play("Death");
