@@ -58,7 +58,7 @@ public class WolfWhite : Stats {
         if ( !target ) {
             target = (HelpFunctions.ReturnHeroFromGSave( ));
 
-            animation[ "idle-MD" ].speed = -1;
+            animation[ "idle-MD" ].speed = 1;
             animation.CrossFade( "idle-MD" );
             animation[ "idle-MD" ].wrapMode = WrapMode.Loop;
         }
@@ -172,10 +172,11 @@ public class WolfWhite : Stats {
         }
         em.Orientate( target.transform );
 
+        if ( eMotor.enabled ) {
+            eMotor.enabled = false;
+        }
+
         if ( !script.UnitIsDead() && TimeDelay() ) {
-            if ( eMotor.enabled ) {
-                eMotor.enabled = false;
-            }
 
             animation.CrossFade( "Attack-DB" );
             animation[ "Attack-DB" ].wrapMode = WrapMode.Loop;
