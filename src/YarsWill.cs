@@ -87,13 +87,13 @@ public class YarsWill : SkillBasic
     private void Update()
     {
         this.damageTimer = Time.time;
-        if (this.RandomBool())
+        if (!this.animTrans.animation.isPlaying && this.RandomBool())
         {
             this.animTrans.animation.CrossFadeQueued("YarsWill1");
             this.animTrans.animation["YarsWill1"].wrapMode = WrapMode.Once;
             this.skills.SetYarsWillSound(true);
         }
-        else
+        else if (!this.animTrans.animation.isPlaying)
         {
             this.animTrans.animation.CrossFadeQueued("YarsWill2");
             this.animTrans.animation["YarsWill2"].wrapMode = WrapMode.Once;
