@@ -65,6 +65,19 @@ namespace Game.Tests
             Assert.Empty(Player.errors);
         }
 
+        // J16: each pick-up queues its notice; a tap on the shown notice clears it and the next one shows at once.
+        [Fact]
+        public void TappingANoticeShowsTheNextAtOnce()
+        {
+            NewGame();
+            Drop("Weapon", "BastardSword", 3); Drop("Weapon", "Mace", 5);
+            Host.Game.HoldJoystick(0, -1, 0.9f);
+            Assert.True(Shown("New weapon:\nBastardSword") && !Shown("New weapon:\nMace"), Host.Game.ListScreen());
+            Tap("quest/quest_ingame.png");
+            Assert.True(Shown("New weapon:\nMace"), Host.Game.ListScreen());
+            Assert.Empty(Player.errors);
+        }
+
         // J17: the tabs' states, an item's window, Equip, Unequip, a potion drunk, a spell on and off the quick bar.
         [Fact]
         public void BackpackListsEquipsAndDrinks()
