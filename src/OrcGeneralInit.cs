@@ -8,7 +8,7 @@ public class OrcGeneralInit : Stats {
     private float timeDelayed = 3f;
     float rangeOfAttack;
     private bool helloHero = false;
-    private bool listedAtHero = false;
+    private bool inHeroList = false;
     private bool dead = false;
     public GameObject target;
     private float damageTimer;
@@ -142,17 +142,17 @@ public class OrcGeneralInit : Stats {
                    target.GetComponent<HeroInit>().DeleteEnemyFromList(enemyName);
                     eMotor.enabled = false;
                 }
-                else if (listedAtHero)
+                else if (inHeroList)
                 {
                     target.GetComponent<HeroInit>().DeleteEnemyFromList(enemyName);
                 }
-                listedAtHero = false;
+                inHeroList = false;
                 helloHero = false;
                 return false;
             }
             eMotor.canControl = false;
             target.GetComponent<HeroInit>().UpdateListOfEnemies(enemyName);
-            listedAtHero = true;
+            inHeroList = true;
             return false;
         }
         if (!eMotor.enabled)

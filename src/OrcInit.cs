@@ -5,7 +5,7 @@ public class OrcInit : Stats {
 	private CameraAudio cameraAudio;
 	private bool onceAudioSound = false;
     private bool helloHero = false;
-	private bool listedInRange = false;
+	private bool inHeroList = false;
 	private bool dead  = false;
     public GameObject target;
 	private float rangeOfView = 10.0f;
@@ -145,11 +145,11 @@ public class OrcInit : Stats {
 					target.GetComponent<HeroInit>().DeleteEnemyFromList(enemyName); // removing unit from hero script array
 					eMotor.enabled = false;
 				}
-				else if(listedInRange)
+				else if(inHeroList)
 				{
 					target.GetComponent<HeroInit>().DeleteEnemyFromList(enemyName); // removing unit from hero script array
 				}
-				listedInRange = false;
+				inHeroList = false;
 				helloHero = false;
 				return false;
 			}
@@ -157,7 +157,7 @@ public class OrcInit : Stats {
 			{
 				eMotor.canControl = false;
 				target.GetComponent<HeroInit>().UpdateListOfEnemies(enemyName); // store this unit in the array of enemies
-				listedInRange = true;
+				inHeroList = true;
 				return false;
 			}
 		}
