@@ -1,4 +1,4 @@
-// J9, J10, J12-J14: fights with enemies placed as the levels have them (Host.Prefabs.Enemy), played through the
+// Fights with enemies placed as the levels have them (Host.Prefabs.Enemy), played through the
 // heroes' animator controller (host/HeroAnimator.cs) and the enemies' attack clips, which hit the hero.
 using Host;
 using UnityEngine;
@@ -8,7 +8,7 @@ namespace Game.Tests
 {
     public class CombatTests : GameTest
     {
-        // J9: attack button -> attack state -> the enemy in reach loses A + A(A - armour) * 0.05. The two-handed
+        // Attack button -> attack state -> the enemy in reach loses A + A(A - armour) * 0.05. The two-handed
         // Dwarfmaller swings a two-handed attack (Attack6).
         [Fact]
         public void AttackButtonHitsEnemyByAttackAndArmour()
@@ -28,7 +28,7 @@ namespace Game.Tests
             Assert.True(os.VitalityPoints < vp);
         }
 
-        // J9: the combo toggle hits every enemy in reach with round(1.2 A), without a hit roll.
+        // The combo toggle hits every enemy in reach with round(1.2 A), without a hit roll.
         [Fact]
         public void ComboHitsEveryEnemyInReach()
         {
@@ -47,7 +47,7 @@ namespace Game.Tests
             Assert.Equal(Hit(vb, combo, b.ArmorRating), b.VitalityPoints);
         }
 
-        // J9 branches: a missed roll, armour far above the attack (damage <= 0) and the dragon (id 24) leave the
+        // Branches: a missed roll, armour far above the attack (damage <= 0) and the dragon (id 24) leave the
         // enemy's vitality as it was.
         [Fact]
         public void MissArmourAboveAttackAndDragonDoNoMeleeDamage()
@@ -83,7 +83,7 @@ namespace Game.Tests
             Assert.Equal(dv, ds.VitalityPoints);
         }
 
-        // J10: a bow picked up is the hero's weapon; a tap on an enemy shoots; the arrow flies into it and the
+        // A bow picked up is the hero's weapon; a tap on an enemy shoots; the arrow flies into it and the
         // forest bow's poison goes on ticking.
         [Fact]
         public void BowArrowFliesIntoTappedEnemyAndPoisons()
@@ -115,7 +115,7 @@ namespace Game.Tests
             Assert.True(a.GetBool("archer"));
         }
 
-        // J10: the ice bow freezes the enemy (AI and motor off, the frost material on its body) and thaws it after
+        // The ice bow freezes the enemy (AI and motor off, the frost material on its body) and thaws it after
         // 4 s; the fire bow's burning takes 4 every half second for 4 s.
         [Fact]
         public void IceBowFreezesThenThawsAndFireBowBurns()
@@ -150,7 +150,7 @@ namespace Game.Tests
             Assert.Same(skin, body.material.mainTexture);
         }
 
-        // J10: the three targets of level 1, each shot once, give a strength point and 400 experience.
+        // The three targets of level 1, each shot once, give a strength point and 400 experience.
         [Fact]
         public void Level1TargetsShotGiveStrengthAndExperience()
         {
@@ -174,7 +174,7 @@ namespace Game.Tests
             Assert.True(targets == null);
         }
 
-        // J12: in level 10 (every kind has its stats there) each kind wakes with its CharLevelStats row, notices the
+        // In level 10 (every kind has its stats there) each kind wakes with its CharLevelStats row, notices the
         // hero within its sight range, chases him with enemyMotor (the bowmen and the shaman stand and shoot), and
         // its attack event hurts the hero and lowers the HUD's health bar.
         [Fact]
@@ -209,7 +209,7 @@ namespace Game.Tests
             }
         }
 
-        // J12: level 10's dragons wait hidden for quest 5; a dragon whose head reaches the hero hurts him through its
+        // Level 10's dragons wait hidden for quest 5; a dragon whose head reaches the hero hurts him through its
         // attack trigger.
         [Fact]
         public void QuestDragonsWaitForTheirQuestAndADragonBitesFromItsTrigger()
@@ -228,7 +228,7 @@ namespace Game.Tests
             Assert.True(LevelHud().HealthBarValue < 100);
         }
 
-        // J13: at zero vitality the orc dies: money and its special item drop, the hero gains 500 experience, the
+        // At zero vitality the orc dies: money and its special item drop, the hero gains 500 experience, the
         // body goes 3 s later.
         [Fact]
         public void EnemyAtZeroVitalityDiesDropsLootAndGivesExperience()
@@ -254,7 +254,7 @@ namespace Game.Tests
             Assert.True(orc == null);
         }
 
-        // J14: the hero standing among orcs loses health (the HUD's bar falls) until he dies; the free edition shows
+        // The hero standing among orcs loses health (the HUD's bar falls) until he dies; the free edition shows
         // the interstitial ad and the autosave (level 1) loads again with the hero whole.
         [Fact]
         public void HeroAmongEnemiesDiesAdShowsAndAutosaveLoads()

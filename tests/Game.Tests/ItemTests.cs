@@ -1,4 +1,4 @@
-// J16 pick-ups, J17 the backpack, J19 chests, scrolls, rings and keys, in level 1 started from the menu. Items are
+// Pick-ups, the backpack, chests, scrolls, rings and keys, in level 1 started from the menu. Items are
 // dropped as the game drops them (a dying enemy's or an opened chest's loot: the loaders' "dying" path, the coin pool
 // of ExtraCollectables) on the hero's way back from the level's start (-z, clear of level 1's NPCs), and he walks over
 // them with the HUD's joystick held down.
@@ -34,7 +34,7 @@ namespace Game.Tests
             return s;
         }
 
-        // J16: the hero walks over a weapon, a second weapon, two armours, a shield, a bow, a potion and coins.
+        // The hero walks over a weapon, a second weapon, two armours, a shield, a bow, a potion and coins.
         [Fact]
         public void WalkingOverLootPicksItUp()
         {
@@ -65,7 +65,7 @@ namespace Game.Tests
             Assert.Empty(Player.errors);
         }
 
-        // J16: each pick-up queues its notice; a tap on the shown notice clears it and the next one shows at once.
+        // Each pick-up queues its notice; a tap on the shown notice clears it and the next one shows at once.
         [Fact]
         public void TappingANoticeShowsTheNextAtOnce()
         {
@@ -78,7 +78,7 @@ namespace Game.Tests
             Assert.Empty(Player.errors);
         }
 
-        // J17: the tabs' states, an item's window, Equip, Unequip, a potion drunk, a spell on and off the quick bar.
+        // The tabs' states, an item's window, Equip, Unequip, a potion drunk, a spell on and off the quick bar.
         [Fact]
         public void BackpackListsEquipsAndDrinks()
         {
@@ -140,7 +140,7 @@ namespace Game.Tests
             return PlaseOfCollControlers.weaponLoader.GetWeaponName() + "+" + PlaseOfCollControlers.shieldLoader.GetShieldName() + "+" + PlaseOfCollControlers.bowLoader.GetBowName();
         }
 
-        // J17's slot rules: a two-handed weapon frees the shield hand, a shield frees a two-handed weapon, a bow frees
+        // The backpack's slot rules: a two-handed weapon frees the shield hand, a shield frees a two-handed weapon, a bow frees
         // both hands, a weapon puts the bow away, armour changes the hero's look and defence.
         [Fact]
         public void EquippingFollowsTheSlotRules()
@@ -181,7 +181,7 @@ namespace Game.Tests
             Assert.Empty(Player.errors);
         }
 
-        // J19: a chest opens and drops its loot, a scroll teaches its spell, a ring and the wolf's skull set HeroKeys.
+        // A chest opens and drops its loot, a scroll teaches its spell, a ring and the wolf's skull set HeroKeys.
         [Fact]
         public void ChestsScrollsRingsAndKeys()
         {

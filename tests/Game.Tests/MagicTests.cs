@@ -1,4 +1,4 @@
-// J11 Magic: skills unlocked (as a scroll does, Skills.UnlockSkill), put on the quick bar through the backpack's magic
+// Magic: skills unlocked (as a scroll does, Skills.UnlockSkill), put on the quick bar through the backpack's magic
 // tab and cast by a tap on their quick-bar button (HeroInit.CastSpell): the controller's Magic state, whose haloHand
 // curve rises and falls (the cast), then BattleIdle.
 using UnityEngine;

@@ -1,4 +1,4 @@
-// J22 (map and fog of war) in level 1, whose map spans Marker1..Marker2 (-180..180): the fog grid has a cell a metre.
+// The map and the fog of war in level 1, whose map spans Marker1..Marker2 (-180..180): the fog grid has a cell a metre.
 using System;
 using System.IO;
 using Host;
@@ -13,7 +13,7 @@ namespace Game.Tests
         // elsewhere, his arrow and the active quest's marker; fog level 1 with too few coins is refused, with enough it
         // widens the radius and autosaves, and so does level 2.
         [Fact]
-        public void J22_FogRevealsAroundTheHeroTheMapShowsItAndALargerRadiusIsBought()
+        public void FogRevealsAroundTheHeroTheMapShowsItAndALargerRadiusIsBought()
         {
             GameObject hero = NewGame();
             bool[,] grid = Camera.main.GetComponent<FogOfWar>().GetMapMatrix();
@@ -57,7 +57,7 @@ namespace Game.Tests
         // The bought radius and the revealed area are kept by the save the purchase writes: after a restart, Continue
         // brings back the same grid, cells passed on the way included, and the page shows the large radius.
         [Fact]
-        public void J22_TheBoughtRadiusAndTheRevealedAreaComeBackWithContinue()
+        public void TheBoughtRadiusAndTheRevealedAreaComeBackWithContinue()
         {
             NewGame();
             Assert.True(Host.Game.HoldJoystick(0, -1, 5f) && Host.Game.HoldJoystick(1, 0, 5f));   // about 35 m south, then east
@@ -82,9 +82,9 @@ namespace Game.Tests
             Assert.Empty(Player.errors);
         }
 
-        // J22: the map's top is north (Marker1 the north-west corner): walking south moves the hero's arrow down.
+        // The map's top is north (Marker1 the north-west corner): walking south moves the hero's arrow down.
         [Fact]
-        public void J22_WalkingSouthMovesTheArrowDown()
+        public void WalkingSouthMovesTheArrowDown()
         {
             NewGame();
             Rect start, now;

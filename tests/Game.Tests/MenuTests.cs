@@ -1,4 +1,4 @@
-// J1 start and main menu, J2 language, J3 new game, J6 options and exit: from scene 0 through the player's taps.
+// The start and main menu, language, new game, options and exit: from scene 0 through the player's taps.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,7 +10,7 @@ namespace Game.Tests
     public class MenuTests : GameTest
     {
         [Fact]
-        public void J1_StartWritesDefaultsShowsMenuAndExitQuits()
+        public void StartWritesDefaultsShowsMenuAndExitQuits()
         {
             foreach (string key in new[] { "MusicInBackgroundEnabled", "SoundEffectsEnabled", "HeroineUnlocked", "DwarfUnlocked", "MoneyFromStore", "Screenshot", "PlayerLikedFunPage" })
                 Assert.True(PlayerPrefs.HasKey(key), key);
@@ -25,7 +25,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J2_LanguagePageSwitchesEveryTextAndTheNextStartKeepsIt()
+        public void LanguagePageSwitchesEveryTextAndTheNextStartKeepsIt()
         {
             Tap("Language");
             // The three buttons share one sprite; Croatian and Serbian carry flag art, English its name.
@@ -44,7 +44,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J3_NewGameSetsDifficultyAndStartsLevelOneWithTheChosenHero()
+        public void NewGameSetsDifficultyAndStartsLevelOneWithTheChosenHero()
         {
             Tap("New game");
             Tap("Hard");
@@ -66,7 +66,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J3_LockedHeroesAskTheStoreWhichAnswersUnpaid()
+        public void LockedHeroesAskTheStoreWhichAnswersUnpaid()
         {
             Tap("New game");
             Tap("Easy");
@@ -81,7 +81,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J6_MenuPausesOptionsAreKeptAndSaveAndExitSaves()
+        public void MenuPausesOptionsAreKeptAndSaveAndExitSaves()
         {
             NewGame();
             ForCamera camera = Hero().GetComponent<ForCamera>();

@@ -1,4 +1,4 @@
-// J18 buying (the backpack's lists, the level's OnGUI merchant) and J20 gems and purchases, in the free edition on its
+// Buying (the backpack's lists, the level's OnGUI merchant) and gems and purchases, in the free edition on its
 // phone (Google Play; Fortumo where said), started from the menu. The hero's money is set directly where the test needs
 // a sum (as if earned); the billing stand-ins answer every purchase unpaid.
 using System;
@@ -22,7 +22,7 @@ namespace Game.Tests
             return Array.Find(Camera.main.GetComponent<Skills>().skills, s => s.GetComponent<SkillCollect>().id == id).GetComponent<SkillCollect>();
         }
 
-        // J18: a coin brings the money to a price (the hints), then Buy on an item and on a spell; the game autosaves.
+        // A coin brings the money to a price (the hints), then Buy on an item and on a spell; the game autosaves.
         [Fact]
         public void BuyingFromTheBackpackLists()
         {
@@ -52,7 +52,7 @@ namespace Game.Tests
             Assert.Empty(Player.errors);
         }
 
-        // J18: too little money shows "not enough money" and changes nothing (an item, then a spell).
+        // Too little money shows "not enough money" and changes nothing (an item, then a spell).
         [Fact]
         public void TooLittleMoneyBuysNothing()
         {
@@ -87,7 +87,7 @@ namespace Game.Tests
             Assert.Fail("no item " + i);
         }
 
-        // J18: walking into the level's "Merchant" opens his OnGUI window; Buy takes an item of his stock for its price.
+        // Walking into the level's "Merchant" opens his OnGUI window; Buy takes an item of his stock for its price.
         [Fact]
         public void TheMerchantSellsFromHisStock()
         {
@@ -121,7 +121,7 @@ namespace Game.Tests
 
         static int Gems() { return PlayerPrefs.GetInt("MoneyFromStore"); }
 
-        // J20: the exchange page (the HUD's gem) turns a gem into 5 coins; with no gems left it says so.
+        // The exchange page (the HUD's gem) turns a gem into 5 coins; with no gems left it says so.
         [Fact]
         public void ExchangingGemsForCoins()
         {
@@ -139,7 +139,7 @@ namespace Game.Tests
             Assert.Empty(Player.errors);
         }
 
-        // J20, unpaid: on the Google Play path the heroine, the dwarf, Restore and "Get gems" start the billing
+        // Unpaid: on the Google Play path the heroine, the dwarf, Restore and "Get gems" start the billing
         // activity; it answers nothing, so nothing is unlocked or added.
         [Fact]
         public void GooglePlayPurchasesStayUnpaid()
@@ -164,7 +164,7 @@ namespace Game.Tests
             Assert.Empty(Player.errors);
         }
 
-        // J20, unpaid: in the Fortumo edition the same buttons go through ReturnFromBilling to Fortumo's mp SDK, which
+        // Unpaid: in the Fortumo edition the same buttons go through ReturnFromBilling to Fortumo's mp SDK, which
         // bills nothing; Restore (and its premium-SMS lookup at the game portal) grants nothing.
         [Fact]
         public void FortumoPurchasesStayUnpaid()

@@ -1,4 +1,4 @@
-// J7 (move and camera) and J8 (tap to target) in level 1, driven through the stand-in device's touches.
+// Moving, the camera and tap to target in level 1, driven through the stand-in device's touches.
 using Host;
 using UnityEngine;
 using Xunit;
@@ -7,7 +7,7 @@ namespace Game.Tests
 {
     public class MovementTests : GameTest
     {
-        // J7: a drag turns the camera, the joystick walks the hero along the camera's forward, the camera follows,
+        // A drag turns the camera, the joystick walks the hero along the camera's forward, the camera follows,
         // he stops on release and while an attack holds him and walks after it, a pinch zooms within 2.5..10.
         [Fact]
         public void JoystickMovesHeroRelativeToCameraWhichFollowsTurnsAndZooms()
@@ -44,7 +44,7 @@ namespace Game.Tests
             Assert.InRange(fc.GetDistance(), 10f, 10.3f);
         }
 
-        // J8: a tap on an enemy, where the screen's list shows it, puts it first in the hero's list; he turns to it and
+        // A tap on an enemy, where the screen's list shows it, puts it first in the hero's list; he turns to it and
         // walks until he is in reach.
         [Fact]
         public void TapOnEnemyTurnsHeroAndWalksHimToIt()
@@ -65,7 +65,7 @@ namespace Game.Tests
             Assert.InRange(Vector3.Distance(hero.transform.position, orc.transform.position), 0.5f, 3f);
         }
 
-        // J8: a tap on an NPC walks the hero to it; a tap on the bonus task opens it; a tap on a HUD rectangle
+        // A tap on an NPC walks the hero to it; a tap on the bonus task opens it; a tap on a HUD rectangle
         // (the joystick's) over an enemy selects nothing.
         [Fact]
         public void TapOnNpcWalksToItBonusOpensAndHudRectSelectsNothing()

@@ -1,4 +1,4 @@
-// J23: doors, gates, the password cave, bonus tasks, plate puzzles, barrels and cut-scene cameras, in the levels as
+// Doors, gates, the password cave, bonus tasks, plate puzzles, barrels and cut-scene cameras, in the levels as
 // the start builds them (host/Levels). Level N is reached as the previous level's end reaches it: New game, then
 // gameManager.goToLevel(N). The hero's walk is a move of his transform; the triggers on the way fire in the next
 // physics steps.
@@ -76,7 +76,7 @@ namespace Game.Tests
             Assert.True(Vector3.Distance(atShrine, hero.transform.position) > 1f, "the hero does not walk");
             Assert.False(gate.animation.IsPlaying("OldGate-Open"));
 
-            // The wolf's death (a direct kill: fights are J9's) drops the key; the hero picks it up and returns.
+            // The wolf's death (a direct kill: fights are tested elsewhere) drops the key; the hero picks it up and returns.
             GameObject.Find("VelikiVuk-NPC1").GetComponent<UnitStat>().KillInstantly();
             GameObject key = null;
             Assert.True(WaitFor(() => (key = GameObject.Find("Key(Clone)")) != null, 3f), "no key dropped");
@@ -104,7 +104,7 @@ namespace Game.Tests
         }
 
         // Level 5: the table by the cave opens only to the hero who has the footman's key (the archers killed; set
-        // directly, that dialog is J21's); a wrong order of symbols leaves the cave shut, Sun-Fire-Water opens it.
+        // directly, that dialog is tested elsewhere); a wrong order of symbols leaves the cave shut, Sun-Fire-Water opens it.
         [Fact]
         public void PasswordCaveOpensOnlyInTheRightOrder()
         {
@@ -216,7 +216,7 @@ namespace Game.Tests
             }
         }
 
-        // Level 7: with the catapult quest (given by the orc general's dialog, J21's), the catapult charges as the
+        // Level 7: with the catapult quest (given by the orc general's dialog), the catapult charges as the
         // hero comes; its clip's Fire event shoots, the catapult camera shows the ball breaking the orcs' gate.
         [Fact]
         public void CatapultBallBreaksTheOrcGate()

@@ -1,4 +1,4 @@
-// J21 (NPCs and quests) in level 1 and J24 (the tutorial overlay), from the program's start.
+// NPCs and quests in level 1 and the tutorial overlay, from the program's start.
 using System;
 using System.Collections.Generic;
 using Host;
@@ -9,11 +9,11 @@ namespace Game.Tests
 {
     public class QuestTests : GameTest
     {
-        // J21: in Serbian, the hero walks into the smith: his dialog plays (his portrait, the Serbian lines, a tap
+        // In Serbian, the hero walks into the smith: his dialog plays (his portrait, the Serbian lines, a tap
         // advances, the HUD comes back after the last), quest 1 finishes and quest 2 starts with the quest button
         // flashing again; the quest page lists the finished quest first, then the open one, with its description.
         [Fact]
-        public void J21_TheSmithsDialogPlaysAndMovesTheQuestsOn()
+        public void TheSmithsDialogPlaysAndMovesTheQuestsOn()
         {
             Tap("Language");
             TapNth("main_menu/exit.png", 1);   // the Serbian flag
@@ -53,16 +53,16 @@ namespace Game.Tests
             Assert.Empty(Player.errors);
         }
 
-        // J21, a quest's reward path: at the shrine the hero learns of the great wolf (quest 5 starts, gameManager
+        // A quest's reward path: at the shrine the hero learns of the great wolf (quest 5 starts, gameManager
         // shows the wolf that waited for it); its death finishes quest 5 and pays (experience, the skull key); back at
         // the shrine the key shows and the metal gate opens.
         [Fact]
-        public void J21_TheShrinesQuestShowsTheWolfWhoseDeathOpensTheGate()
+        public void TheShrinesQuestShowsTheWolfWhoseDeathOpensTheGate()
         {
             GameObject hero = NewGame();
             Quests quests = Camera.main.GetComponent<Quests>();
             Assert.Null(GameObject.Find("VelikiVuk-NPC1"));
-            // The walks are J7's: the hero is put at each place.
+            // The walks are tested elsewhere: the hero is put at each place.
             Vector3 shrine = GameObject.Find("Shrine").transform.position + new Vector3(0, 0, 1.5f);
             hero.transform.position = shrine;
             Host.Game.Wait(0.5f);
@@ -74,7 +74,7 @@ namespace Game.Tests
             Animation gate = GameObject.Find("MetalGate").GetComponent<Animation>();
             Assert.False(gate.IsPlaying("OldGate-Open"));
 
-            // The fight is J9's: the wolf dies at once.
+            // The fight is tested elsewhere: the wolf dies at once.
             UnitStatHero stats = hero.GetComponent<UnitStatHero>();
             int experience = stats.experiencePoints;
             wolf.GetComponent<UnitStat>().KillInstantly();
@@ -93,15 +93,15 @@ namespace Game.Tests
             Assert.Empty(Player.errors);
         }
 
-        // J21 on level 5: the orc shaman the hero meets drops the orcs' letter; walking over it plays the hero's
+        // The orc shaman the hero meets drops the orcs' letter; walking over it plays the hero's
         // lines on the letter, and after them the HUD is back. (Level 5's quest list has quests 1-4 only, so the
         // quest 5 that the shaman and the letter start and finish shows nowhere.)
         [Fact]
-        public void J21_TheShamansLetterPlaysTheHerosLinesAndGivesTheHudBack()
+        public void TheShamansLetterPlaysTheHerosLinesAndGivesTheHudBack()
         {
             GameObject hero = ToLevel(5);
             Vector3 shaman = GameObject.Find("ork shaman").transform.position;
-            hero.transform.position = shaman + new Vector3(0, 0, -1);   // the walks are J7's
+            hero.transform.position = shaman + new Vector3(0, 0, -1);   // the walks are tested elsewhere
             Host.Game.Wait(0.5f);
             GameObject letter = GameObject.Find("Map");
             Assert.NotNull(letter);
@@ -118,12 +118,12 @@ namespace Game.Tests
             Assert.Empty(Player.errors);
         }
 
-        // J24: the tutorial overlay is Explain on "TutorObj" in the tutorial scene (levelNum 0: NpcDialog's and
+        // The tutorial overlay is Explain on "TutorObj" in the tutorial scene (levelNum 0: NpcDialog's and
         // InstantiateCollOnGround's tutorial cases), whose coordinator carries the splash that Skip starts
         // (gameManager.loadLevel looks there first). No scene of the start loads the tutorial (the menu's Tutorial
         // plays a movie), so the test puts both into scene 0, whose coordinator is levelNum 0 as the tutorial's.
         [Fact]
-        public void J24_ExplainWalksItsStepsAndSkipStartsLevelOne()
+        public void ExplainWalksItsStepsAndSkipStartsLevelOne()
         {
             Host.Build.Add<SplashScreen>(GameObject.Find("GameCoordinator"));
             Explain explain = Host.Build.Add<Explain>(Host.Build.Obj("TutorObj"), e =>
@@ -174,17 +174,17 @@ namespace Game.Tests
             Host.Game.Wait(0.2f);
         }
 
-        // J21, level 8's army: the footman gives quest 2; the soldier that PotrebnaVojska asks for goes up to the upper
+        // Level 8's army: the footman gives quest 2; the soldier that PotrebnaVojska asks for goes up to the upper
         // town (y = 19.16) when the hero leaves him; the hero finds him there, and PotrebnaVojska then ends quest 2.
         [Fact]
-        public void J21_Level8ArmyQuestEndsWhereTheSoldierWent()
+        public void Level8ArmyQuestEndsWhereTheSoldierWent()
         {
             GameObject hero = ToLevel(8);
             Quests quests = Camera.main.GetComponent<Quests>();
             foreach (string npc in new[] { "FootmanDonjiGrad", "PotrebnaVojska", "VojnickaZelja", "VojnickaZeljaNasao", "PotrebnaVojskaKraj" })
             {
                 Vector3 at = GameObject.Find(npc).transform.position;
-                hero.transform.position = new Vector3(at.x, 0, at.z);   // the walks are J7's
+                hero.transform.position = new Vector3(at.x, 0, at.z);   // the walks are tested elsewhere
                 Host.Game.Wait(0.5f);
                 while (Shown("dialog/background.png"))
                     Tap("dialog/background.png");

@@ -1,4 +1,4 @@
-// J4 save and load, J5 level crossing: the in-game Save page, the load pages, Continue, death, the autosave and the
+// Save and load, level crossing: the in-game Save page, the load pages, Continue, death, the autosave and the
 // level's end, driven through the pages' buttons and the level's quest object.
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +10,7 @@ namespace Game.Tests
 {
     public class SaveLoadTests : GameTest
     {
-        // J4: on level 2, Save page -> slot 3, whose label then shows on the load pages; after a restart the menu's
+        // On level 2, Save page -> slot 3, whose label then shows on the load pages; after a restart the menu's
         // Load -> slot 3 brings back level 2 with the hero where he stood, his things, the quests, the pickups and the
         // props as they were; a restored barrel bursts when he steps to it.
         [Fact]
@@ -36,12 +36,12 @@ namespace Game.Tests
             WaitForLevel(2);
             Assert.Equal(saved, State());
             GameObject barrel = GameObject.Find("bureXplode(Clone)");
-            Hero().transform.position = barrel.transform.position;   // the walk is J7's
+            Hero().transform.position = barrel.transform.position;   // the walk is tested elsewhere
             Host.Game.Wait(0.5f);
             Assert.True(barrel == null);
         }
 
-        // J4: in the game, Load -> a used slot brings it back; an "Empty" slot, there or on the menu's page, does nothing.
+        // In the game, Load -> a used slot brings it back; an "Empty" slot, there or on the menu's page, does nothing.
         [Fact]
         public void InGameLoadRestoresAUsedSlotAndEmptySlotsDoNothing()
         {
@@ -69,7 +69,7 @@ namespace Game.Tests
             Assert.True(Application.loadedLevel == 0 && Shown("Slot 5"), "an empty slot loaded");
         }
 
-        // J4: buying autosaves (slot constants.HERO_SAVE_SLOT); after a restart the menu's Continue loads it.
+        // Buying autosaves (slot constants.HERO_SAVE_SLOT); after a restart the menu's Continue loads it.
         [Fact]
         public void BuyingAutosavesAndContinueLoadsIt()
         {
@@ -116,7 +116,7 @@ namespace Game.Tests
             Assert.Equal(fresh, State());
         }
 
-        // J5: the level's end ("Quest") does nothing before level 1's quests are done; after them the hero walks into it:
+        // The level's end ("Quest") does nothing before level 1's quests are done; after them the hero walks into it:
         // level 2's splash, and the hero arrives there with everything he carries; the autosave moves on to level 2.
         [Fact]
         public void LevelEndCrossesWithWhatTheHeroCarries()
@@ -136,7 +136,7 @@ namespace Game.Tests
             Assert.True(WaitFor(() => Coordinator().getSlotString(constants.HERO_SAVE_SLOT).StartsWith("Level 2 ")), "no autosave on level 2");
         }
 
-        // J5: level 10's end shows SplashEnd while the hero walks in; letting go of the joystick presses nothing, a tap
+        // Level 10's end shows SplashEnd while the hero walks in; letting go of the joystick presses nothing, a tap
         // on its full-screen button brings back the main menu.
         [Fact]
         public void LastLevelEndShowsSplashEndAndItsButtonBringsBackTheMenu()
@@ -182,7 +182,7 @@ namespace Game.Tests
             return string.Join("\n", state.Split('\n').Where(l => own.Any(l.StartsWith)));
         }
 
-        // Level 1's end: the smith's and the general's quests done (direct calls: the dialogs are J21's), then the
+        // Level 1's end: the smith's and the general's quests done (direct calls: the dialogs are tested elsewhere), then the
         // hero steps into the level's end.
         static void CrossLevel1()
         {
@@ -194,7 +194,7 @@ namespace Game.Tests
             WaitForLevel(Coordinator().levelNum + 1, true);
         }
 
-        // The hero stands in the level's end trigger (put there: the walk is J7's).
+        // The hero stands in the level's end trigger (put there: the walk is tested elsewhere).
         static void EnterLevelEnd()
         {
             Hero().transform.position = GameObject.Find("Quest").transform.position;

@@ -1,4 +1,4 @@
-// J25 (Facebook post, score to the game portal, top ten) and J26 (ads, analytics, push) through their stand-ins.
+// The Facebook post, the score to the game portal, the top ten, ads, analytics and push through their stand-ins.
 // The portal stand-in is a real local HTTP server at the game's default address (127.0.0.1:8787) and the game's WWW
 // answers asynchronously, so these tests step the game until the answer came, in wall-clock time.
 using System;
@@ -63,7 +63,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J25_PostScreenshotSendsScorePaysLikeOnceAndTopTenListsIt()
+        public void PostScreenshotSendsScorePaysLikeOnceAndTopTenListsIt()
         {
             GamePortal.Clear();
             Host.Game.StartPortal();   // as the program starts it
@@ -119,7 +119,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J25_TopTenWithoutThePortalSaysNoInternetConnection()
+        public void TopTenWithoutThePortalSaysNoInternetConnection()
         {
             GamePortal.Stop();
             NewGame();
@@ -131,7 +131,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void J26_BannerInterstitialFlurryAndPushReachTheirStandIns()
+        public void BannerInterstitialFlurryAndPushReachTheirStandIns()
         {
             // Main menu: banner up, push registered once, the app status logged.
             Assert.True(GoogleMobileAdsDemoScript.bannerVisible);

@@ -1,4 +1,4 @@
-// J15 Experience and stat points: experience from kills and rewards fills the HUD bar and raises the level
+// Experience and stat points: experience from kills and rewards fills the HUD bar and raises the level
 // (HeroExperience); the stats page (Hud.SetupStats) shows ranking, points, score and attributes, and its + buttons
 // spend the points.
 using System;
