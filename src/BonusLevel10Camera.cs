@@ -46,8 +46,8 @@ public class BonusLevel10Camera : MonoBehaviour {
 		rotationStep[2] = temp;
 		curentRotationStep = rotationStep[0];
 		
-		childRotated = (transform.FindChild("PlaneLayer2") as Transform).gameObject;
-		finishedChild = (transform.FindChild("PlaneFinished") as Transform).gameObject;
+		childRotated = transform.FindChild("PlaneLayer2").gameObject;
+		finishedChild = transform.FindChild("PlaneFinished").gameObject;
 		finishedChild.SetActive(false);
 	}
 	
@@ -126,11 +126,11 @@ public class BonusLevel10Camera : MonoBehaviour {
 			case 10:
 				switch(counter){
 				case 0:
-					childRotated = (transform.FindChild("PlaneLayer3") as Transform).gameObject;
+					childRotated = transform.FindChild("PlaneLayer3").gameObject;
 					curentRotationStep = rotationStep[1];
 					break;
 				case 1:
-					childRotated = (transform.FindChild("PlaneLayer4") as Transform).gameObject;
+					childRotated = transform.FindChild("PlaneLayer4").gameObject;
 					curentRotationStep = rotationStep[2];
 					break;
 				case 2:

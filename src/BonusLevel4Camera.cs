@@ -25,9 +25,9 @@ public class BonusLevel4Camera : MonoBehaviour {
 		targetRotatition = -(int)(57.29578f*transform.FindChild("PlaneOut").rotation.y);
 		thisCamera = transform.GetComponent<Camera>();
 		if(levelNum == 4){
-			childRotated = (transform.FindChild("PlaneIn") as Transform).gameObject;
+			childRotated = transform.FindChild("PlaneIn").gameObject;
 		}else if(levelNum == 6){
-			childRotated = (transform.FindChild("PlaneLayer2") as Transform).gameObject;
+			childRotated = transform.FindChild("PlaneLayer2").gameObject;
 		}
 	}
 	
@@ -105,10 +105,10 @@ public class BonusLevel4Camera : MonoBehaviour {
 			case 6:
 				switch(counter){
 				case 0:
-					childRotated = (transform.FindChild("PlaneLayer3") as Transform).gameObject;
+					childRotated = transform.FindChild("PlaneLayer3").gameObject;
 					break;
 				case 1:
-					childRotated = (transform.FindChild("PlaneLayer4") as Transform).gameObject;
+					childRotated = transform.FindChild("PlaneLayer4").gameObject;
 					break;
 				case 2:
 					canRotate = false;

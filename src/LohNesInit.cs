@@ -100,7 +100,7 @@ public class LohNesInit : Stats {
           
             if (!helloHero)
             {
-                GameObject _health = transform.FindChild("healthB").gameObject as GameObject;
+                GameObject _health = transform.FindChild("healthB").gameObject;
                 if (_health != null)
                 {
                     _health.SetActive(true);
@@ -112,7 +112,7 @@ public class LohNesInit : Stats {
             }
             else
             {
-                GameObject _health = transform.FindChild("healthB").gameObject as GameObject;
+                GameObject _health = transform.FindChild("healthB").gameObject;
                 _health.SetActive(false); 
                 target.GetComponent<HeroInit>().DeleteEnemyFromList(enemyName); 
             }

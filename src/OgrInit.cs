@@ -142,7 +142,7 @@ public class OgrInit : Stats {
                 animation["idle"].wrapMode = WrapMode.Loop;
                 if (helloHero || inHeroList)
                 {
-                    GameObject _health = transform.FindChild("healthB").gameObject as GameObject;
+                    GameObject _health = transform.FindChild("healthB").gameObject;
                     _health.SetActive(false);
                     target.GetComponent<HeroInit>().DeleteEnemyFromList(enemyName);
                     eMotor.enabled = false;
@@ -171,7 +171,7 @@ public class OgrInit : Stats {
             em.SetMovementDirection(target.transform);
             if (!helloHero)
             {
-                GameObject _health = transform.FindChild("healthB").gameObject as GameObject;
+                GameObject _health = transform.FindChild("healthB").gameObject;
                 if (_health != null)
                 {
                     _health.SetActive(true);

@@ -130,7 +130,7 @@ public class OrcBowman : Stats {
             {
                 if (helloHero)
                 {
-                    GameObject _health = transform.FindChild("healthB").gameObject as GameObject;
+                    GameObject _health = transform.FindChild("healthB").gameObject;
                     _health.SetActive(false);
                     target.GetComponent<HeroInit>().DeleteEnemyFromList(enemyName);
                 }
@@ -155,7 +155,7 @@ public class OrcBowman : Stats {
 
                 if (!helloHero)
                 {
-                    GameObject _health = transform.FindChild("healthB").gameObject as GameObject;
+                    GameObject _health = transform.FindChild("healthB").gameObject;
                     if (_health != null)
                     {
                         _health.SetActive(true);

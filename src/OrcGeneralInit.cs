@@ -137,7 +137,7 @@ public class OrcGeneralInit : Stats {
             {
                 if (helloHero)
                 {
-                    GameObject _health = transform.FindChild("healthB").gameObject as GameObject;
+                    GameObject _health = transform.FindChild("healthB").gameObject;
                    _health.SetActive(false);
                    target.GetComponent<HeroInit>().DeleteEnemyFromList(enemyName);
                     eMotor.enabled = false;
@@ -167,7 +167,7 @@ public class OrcGeneralInit : Stats {
             em.SetMovementDirection(target.transform);
             if (!helloHero)
             {
-                GameObject _health = transform.FindChild("healthB").gameObject as GameObject;
+                GameObject _health = transform.FindChild("healthB").gameObject;
                 if (_health != null)
                 {
                     _health.SetActive(true);

@@ -172,7 +172,7 @@ public class OrcInit : Stats {
 	        em.SetMovementDirection(target.transform);
 			if(!helloHero)
 			{
-				GameObject healthBar = (GameObject)transform.FindChild("healthB").gameObject;
+				GameObject healthBar = transform.FindChild("healthB").gameObject;
 				if(healthBar != null)
 				{
 					healthBar.SetActive(true);

@@ -163,7 +163,7 @@ public class PigBigInit : Stats {
 	        em.SetMovementDirection(target.transform);
 			if(!helloHero)
 			{
-				GameObject healthBar = (GameObject)transform.FindChild("healthB").gameObject;
+				GameObject healthBar = transform.FindChild("healthB").gameObject;
 				if(healthBar != null)
 				{
 					healthBar.SetActive(true);

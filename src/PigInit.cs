@@ -164,7 +164,7 @@ public class PigInit : Stats {
 	        em.SetMovementDirection(target.transform);
 			if(!helloHero)
 			{
-				GameObject healthBar = (GameObject)transform.FindChild("healthB").gameObject;
+				GameObject healthBar = transform.FindChild("healthB").gameObject;
 				if(healthBar != null)
 				{
 					healthBar.SetActive(true);
