@@ -27,16 +27,13 @@ public class Arrow : MonoBehaviour
 							// The clip is found by name in CameraAudio's list, and on first use it
 							// is loaded from Resources and cached there, so later arrows reuse it.
 							AudioClip ac = cameraAudio.clips.Find (delegate(AudioClip aClip) {return aClip.name == "ArrowHit";} );
-							if(ac != null ){
-								destroyDelay = ac.length;
-							}
 							
 							if(ac == null ){
 								ac = (AudioClip) Resources.Load(ItemPrefabPaths.ARROW_HIT);
 								cameraAudio.clips.Add(ac);
-								if(ac != null ){
-									destroyDelay = ac.length;
-								}
+							}
+							if(ac != null ){
+								destroyDelay = ac.length;
 							}
 							
 							audio.clip = ac;
