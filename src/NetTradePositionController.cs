@@ -132,7 +132,7 @@ public class NetTradePositionController : MonoBehaviour
 	}
 	public void FreePosition(int t)
 	{
-		flagAvailable[t] = true;
+		flagAvailable.RemoveAt(t);
 	}
 	public void RemoveAt(int t)
 	{
@@ -310,7 +310,7 @@ public class NetTradePositionController : MonoBehaviour
 
         int price = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<ReturnItemData>().
                                                     ReturnPrice(PerabName, NameOfGameObject, typeOfItem);
-        flagAvailable.RemoveAt(positionInList);
+        FreePosition(positionInList);
         RemoveAt(positionInList);
         ClearNull();
         SellItem(price);
