@@ -820,16 +820,15 @@ public class UnitStat : Stats {
 		if (VitalityPoints <= 0){
 			
 			VitalityPoints = 0;
-			if(dead) return;
-			GameObject deadAp = (GameObject)Instantiate(Resources.Load(@"Prefabs/Smrt Enemy"), transform.position, transform.rotation);
-			Destroy(deadAp, 2f);
-			
-			transform.GetComponent<enemyMotor>().enabled = false;
-			transform.GetComponent<CharacterController>().enabled = false;
-			animation.Play("Death");
-			animation.wrapMode = WrapMode.ClampForever;
-			
 			if(!dead) {
+				GameObject deadAp = (GameObject)Instantiate(Resources.Load(@"Prefabs/Smrt Enemy"), transform.position, transform.rotation);
+				Destroy(deadAp, 2f);
+			
+				transform.GetComponent<enemyMotor>().enabled = false;
+				transform.GetComponent<CharacterController>().enabled = false;
+				animation.Play("Death");
+				animation.wrapMode = WrapMode.ClampForever;
+			
 				AudioSource a = Camera.main.transform.GetComponent<AudioSource>();
 				a.mute = false;
 				dead = true;

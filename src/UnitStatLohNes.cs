@@ -364,21 +364,16 @@ public class UnitStatLohNes : Stats
     {
         if (VitalityPoints <= 0)
         {
-            if (dead)
-            {
-                return;
-            }
-            // The kamenje kill animation under the same root and the Death clip, held on its last
-            // frame by ClampForever.
-            Transform kam = transform.root.FindChild("kamenje");
-            kam.animation.Play("ubijanjeAzdaje");
-            animation.Play("Death");
-            animation.wrapMode = WrapMode.ClampForever;
-            // Everything below runs once per death. It unmutes the main camera's audio, marks the
-            // dragon dead, disables FightCollider and has the hero's HeroCollision release it.
+            // Everything below runs once per death: the kamenje kill animation under the same root
+            // and the Death clip, held on its last frame by ClampForever; then it unmutes the main
+            // camera's audio, marks the dragon dead, disables FightCollider and has the hero's
+            // HeroCollision release it.
             if (!dead)
             {
-                
+                Transform kam = transform.root.FindChild("kamenje");
+                kam.animation.Play("ubijanjeAzdaje");
+                animation.Play("Death");
+                animation.wrapMode = WrapMode.ClampForever;
                 AudioSource soundSource = Camera.main.transform
                     .GetComponent<AudioSource>();
                 soundSource.mute = false;
