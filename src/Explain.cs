@@ -648,6 +648,10 @@ public class Explain : MonoBehaviour
 		
 		switch (progress) {
 		case 0: //magenta beams, joystick
+			// The HUD's joystick is a 350-pixel square at 1280x720, scaled with the screen, in the bottom-left
+			// corner; joyOffset is its radius, the offset of its center from the square's sides.
+			joyOffset = 175f * Mathf.Min(Screen.width / 1280f, Screen.height / 720f);
+			JoystickCenter = new Vector2(joyOffset, Screen.height - joyOffset);
 			positionX = JoystickCenter.x + joyOffset / 2 - 40;
 			positionY = JoystickCenter.y + joyOffset / 2 - 40;
 			positionXTex = Screen.width - (sizeXTex);

@@ -136,10 +136,12 @@ namespace Game.Tests
             Assert.True(Shown("use joystick for movement") && Shown("TextBox") && Shown("skip"), Host.Game.ListScreen());
             // The arrow blinks.
             bool one = false, two = false;
+            Rect arrow = default(Rect);
             for (int i = 0; i < 30; i++, Player.Step())
             {
                 one |= Shown("Arrow1");
                 two |= Shown("Arrow2");
+                Player.drawnGUI.ForEach(e => { if (e.Key.Contains("Arrow")) arrow = e.Value; });
             }
             Assert.True(one && two);
 
@@ -165,6 +167,9 @@ namespace Game.Tests
             Assert.True(WaitFor(() => LevelStarted(1)), "level 1 did not start");
             Assert.Equal("Hero", Hero().name);
             Assert.Null(GameObject.Find("TutorObj"));
+            // Step 0's arrow was on the joystick that the level's HUD shows.
+            Assert.True(WaitFor(() => Shown("joystick_ball.png")));
+            Assert.True(Camera.main.GetComponent<Hud>().Joystick.touchFrame.Contains(arrow.center), arrow.ToString());
             Assert.Empty(Player.errors);
         }
 
