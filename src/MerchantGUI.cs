@@ -102,12 +102,12 @@ public class MerchantGUI : MonoBehaviour
 
         if (itemsInArray != 0)
         {
-            int rows = Mathf.RoundToInt(itemsInArray / 4);
+            int rows = Mathf.CeilToInt(itemsInArray / 4f);
             int vertical = 0;
             int horizontal = 0;
             scrollPosition = GUI.BeginScrollView(new Rect(0, 0, Screen.width / 3.05f, Screen.height / 1.3f),
                                                  scrollPosition,
-                                                 new Rect(0f, 0, Screen.width / 3.25f, ((rows * Screen.height / 12) + Screen.height / 45)),
+                                                 new Rect(0f, 0, Screen.width / 3.25f, ((rows * Screen.height / 8) + Screen.height / 45)),
 				                                        false, false);
             for (int i = 0; i < itemsInArray; i++)
             {
@@ -158,7 +158,7 @@ public class MerchantGUI : MonoBehaviour
 
         if (itemsInArray != 0)
         {
-            int rows = Mathf.RoundToInt(itemsInArray / 4);
+            int rows = Mathf.CeilToInt(itemsInArray / 4f);
             int vertical = 0;
             int horizontal = 0;
             scrollPosition = GUI.BeginScrollView(new Rect(0, 0, Screen.width / 3.05f, Screen.height / 1.3f),
@@ -214,7 +214,7 @@ public class MerchantGUI : MonoBehaviour
 
         if (itemsInArray != 0)
         {
-            int rows = Mathf.RoundToInt(itemsInArray / 4);
+            int rows = Mathf.CeilToInt(itemsInArray / 4f);
             int vertical = 0;
             int horizontal = 0;
             scrollPosition = GUI.BeginScrollView(new Rect(0, 0, Screen.width / 3.05f, Screen.height / 1.3f),
@@ -269,12 +269,12 @@ public class MerchantGUI : MonoBehaviour
 
         if (itemsInArray != 0)
         {
-            int rows = Mathf.RoundToInt(itemsInArray / 4);
+            int rows = Mathf.CeilToInt(itemsInArray / 4f);
             int vertical = 0;
             int horizontal = 0;
             scrollPosition = GUI.BeginScrollView(new Rect(0, 0, Screen.width / 3.05f, Screen.height / 1.3f),
 			                                      scrollPosition,
-			                                      new Rect(0f, 0, Screen.width / 3.25f, ((rows * Screen.height / 12) + Screen.height / 45)),
+			                                      new Rect(0f, 0, Screen.width / 3.25f, ((rows * Screen.height / 8) + Screen.height / 45)),
 				                                false, false);
             for (int i = 0; i < itemsInArray; i++)
             {
