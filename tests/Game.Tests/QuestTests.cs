@@ -136,14 +136,14 @@ namespace Game.Tests
             Assert.True(Shown("use joystick for movement") && Shown("TextBox") && Shown("skip"), Host.Game.ListScreen());
             // The arrow blinks.
             bool one = false, two = false;
-            Rect arrow = default(Rect);
             for (int i = 0; i < 30; i++, Player.Step())
             {
                 one |= Shown("Arrow1");
                 two |= Shown("Arrow2");
-                Player.drawnGUI.ForEach(e => { if (e.Key.Contains("Arrow")) arrow = e.Value; });
             }
             Assert.True(one && two);
+            Rect arrow;
+            Assert.True(Host.Game.Find("Arrow1", out arrow) || Host.Game.Find("Arrow2", out arrow));
 
             // Steps 0-4 move on from outside: the tutorial's villager (NpcDialog) and its first wolf's death call
             // SetProgress, as here.
